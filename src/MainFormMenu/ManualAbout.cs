@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+
+namespace TaskJenga.MainFormMenu
+{
+    /// <summary>
+    /// Manual and About menu
+    /// </summary>
+    class ManualAbout
+    {
+        /// <summary>
+        /// Only the two menu handlers use the form, so nothing else is held.
+        /// </summary>
+        private MainForm main_form_;
+
+        /// <summary>
+        /// Constractor
+        /// </summary>
+        /// <param name="main_form"></param>
+        public ManualAbout(MainForm main_form)
+        {
+            main_form_ = main_form;
+
+            // Tool strip menu event
+            main_form_.manualToolStripMenuItem.Click += new System.EventHandler(manual_CLick);
+            main_form_.aboutToolStripMenuItem.Click += new System.EventHandler(about_CLick);
+        }
+
+        /// <summary>
+        /// "Manual" menu event
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void manual_CLick(object sender, EventArgs e)
+        {
+            // Process.Start on a web address opens it in the default browser; it throws if no
+            // handler is registered.
+            Process.Start("https://manual.example/taskjenga/taskjenga_manual/");
+        }
+
+        /// <summary>
+        /// "About" menu event
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void about_CLick(object sender, EventArgs e)
+        {
+            // Each click creates a new modeless window, so several about boxes can be open at
+            // once.
+            var about_form = new AboutForm();
+            about_form.Show();
+        }
+    }
+}
