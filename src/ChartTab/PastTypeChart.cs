@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using TaskJenga.DoneTab;
-using TaskJenga.TodayCannaDo;
 
 namespace TaskJenga.ChartTab
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using TaskJenga.DoneTab;
-using TaskJenga.TodayCannaDo;
 
 namespace TaskJenga.ChartTab
 {

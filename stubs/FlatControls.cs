@@ -1,0 +1,56 @@
+// Stand-in for the MaterialSkin control library, which no registry serves: the flat button,
+// single-line text field and check box with the members this program's designers set.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MaterialSkin
+{
+    public enum MouseState
+    {
+        HOVER,
+        DOWN,
+        OUT
+    }
+}
+
+namespace MaterialSkin.Controls
+{
+    public class MaterialFlatButton : Button
+    {
+        [Browsable(false)]
+        public int Depth { get; set; }
+        [Browsable(false)]
+        public MouseState MouseState { get; set; }
+        public bool Primary { get; set; }
+        public Image Icon { get; set; }
+
+        public MaterialFlatButton()
+        {
+            FlatStyle = FlatStyle.Flat;
+            FlatAppearance.BorderSize = 0;
+        }
+    }
+
+    public class MaterialSingleLineTextField : TextBox
+    {
+        [Browsable(false)]
+        public int Depth { get; set; }
+        [Browsable(false)]
+        public MouseState MouseState { get; set; }
+        public string Hint { get; set; }
+
+        public MaterialSingleLineTextField()
+        {
+            BorderStyle = BorderStyle.FixedSingle;
+        }
+    }
+
+    public class MaterialCheckBox : CheckBox
+    {
+        [Browsable(false)]
+        public int Depth { get; set; }
+        [Browsable(false)]
+        public MouseState MouseState { get; set; }
+    }
+}
