@@ -154,7 +154,7 @@ namespace TaskJenga.SocialTab
             serializer.WriteObject(stream, send_data_);
             string json = Encoding.UTF8.GetString(stream.ToArray());
 
-            string sURL = "https://ranking-api.example/prod/tj-tasks";
+            string sURL = Properties.Settings.Default.ranking;
 
             using (HttpClient client = new HttpClient())
             {

@@ -157,7 +157,7 @@ namespace TaskJenga.SocialTab
 			String jsonString = Encoding.UTF8.GetString(ms.ToArray());
 
 			//送信先URL
-			string url = "https://nick-api.example/prod/tj-set-nick";
+			string url = Properties.Settings.Default.nickname;
 
 			using ( var client = new HttpClient())
 			{

@@ -62,7 +62,7 @@ namespace TaskJenga.VersionUp
         {
             try
             {
-                WebRequest webreq = WebRequest.Create("https://updates.example/version/index.html");
+                WebRequest webreq = WebRequest.Create(Properties.Settings.Default.version);
                 webreq.Credentials = CredentialCache.DefaultCredentials;
                 WebResponse webres = webreq.GetResponse();
 
