@@ -167,37 +167,8 @@ namespace TaskJenga.TimeTable
 
         private void show_task_card_button_Click()
         {
-            Color panel_color = CommonConstValue.COLOR_BLUE;
-            List<string> task_name_list = new List<string>();
-            DateTime end_time = DateTime.Now.AddMinutes(90);
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            if (showRunningTaskCard(main_form_, time_table_init_control_, reflesh_done_date_list_, todo_tab_remain_task_adder_, todo_tab_task_card_dd_helper_, false))
             {
-                // Collects visible tasks running right now. If there are several, the colour and
-                // end time of the last one win.
-                if (time_table_init_control_.task_label[i].StartTime <= time_table_init_control_.current_time_panel.StartTime
-                    && time_table_init_control_.task_label[i].StartTime + new TimeSpan(0, time_table_init_control_.task_label[i].Height, 0) > time_table_init_control_.current_time_panel.StartTime
-                    && time_table_init_control_.task_label[i].Visible) {
-                    task_name_list.Add(time_table_init_control_.task_label[i].Text);
-                    // Round-trips the colour through its string form, giving the card the same
-                    // colour value a stored task colour would get.
-                    panel_color = CommonConstValue.ConvertColorStringToRGB(CommonConstValue.ConvertRGBToColorString(time_table_init_control_.task_label[i].BackColor));
-                    end_time = time_table_init_control_.task_label[i].StartTime + new TimeSpan(0, time_table_init_control_.task_label[i].Height, 0);
-                    time_table_init_control_.task_label[i].Visible = false;
-                }
-            }
-            if (task_name_list.Count() != 0)
-            {
-                TimeTableStretchTask.down_stretch_label_mouse_down = false;
-                TimeTableStretchTask.up_stretch_label_mouse_down = false;
-                TimeTableStretchTask.task_label_mouse_down = false;
-                time_table_init_control_.setDownStretchLabel(0, false);
-                time_table_init_control_.setUpStretchLabel(0, false);
-                Form form = new TaskCardForm(main_form_, end_time, task_name_list, panel_color, reflesh_done_date_list_, todo_tab_remain_task_adder_, todo_tab_task_card_dd_helper_, time_table_init_control_);
-                form.Show();
-                form.Focus();
-                // Disabled while the card is open, which also stops later ticks from opening
-                // another one.
-                main_form_.show_task_card_button.Enabled = false;
                 if (main_form_.alert_end_time_menu_item.Checked)
                 {
                     System.Media.SystemSounds.Exclamation.Play();
@@ -209,6 +180,49 @@ namespace TaskJenga.TimeTable
                 dlg.TopMost = true;
                 dlg.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Takes the tasks running now off the table and opens a task card with them. With
+        /// open_when_empty false no card opens when none is running. Returns whether it opened.
+        /// Shared with the Card button (TasuCardShowAction).
+        /// </summary>
+        internal static bool showRunningTaskCard(MainForm main_form, TimeTableInitConrol time_table_init_control, TaskJenga.DoneDateListBox.RefleshDoneDateList reflesh_done_date_list, TaskJenga.TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder, TaskJenga.TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, bool open_when_empty)
+        {
+            Color panel_color = CommonConstValue.COLOR_BLUE;
+            List<string> task_name_list = new List<string>();
+            DateTime end_time = DateTime.Now.AddMinutes(90);
+            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            {
+                // Collects visible tasks running right now. If there are several, the colour and
+                // end time of the last one win.
+                if (time_table_init_control.task_label[i].StartTime <= time_table_init_control.current_time_panel.StartTime
+                    && time_table_init_control.task_label[i].StartTime + new TimeSpan(0, time_table_init_control.task_label[i].Height, 0) > time_table_init_control.current_time_panel.StartTime
+                    && time_table_init_control.task_label[i].Visible) {
+                    task_name_list.Add(time_table_init_control.task_label[i].Text);
+                    // Round-trips the colour through its string form, giving the card the same
+                    // colour value a stored task colour would get.
+                    panel_color = CommonConstValue.ConvertColorStringToRGB(CommonConstValue.ConvertRGBToColorString(time_table_init_control.task_label[i].BackColor));
+                    end_time = time_table_init_control.task_label[i].StartTime + new TimeSpan(0, time_table_init_control.task_label[i].Height, 0);
+                    time_table_init_control.task_label[i].Visible = false;
+                }
+            }
+            if (task_name_list.Count() != 0 || open_when_empty)
+            {
+                TimeTableStretchTask.down_stretch_label_mouse_down = false;
+                TimeTableStretchTask.up_stretch_label_mouse_down = false;
+                TimeTableStretchTask.task_label_mouse_down = false;
+                time_table_init_control.setDownStretchLabel(0, false);
+                time_table_init_control.setUpStretchLabel(0, false);
+                Form form = new TaskCardForm(main_form, end_time, task_name_list, panel_color, reflesh_done_date_list, todo_tab_remain_task_adder, todo_tab_task_card_dd_helper, time_table_init_control);
+                form.Show();
+                form.Focus();
+                // Disabled while the card is open, which also stops later ticks from opening
+                // another one.
+                main_form.show_task_card_button.Enabled = false;
+                return true;
+            }
+            return false;
         }
     }
 }
