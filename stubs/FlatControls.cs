@@ -30,6 +30,17 @@ namespace MaterialSkin.Controls
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
         }
+
+        /// <summary>
+        /// Draws the text itself, without the padding of a plain button, so the small buttons
+        /// still show it.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(Enabled ? BackColor : SystemColors.Control);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.SingleLine);
+        }
     }
 
     public class MaterialSingleLineTextField : TextBox
