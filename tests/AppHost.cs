@@ -17,9 +17,6 @@ namespace TaskJenga.Tests
         {
             // An exception in a handler would otherwise open Mono's modal error dialog.
             Application.ThreadException += (s, e) => ThreadExceptions.Add(e.Exception);
-            // Nothing listens here, so the version check and the ads fail at once.
-            Properties.Settings.Default["version"] = "http://127.0.0.1:9/version";
-            Properties.Settings.Default["ad"] = "http://127.0.0.1:9/ad/";
         }
 
         public static MainForm Start()
@@ -42,6 +39,38 @@ namespace TaskJenga.Tests
             form.Dispose();
             // A later start in the same process must see the file as a restart does.
             CommonConstValue.is_exist_db_file = System.IO.File.Exists(CommonConstValue.db_file);
+        }
+
+        /// <summary>
+        /// Answers every message box that opens while it runs with its default button and
+        /// records its text, so no test waits on one.
+        /// </summary>
+        public static List<string> AnswerMessageBoxes(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open));
+                        open.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
         }
 
         public static void Pump(int milliseconds)

@@ -22,6 +22,12 @@ namespace TaskJenga.Tests
             Directory.CreateDirectory(Path);
             Environment.CurrentDirectory = Path;
             CommonConstValue.is_exist_db_file = File.Exists(CommonConstValue.db_file);
+            // Nothing listens here, so the services fail at once unless a test points them at
+            // the stand-in.
+            foreach (var name in new[] { "nickname", "ranking", "version", "ad" })
+            {
+                Properties.Settings.Default[name] = "http://127.0.0.1:9/" + name + "/";
+            }
         }
 
         public void Dispose()

@@ -66,7 +66,7 @@ namespace TaskJenga.AdBrowser
         private void ad_picturebox_Click(object sender, EventArgs e)
         {
             if (ad_link_ == "") { return; }
-            Process.Start(ad_link_);
+            UrlOpener.Open(ad_link_);
         }
 
         /// <summary>

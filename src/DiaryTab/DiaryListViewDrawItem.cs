@@ -77,7 +77,7 @@ namespace TaskJenga.DiaryTab
         /// <param name="e"></param>
         private void richTextBox1_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            Process.Start(e.LinkText);
+            UrlOpener.Open(e.LinkText);
         }
 
         private bool is_pass_get = false;

@@ -33,9 +33,9 @@ namespace TaskJenga.MainFormMenu
         /// <param name="e"></param>
         private void manual_CLick(object sender, EventArgs e)
         {
-            // Process.Start on a web address opens it in the default browser; it throws if no
+            // UrlOpener opens the web address in the default browser; it throws if no
             // handler is registered.
-            Process.Start("https://manual.example/taskjenga/taskjenga_manual/");
+            UrlOpener.Open("https://manual.example/taskjenga/taskjenga_manual/");
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace TaskJenga.SocialTab
 
 		private void show_ranking_button_Click(Object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(ranking_url_);
+			UrlOpener.Open(ranking_url_);
 		}
 
 	}

@@ -44,13 +44,13 @@ namespace TaskJenga.SocialTab {
 			string url = redirect_url_;
 			string hashtag = "&hashtags=TaskJenga";
 			string tasks = System.Uri.EscapeUriString(createTaskString());
-			System.Diagnostics.Process.Start(twitter_url_ + tasks + url + hashtag);
+			UrlOpener.Open(twitter_url_ + tasks + url + hashtag);
 		}
 
 		private void facebook_button_Click(Object sender, EventArgs e) {
 			getSNSStruct();
 			string tasks = System.Uri.EscapeUriString(createTaskString());
-			System.Diagnostics.Process.Start(facebook_url_
+			UrlOpener.Open(facebook_url_
 				+ System.Uri.EscapeUriString(redirect_url_)
 				+ quote_ + tasks
 				+ hashtag_

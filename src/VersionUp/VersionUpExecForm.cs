@@ -39,7 +39,7 @@ namespace TaskJenga.VersionUp
 
         private void download_button_Click(object sender, EventArgs e)
         {
-            Process.Start(download_url_);
+            UrlOpener.Open(download_url_);
         }
 
         private void close_button_Click(object sender, EventArgs e)
