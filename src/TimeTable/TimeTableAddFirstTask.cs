@@ -214,6 +214,7 @@ namespace TaskJenga.TimeTable
                             st = ed - new TimeSpan(0, 30, 0);
                         }
                     }
+                    break;
                 }
 
                 //もしタスクカードの終了地点がユニットパネルの範囲内にあり、
