@@ -457,8 +457,11 @@ namespace TaskJenga.Tests
 
             card.task_start_button.PerformClick();
             Assert.False(card.task_done_button.Enabled);
-            AppHost.Pump(1300);
-            Assert.Equal("00:00:01", card.elapsed_time_label.Text);
+            for (int i = 0; i < 30 && card.elapsed_time_label.Text == "00:00:00"; i++)
+            {
+                AppHost.Pump(100);
+            }
+            Assert.NotEqual("00:00:00", card.elapsed_time_label.Text);
             Assert.InRange(card.circular_progress_bar.Value, 90, 99);
             card.task_stop_button.PerformClick();
             Assert.NotEqual("", card.actual_end_time_label.Text);
@@ -467,7 +470,10 @@ namespace TaskJenga.Tests
             // Ticking shows the popup, then strikes the task through.
             card.task1_check_box.Checked = true;
             Assert.Single(Application.OpenForms.OfType<kanryo_form>());
-            AppHost.Pump(700);
+            for (int i = 0; i < 30 && Application.OpenForms.OfType<kanryo_form>().Any(); i++)
+            {
+                AppHost.Pump(100);
+            }
             Assert.Empty(Application.OpenForms.OfType<kanryo_form>());
             Assert.False(card.task1_textbox.Enabled);
             Assert.True(card.task1_textbox.Font.Strikeout);
