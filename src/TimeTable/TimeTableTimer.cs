@@ -133,7 +133,9 @@ namespace TaskJenga.TimeTable
                 TimeTableStretchTask.task_label_mouse_down = false;
                 for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
                 {
-                    time_table_init_control_.setTimeTableTask(i);
+                    // A hidden card keeps its old start, colour and height, which must not be
+                    // copied onto the visible cards that share its start.
+                    if (time_table_init_control_.task_label[i].Visible) time_table_init_control_.setTimeTableTask(i);
                 }
             }
             // A disabled button means a task card is already open, so no second card is started.
