@@ -131,8 +131,11 @@ namespace TaskJenga.DoneTab
                 last_date   = each_task.start_time;
             }
             // Clipboard.SetText throws on an empty string, which this text is when no block falls
-            // in the range.
-            Clipboard.SetText(clip_text);
+            // in the range, so an empty day copies nothing.
+            if (clip_text != "")
+            {
+                Clipboard.SetText(clip_text);
+            }
         }
 
         void getDoneTaskList(ref List<DoneTabShowTag.EachDoneTask> done_task_list, DateTime from_date, DateTime to_date)
