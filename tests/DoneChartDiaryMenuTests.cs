@@ -59,6 +59,30 @@ namespace TaskJenga.Tests
             }
         }
 
+        /// <summary>
+        /// Posts key presses to a control's window, as the X server's key events arrive, so they pass
+        /// the message loop and its filters (Mono's SendKeys does not reach them).
+        /// </summary>
+        public static void PressKeys(MainForm form, Control target, string keys)
+        {
+            // Each MainForm of this test process added its TypeCounter and none removed it; only
+            // the shown form's one counts, as in a run of the program.
+            var current = AppHost.Field<object>(form, "type_counter_");
+            var filters = (System.Collections.ArrayList)typeof(Application).GetField("message_filters", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            foreach (var stale in filters.OfType<ChartTab.TypeCounter>().Where(f => f != current).ToList())
+            {
+                Application.RemoveMessageFilter(stale);
+            }
+            var xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            var post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            foreach (char key in keys)
+            {
+                post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)key, IntPtr.Zero });
+            }
+            AppHost.Pump(200);
+        }
+
         public static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
 
         public static string MessageText(Form form) => (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -304,6 +328,99 @@ namespace TaskJenga.Tests
             Assert.Equal(300, c.done_panel_obj[0, 0].Width);
             Assert.Equal(12f, c.done_rich_text_task[0, 0].Font.Size);
             AppHost.Close(form);
+        }
+    }
+}
+
+namespace TaskJenga.Tests
+{
+    /// <summary>Job 8: the charts.</summary>
+    public class ChartTests : IDisposable
+    {
+        private readonly TestDirectory dir_ = new TestDirectory();
+
+        public void Dispose() => dir_.Dispose();
+
+        private static void addTyping(DateTime day, int hour, int count)
+        {
+            SqlExecuter.executeNoReturnSqlCommand("insert into type_count_table(date, " + string.Join(", ", Enumerable.Range(0, 24).Select(i => "h" + i)) + ") values('"
+                + day.ToString("yyyy/MM/dd") + "', " + string.Join(", ", Enumerable.Range(0, 24).Select(i => i == hour ? "'" + count + "'" : "'0'")) + ")");
+        }
+
+        [Fact]
+        public void TypingIsChartedLiveAgainstTheAverageAndPastDaysShowWithBodyAndMind()
+        {
+            var past = DateTime.Today.AddDays(-3);
+            var form = Drive.StartWith(() =>
+            {
+                addTyping(past, 9, 30);
+                addTyping(past.AddDays(-1), 9, 15);
+                Drive.AddDone(past.AddHours(9.5), 30, "blue", body: "2", mind: "5");
+            });
+            // Two past days and today make three; the total sums every stored count.
+            Assert.Equal("3", form.label_count_day.Text);
+            Assert.Equal("45", form.label_total.Text);
+            Assert.Equal(15, form.today_chart.Series["ave_type"].Points[9].YValues[0]);
+
+            form.MainTabControl.SelectedIndex = 2;
+            AppHost.Pump(100);
+            Drive.PressKeys(form, form.today_chart, "ABC");
+            int hour = DateTime.Now.Hour;
+            Assert.Equal(3UL, ChartTab.TypeCounter.key_count_eachhour[hour]);
+            Assert.Equal(3, form.today_chart.Series["type"].Points[hour].YValues[0]);
+            Assert.Equal("タイプ数: 3", form.today_type_label.Text);
+
+            // The past chart follows the date picked in the Done tab.
+            form.DoneDateListBox.SelectedIndex = 0;
+            AppHost.Call(form.DoneDateListBox, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal(30, form.type_body_mind_chart.Series["type"].Points[9].YValues[0]);
+            Assert.Equal("タイプ数: 30", form.past_type_label.Text);
+            var body = Assert.Single(form.type_body_mind_chart.Series["body"].Points);
+            Assert.Equal(new[] { 9.5, 2 }, new[] { body.XValue, body.YValues[0] });
+            Assert.Equal(5, Assert.Single(form.type_body_mind_chart.Series["mind"].Points).YValues[0]);
+            AppHost.Close(form);
+            Assert.Equal("3", SqlExecuter.executeStringRetSqlCommand("select h" + hour + " from type_count_table where date = '" + DateTime.Now.ToString("yyyy/MM/dd") + "'"));
+        }
+
+        private static Dictionary<string, string> bars(MainForm form)
+        {
+            return form.accumulate_chart.Series["accumulate"].Points.ToDictionary(p => p.AxisLabel, p => p.Label.Replace("\r\n", " "));
+        }
+
+        [Fact]
+        public void EachPeriodSumsTheTimeOfEachColour()
+        {
+            var form = AppHost.Start();
+            Drive.AddDone(DateTime.Today.AddMinutes(1), 45, "blue");
+            Drive.AddDone(DateTime.Today.AddMinutes(50), 90, "blue");
+            Drive.AddDone(DateTime.Now.AddDays(-3), 60, "green");
+            Drive.AddDone(DateTime.Now.AddDays(-40), 125, "pink");
+            form.MainTabControl.SelectedIndex = 2;
+            AppHost.Pump(100);
+
+            form.today_button.PerformClick();
+            var today = bars(form);
+            Assert.Equal(new[] { "blue", "green", "lime", "pink", "yellow", "purple", "orange" }, today.Keys);
+            Assert.Equal("2h 15min", today["blue"]);
+            Assert.Equal("", today["green"]);
+            Assert.Equal(DateTime.Today.ToString("yyyy/MM/dd  -  yyyy/MM/dd ") + "の作業時間", form.chart_period_label.Text);
+
+            form.oneweek_button.PerformClick();
+            Assert.Equal("1h 0min", bars(form)["green"]);
+            Assert.Equal("", bars(form)["pink"]);
+
+            form.all_button.PerformClick();
+            Assert.Equal("2h 5min", bars(form)["pink"]);
+            Assert.Equal(DateTime.Today.AddDays(-40).Date, form.chart_from_data_time.Value.Date);
+
+            // Go counts the two picked days in full.
+            form.chart_from_data_time.Value = DateTime.Today.AddDays(-41);
+            form.chart_to_data_time.Value = DateTime.Today.AddDays(-3);
+            form.go_button.PerformClick();
+            var picked = bars(form);
+            Assert.Equal(new[] { "", "1h 0min", "2h 5min" }, new[] { picked["blue"], picked["green"], picked["pink"] });
+            AppHost.Close(form);
+            Assert.Empty(AppHost.ThreadExceptions);
         }
     }
 }
