@@ -37,14 +37,17 @@ namespace TaskJenga.Tests
         /// </summary>
         public static void WithModals(Action<Form> answer, Action action)
         {
+            var handled = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (open.Visible && !(open is MainForm))
+                    if (open.Visible && !(open is MainForm) && handled.Add(open))
                     {
-                        answer(open);
+                        // Answered after the tick returns: a message box opened by the answer
+                        // would otherwise run inside this tick and keep the timer from firing.
+                        open.BeginInvoke((Action)(() => answer(open)));
                     }
                 }
             };
@@ -93,7 +96,7 @@ namespace TaskJenga.Tests
             var texts = new List<string>();
             WithModals(f =>
             {
-                if (IsMessageBox(f) && f.DialogResult == DialogResult.None)
+                if (IsMessageBox(f))
                 {
                     texts.Add(MessageText(f));
                     f.DialogResult = result;
@@ -419,6 +422,178 @@ namespace TaskJenga.Tests
             form.go_button.PerformClick();
             var picked = bars(form);
             Assert.Equal(new[] { "", "1h 0min", "2h 5min" }, new[] { picked["blue"], picked["green"], picked["pink"] });
+            AppHost.Close(form);
+            Assert.Empty(AppHost.ThreadExceptions);
+        }
+    }
+}
+
+namespace TaskJenga.Tests
+{
+    /// <summary>Job 9: the diary, and its password lock.</summary>
+    public class DiaryTests : IDisposable
+    {
+        private readonly TestDirectory dir_ = new TestDirectory();
+        private readonly CultureInfo culture_ = Thread.CurrentThread.CurrentCulture;
+
+        public DiaryTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ja-JP");
+        }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentCulture = culture_;
+            dir_.Dispose();
+        }
+
+        private static MainForm startOnDiary()
+        {
+            var form = AppHost.Start();
+            form.MainTabControl.SelectedIndex = 4;
+            AppHost.Pump(100);
+            return form;
+        }
+
+        private static string textOf(string date) => SqlExecuter.executeStringRetSqlCommand("select diary_text from diary_table where date = '" + date + "'");
+
+        [Fact]
+        public void EntriesAreAddedEditedListedAndDeletedAndTheNotesShowTheirGuides()
+        {
+            var form = startOnDiary();
+            Assert.False(form.diary_rich_text_box.Enabled);
+            form.dairy_add_button.PerformClick();
+            string date = form.dairy_date_label_text.Text;
+            Assert.Matches(@"^\d{4}/\d\d/\d\d \(.\) \d\d:\d\d:\d\d\.\d{3}$", date);
+            Assert.True(form.diary_rich_text_box.Enabled);
+            var item = Assert.Single(form.dairy_list_view.Items.Cast<ListViewItem>());
+            Assert.True(item.Selected);
+            Assert.Equal(date.Substring(2, 8) + "\r\n    " + date.Substring(12, 1) + "\r\n " + date.Substring(15, 5), item.SubItems[0].Text);
+
+            // The summary follows the text: line breaks dropped, 30 characters and "...".
+            form.diary_rich_text_box.Text = "今日は\n" + new string('あ', 40);
+            Assert.Equal("今日は" + new string('あ', 27) + "...", item.SubItems[1].Text);
+
+            form.target_button.PerformClick();
+            Assert.Equal("目標", form.dairy_date_label_text.Text);
+            Assert.StartsWith("この欄は、設定した目標を", form.diary_rich_text_box.Text);
+            Assert.Equal("今日は\n" + new string('あ', 40), textOf(date));
+            form.body_button.PerformClick();
+            Assert.StartsWith("この欄は、体力が低下したとき", form.diary_rich_text_box.Text);
+            form.mind_button.PerformClick();
+            Assert.Equal("Mind", form.dairy_date_label_text.Text);
+            form.diary_rich_text_box.Text = "深呼吸";
+            form.target_button.PerformClick();
+            Assert.Equal("深呼吸", SqlExecuter.executeStringRetSqlCommand("select mind from target_table where rowid = 1"));
+
+            form.dairy_list_view.Items[0].Selected = true;
+            AppHost.Pump(50);
+            Drive.MenuClick(form.diary_context_menustrip, form.dairy_list_view, form.delete_tool_strip_menu_item);
+            Assert.Empty(form.dairy_list_view.Items);
+            Assert.Equal("0", SqlExecuter.executeStringRetSqlCommand("select count(*) from diary_table"));
+            Assert.False(form.diary_rich_text_box.Enabled);
+            AppHost.Close(form);
+            Assert.Empty(AppHost.ThreadExceptions);
+        }
+
+        [Fact]
+        public void SwitchingEntriesSavesTheOpenOneAndSearchListsMatchingEntries()
+        {
+            var form = startOnDiary();
+            form.dairy_add_button.PerformClick();
+            string first = form.dairy_date_label_text.Text;
+            form.diary_rich_text_box.Text = "apple pie";
+            AppHost.Pump(20);
+            form.dairy_add_button.PerformClick();
+            string second = form.dairy_date_label_text.Text;
+            Assert.NotEqual(first, second);
+            Assert.Equal("apple pie", textOf(first));
+            form.diary_rich_text_box.Text = "banana split";
+
+            // Newest first; picking the older one saves the newer one and loads the older text.
+            Assert.Equal(new[] { "banana split", "apple pie" }, form.dairy_list_view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            form.dairy_list_view.Items[1].Selected = true;
+            AppHost.Pump(50);
+            Assert.Equal("banana split", textOf(second));
+            Assert.Equal(first, form.dairy_date_label_text.Text);
+            Assert.Equal("apple pie", form.diary_rich_text_box.Text);
+
+            form.retrieval_textbox.Text = "banana";
+            Assert.Equal("banana split", Assert.Single(form.dairy_list_view.Items.Cast<ListViewItem>()).SubItems[1].Text);
+            Assert.Equal(second, form.dairy_date_label_text.Text);
+            form.retrieval_textbox.Text = "cherry";
+            Assert.Empty(form.dairy_list_view.Items);
+            Assert.False(form.diary_rich_text_box.Enabled);
+            form.retrieval_textbox.Text = "";
+            form.retrieval_button.PerformClick();
+            Assert.Equal(2, form.dairy_list_view.Items.Count);
+            Assert.Equal("apple pie", textOf(first));
+            AppHost.Close(form);
+        }
+
+        /// <summary>Answers the password forms with the given text and every message box with Yes.</summary>
+        private static List<string> answer(string password, Action action, List<string> seen = null)
+        {
+            var texts = new List<string>();
+            Drive.WithModals(f =>
+            {
+                seen?.Add(f.GetType().Name);
+                if (Drive.IsMessageBox(f))
+                {
+                    texts.Add(Drive.MessageText(f));
+                    f.DialogResult = DialogResult.Yes;
+                }
+                else if (f is DiaryTab.DiaryPassSettingForm)
+                {
+                    f.Controls.Find("diary_pass_textfield1", true)[0].Text = password;
+                    f.Controls.Find("diary_pass_textfield2", true)[0].Text = password;
+                    ((Button)f.Controls.Find("password_ok_button", true)[0]).PerformClick();
+                }
+                else if (f is DiaryTab.DiaryPassConfirmForm)
+                {
+                    f.Controls.Find("pass_confirm_text", true)[0].Text = password;
+                    ((Button)f.Controls.Find("pass_confirm_button", true)[0]).PerformClick();
+                }
+                else
+                {
+                    Drive.ClickSave(f);
+                }
+            }, action);
+            return texts;
+        }
+
+        [Fact]
+        public void TheLockRefusesAWrongPasswordForTheTabAndTheExport()
+        {
+            var form = startOnDiary();
+            form.dairy_add_button.PerformClick();
+            string date = form.dairy_date_label_text.Text;
+            form.diary_rich_text_box.Text = "secret\nline";
+            form.target_button.PerformClick();
+            answer("pw12", () => AppHost.Call(form.daiary_pass_toggle, "OnClick", EventArgs.Empty));
+            Assert.Equal("pw12", SqlExecuter.executeStringRetSqlCommand("select diary_pass from system_table where rowid = 1"));
+            Assert.Equal("Locked", form.dairy_pass_label.Text);
+
+            form.MainTabControl.SelectedIndex = 0;
+            Assert.Equal(new[] { "入力されたパスワードが違います。" }, answer("wrong", () => form.MainTabControl.SelectedIndex = 4));
+            Assert.Equal(0, form.MainTabControl.SelectedIndex);
+            Assert.Empty(answer("pw12", () => form.MainTabControl.SelectedIndex = 4));
+            Assert.Equal(4, form.MainTabControl.SelectedIndex);
+
+            // The export asks first: a wrong password opens no save dialog.
+            var seen = new List<string>();
+            answer("wrong", () => form.save_dairy_tool_strip_menu_item.PerformClick(), seen);
+            Assert.DoesNotContain("DialogForm", seen);
+            answer("pw12", () => form.save_dairy_tool_strip_menu_item.PerformClick());
+            string file = form.save_file_dialog.FileName;
+            Assert.EndsWith("_diary.txt", file);
+            string saved = File.ReadAllText(file, System.Text.Encoding.GetEncoding("shift_jis"));
+            Assert.Equal(date + "\r\nsecret\r\nline\r\n\r\n\r\n", saved);
+
+            // Switching the toggle off asks, then removes the password.
+            Assert.Equal(new[] { "設定されているパスワード消去しますか？" }, answer("", () => AppHost.Call(form.daiary_pass_toggle, "OnClick", EventArgs.Empty)));
+            Assert.Equal("", SqlExecuter.executeStringRetSqlCommand("select diary_pass from system_table where rowid = 1"));
+            Assert.Equal("Unlocked", form.dairy_pass_label.Text);
             AppHost.Close(form);
             Assert.Empty(AppHost.ThreadExceptions);
         }
