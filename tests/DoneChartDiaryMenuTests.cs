@@ -599,3 +599,155 @@ namespace TaskJenga.Tests
         }
     }
 }
+
+namespace TaskJenga.Tests
+{
+    /// <summary>Job 10 (share), job 11 (menus), job 14 (closing).</summary>
+    public class ShareMenuCloseTests : IDisposable
+    {
+        private readonly TestDirectory dir_ = new TestDirectory();
+
+        public void Dispose() => dir_.Dispose();
+
+        private static void seedToday()
+        {
+            Drive.AddDone(DateTime.Today.AddMinutes(1), 90, "blue", "書く");
+            Drive.AddDone(DateTime.Today.AddMinutes(100), 20, "green", "読む", "0");
+            Drive.AddDone(DateTime.Today.AddDays(-2), 60, "pink", "昔");
+        }
+
+        private static MainForm startOnSocial()
+        {
+            var form = AppHost.Start();
+            seedToday();
+            form.MainTabControl.SelectedIndex = 3;
+            AppHost.Pump(100);
+            Drive.PressKeys(form, form.twitter_button, "AB");
+            return form;
+        }
+
+        [Fact]
+        public void ShareOpensTwitterWithEverySectionAndTheRankingPageOpens()
+        {
+            string opened = Drive.RecordBrowser(dir_.Path);
+            var form = startOnSocial();
+            form.twitter_button.PerformClick();
+            form.showRankingButton.PerformClick();
+            var lines = Drive.WaitForLines(opened, 2);
+            string text = "本日は\r\n・書く\r\n\r\nを完了しました。\r\n本日のタイプ数: 2\r\n本日の作業時間: 1時間50分\r\n総作業時間: 2時間50分\r\n";
+            Assert.Contains("http://twitter.com/intent/tweet?text=" + text + "https://share.example/tj&hashtags=TaskJenga", lines.Select(Uri.UnescapeDataString));
+            Assert.Contains("https://tj-ranking.example/taskjenga/taskjenga_ranking/", lines);
+            AppHost.Close(form);
+            Assert.Empty(AppHost.ThreadExceptions);
+        }
+
+        [Fact]
+        public void TheShareTextHoldsOnlyTheCheckedSections()
+        {
+            string opened = Drive.RecordBrowser(dir_.Path);
+            var form = startOnSocial();
+            form.task_content_checkbox.Checked = false;
+            form.type_count_checkbox.Checked = false;
+            form.total_task_checkbox.Checked = false;
+            form.facebook_button.PerformClick();
+            form.task_content_checkbox.Checked = true;
+            form.task_time_checkbox.Checked = false;
+            form.type_count_checkbox.Checked = true;
+            form.facebook_button.PerformClick();
+            var lines = Drive.WaitForLines(opened, 2).Select(Uri.UnescapeDataString).ToArray();
+            string page = "http://www.facebook.com/sharer.php?src=bm&u=https://share.example/tj&quote=";
+            Assert.Equal(page + "本日は\r\n　1個のタスク\r\nを完了しました。\r\n本日の作業時間: 1時間50分\r\n&hashtag=#TaskJenga", lines[0]);
+            Assert.Equal(page + "本日は\r\n・書く\r\n\r\nを完了しました。\r\n本日のタイプ数: 2\r\n&hashtag=#TaskJenga", lines[1]);
+            AppHost.Close(form);
+        }
+
+        private static string saveFrom(MainForm form, ToolStripMenuItem item)
+        {
+            Drive.WithModals(Drive.ClickSave, () => item.PerformClick());
+            return File.ReadAllText(form.save_file_dialog.FileName, System.Text.Encoding.GetEncoding("shift_jis"));
+        }
+
+        [Fact]
+        public void TheMenuSavesTasksAndTypingTogglesTheAlertAndOpensManualAndAbout()
+        {
+            string opened = Drive.RecordBrowser(dir_.Path);
+            var form = AppHost.Start();
+            seedToday();
+            foreach (int back in new[] { 3, 1 })
+            {
+                SqlExecuter.executeNoReturnSqlCommand("insert into type_count_table values('" + DateTime.Today.AddDays(-back).ToString("yyyy/MM/dd") + "', " + string.Join(", ", Enumerable.Range(0, 24).Select(i => i == 9 ? "'" + back + "'" : "'0'")) + ")");
+            }
+            Drive.PressKeys(form, form.MainTabControl, "A");
+
+            string tasks = saveFrom(form, form.save_task_tool_strip_menu_item);
+            Assert.StartsWith("-----------------------------------\r\n" + DateTime.Today.AddDays(-2).ToString("yyyy/MM/dd ddd") + "  の作業\r\n", tasks);
+            Assert.Contains("00:01 - 01:31  (90min) blue\r\n\r\n1. 書く    完了!!\r\n", tasks);
+            Assert.Contains("1. 読む\r\n", tasks);
+
+            var rows = saveFrom(form, form.save_typing_tool_strip_menu_item).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            // One row a day from the first stored day, a missing day as zeros, today from the live counts.
+            Assert.Equal(5, rows.Length);
+            Assert.StartsWith(",0時,1時", rows[0]);
+            Assert.Equal(DateTime.Today.AddDays(-3).ToString("yyyy/MM/dd") + ",0,0,0,0,0,0,0,0,0,3,0", rows[1].Substring(0, 32));
+            Assert.Equal(DateTime.Today.AddDays(-2).ToString("yyyy/MM/dd") + string.Concat(Enumerable.Repeat(",0", 24)), rows[2]);
+            Assert.Equal(DateTime.Today.AddDays(-1).ToString("yyyy/MM/dd") + ",0,0,0,0,0,0,0,0,0,1,0", rows[3].Substring(0, 32));
+            Assert.Equal(1, rows[4].Split(',').Skip(1).Sum(int.Parse));
+
+            Assert.False(form.alert_end_time_menu_item.Checked);
+            form.alert_end_time_menu_item.PerformClick();
+            Assert.Equal("1", SqlExecuter.executeStringRetSqlCommand("select alarm from system_table where rowid = 1"));
+
+            form.manualToolStripMenuItem.PerformClick();
+            Assert.Equal("https://manual.example/taskjenga/taskjenga_manual/", Drive.WaitForLines(opened, 1).Single());
+            form.aboutToolStripMenuItem.PerformClick();
+            var about = Application.OpenForms.OfType<MainFormMenu.AboutForm>().Single();
+            Assert.Equal("Version: 1_0_2", about.version_label.Text);
+            about.Close();
+            AppHost.Close(form);
+
+            form = AppHost.Start();
+            Assert.True(form.alert_end_time_menu_item.Checked);
+            form.alert_end_time_menu_item.PerformClick();
+            Assert.Equal("0", SqlExecuter.executeStringRetSqlCommand("select alarm from system_table where rowid = 1"));
+            AppHost.Close(form);
+            Assert.Empty(AppHost.ThreadExceptions);
+        }
+
+        [Fact]
+        public void ClosingIsRefusedWhileACardIsOpenAndOtherwiseSavesEverything()
+        {
+            var form = AppHost.Start();
+            form.show_task_card_button.PerformClick();
+            AppHost.Pump(100);
+            var card = Application.OpenForms.OfType<TaskCard.TaskCardForm>().Single();
+            Assert.False(form.show_task_card_button.Enabled);
+            Assert.Equal(new[] { "Cardが開いています。先にCardを閉じてください。" }, Drive.AnswerBoxes(DialogResult.OK, () => { form.Close(); AppHost.Pump(300); }));
+            Assert.True(form.Visible);
+            card.Close();
+            AppHost.Pump(100);
+            Assert.True(form.show_task_card_button.Enabled);
+
+            // Unsaved edits of each kind are written when the window closes.
+            var todo = AppHost.Field<TodoTab.TodoTabInitControl>(AppHost.Field<object>(form, "todo_tab_manager_"), "todo_tab_init_control_");
+            todo.todo_textbox[0].Text = "牛乳を買う";
+            form.MainTabControl.SelectedIndex = 4;
+            AppHost.Pump(100);
+            form.dairy_add_button.PerformClick();
+            string date = form.dairy_date_label_text.Text;
+            form.diary_rich_text_box.Text = "閉じる前";
+            Drive.PressKeys(form, form.MainTabControl, "AB");
+            var slot = AppHost.Field<TimeTable.TimeTableManager>(form, "time_table_manager_").time_table_init_control_.task_label[0];
+            slot.Text = "会議";
+            slot.StartTime = DateTime.Today.AddHours(10);
+            slot.Height = 30;
+            slot.Visible = true;
+            AppHost.Close(form);
+
+            Assert.Equal("牛乳を買う", SqlExecuter.executeStringRetSqlCommand("select todo_text from todo_table where vertical_num = '0'"));
+            Assert.Equal("閉じる前", SqlExecuter.executeStringRetSqlCommand("select diary_text from diary_table where date = '" + date + "'"));
+            Assert.Equal("2", SqlExecuter.executeStringRetSqlCommand("select h" + DateTime.Now.Hour + " from type_count_table where date = '" + DateTime.Now.ToString("yyyy/MM/dd") + "'"));
+            Assert.Equal("会議", SqlExecuter.executeStringRetSqlCommand("select time_table_text from time_table"));
+            Assert.Empty(AppHost.ThreadExceptions);
+        }
+    }
+}
