@@ -116,7 +116,15 @@ namespace TaskJenga.Tests
             {
                 if (button.Text.Replace("&", "") == "Save")
                 {
-                    button.PerformClick();
+                    if (button.CanSelect)
+                    {
+                        button.PerformClick();
+                        return;
+                    }
+                    // Not shown yet, so PerformClick would do nothing: try again shortly.
+                    var later = new Timer { Interval = 100 };
+                    later.Tick += (s, e) => { later.Dispose(); ClickSave(form); };
+                    later.Start();
                     return;
                 }
             }
@@ -581,6 +589,7 @@ namespace TaskJenga.Tests
             Assert.Equal(4, form.MainTabControl.SelectedIndex);
 
             // The export asks first: a wrong password opens no save dialog.
+            form.save_file_dialog.InitialDirectory = dir_.Path;
             var seen = new List<string>();
             answer("wrong", () => form.save_dairy_tool_strip_menu_item.PerformClick(), seen);
             Assert.DoesNotContain("DialogForm", seen);
@@ -661,8 +670,9 @@ namespace TaskJenga.Tests
             AppHost.Close(form);
         }
 
-        private static string saveFrom(MainForm form, ToolStripMenuItem item)
+        private string saveFrom(MainForm form, ToolStripMenuItem item)
         {
+            form.save_file_dialog.InitialDirectory = dir_.Path;
             Drive.WithModals(Drive.ClickSave, () => item.PerformClick());
             return File.ReadAllText(form.save_file_dialog.FileName, System.Text.Encoding.GetEncoding("shift_jis"));
         }
