@@ -33,7 +33,7 @@ namespace TaskJenga.TodoTab
             // index_to is exclusive: (3, 6) tints rows 3, 4 and 5. Equal indexes tint nothing but
             // still return true. Out-of-range arguments return false and leave every colour
             // unchanged.
-            if (index_from < 0 || index_to > TodoTabInitControl.TEXT_BOX_NUM - 1)
+            if (index_from < 0 || index_to > TodoTabInitControl.TEXT_BOX_NUM)
             {
                 return false;
             }
