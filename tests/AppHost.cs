@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -42,22 +44,22 @@ namespace TaskJenga.Tests
         }
 
         /// <summary>
-        /// Answers every message box that opens while it runs with its default button and
-        /// records its text, so no test waits on one.
+        /// Runs the action while a timer hands every open form to answer (message boxes, the save
+        /// dialog, password forms), so no test waits on a modal window.
         /// </summary>
-        public static List<string> AnswerMessageBoxes(Action action)
+        public static void WithModals(Action<Form> answer, Action action)
         {
-            var texts = new List<string>();
+            var handled = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form open in Application.OpenForms)
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (open.GetType().Name == "MessageBoxForm")
+                    if (open.Visible && !(open is MainForm) && handled.Add(open))
                     {
-                        texts.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open));
-                        open.DialogResult = DialogResult.OK;
-                        break;
+                        // Answered after the tick returns: a message box opened by the answer
+                        // would otherwise run inside this tick and keep the timer from firing.
+                        open.BeginInvoke((Action)(() => answer(open)));
                     }
                 }
             };
@@ -70,7 +72,43 @@ namespace TaskJenga.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        public static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
+
+        public static string MessageText(Form form) => (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        /// <summary>Answers every message box with result and returns their texts.</summary>
+        public static List<string> AnswerMessageBoxes(DialogResult result, Action action)
+        {
+            var texts = new List<string>();
+            WithModals(f =>
+            {
+                if (IsMessageBox(f))
+                {
+                    texts.Add(MessageText(f));
+                    f.DialogResult = result;
+                }
+            }, action);
             return texts;
+        }
+
+        public static string RecordBrowser(string dir)
+        {
+            string opened = Path.Combine(dir, "opened.txt");
+            File.WriteAllText(Path.Combine(dir, "browser"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            Environment.SetEnvironmentVariable("BROWSER", "sh " + Path.Combine(dir, "browser"));
+            return opened;
+        }
+
+        public static string[] WaitForLines(string file, int count)
+        {
+            var until = DateTime.Now.AddSeconds(5);
+            while (DateTime.Now < until && (!File.Exists(file) || File.ReadAllLines(file).Length < count))
+            {
+                AppHost.Pump(100);
+            }
+            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
         }
 
         public static void Pump(int milliseconds)

@@ -32,37 +32,6 @@ namespace TaskJenga.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer hands every open form to answer (message boxes, the save
-        /// dialog, password forms), so no test waits on a modal window.
-        /// </summary>
-        public static void WithModals(Action<Form> answer, Action action)
-        {
-            var handled = new HashSet<Form>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.Visible && !(open is MainForm) && handled.Add(open))
-                    {
-                        // Answered after the tick returns: a message box opened by the answer
-                        // would otherwise run inside this tick and keep the timer from firing.
-                        open.BeginInvoke((Action)(() => answer(open)));
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        /// <summary>
         /// Posts key presses to a control's window, as the X server's key events arrive, so they pass
         /// the message loop and its filters (Mono's SendKeys does not reach them).
         /// </summary>
@@ -84,25 +53,6 @@ namespace TaskJenga.Tests
                 post.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)key, IntPtr.Zero });
             }
             AppHost.Pump(200);
-        }
-
-        public static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
-
-        public static string MessageText(Form form) => (string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
-        /// <summary>Answers every message box with result and returns their texts.</summary>
-        public static List<string> AnswerBoxes(DialogResult result, Action action)
-        {
-            var texts = new List<string>();
-            WithModals(f =>
-            {
-                if (IsMessageBox(f))
-                {
-                    texts.Add(MessageText(f));
-                    f.DialogResult = result;
-                }
-            }, action);
-            return texts;
         }
 
         /// <summary>Clicks Save in Mono's file dialog (setting DialogResult would give Cancel).</summary>
@@ -143,24 +93,6 @@ namespace TaskJenga.Tests
         }
 
         /// <summary>A $BROWSER script that appends each opened address to a file.</summary>
-        public static string RecordBrowser(string dir)
-        {
-            string opened = Path.Combine(dir, "opened.txt");
-            File.WriteAllText(Path.Combine(dir, "browser"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
-            Environment.SetEnvironmentVariable("BROWSER", "sh " + Path.Combine(dir, "browser"));
-            return opened;
-        }
-
-        public static string[] WaitForLines(string file, int count)
-        {
-            var until = DateTime.Now.AddSeconds(5);
-            while (DateTime.Now < until && (!File.Exists(file) || File.ReadAllLines(file).Length < count))
-            {
-                AppHost.Pump(100);
-            }
-            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
-        }
-
         /// <summary>Starts, seeds through the action, and restarts so the program reads the rows as on a later start.</summary>
         public static MainForm StartWith(Action seed)
         {
@@ -277,10 +209,10 @@ namespace TaskJenga.Tests
             Assert.Equal("blue", SqlExecuter.executeStringRetSqlCommand("select color from task_table where start_time = '2024/05/10 09:00:00'"));
 
             // No keeps the card; Yes deletes that one row and redraws.
-            Assert.Equal(new[] { "本当に削除しますか？" }, Drive.AnswerBoxes(DialogResult.No, () =>
+            Assert.Equal(new[] { "本当に削除しますか？" }, AppHost.AnswerMessageBoxes(DialogResult.No, () =>
                 Drive.MenuClick(form.done_task_edit_menutrip, c.done_panel_obj[0, 0], form.done_task_delete_menuitem)));
             Assert.Equal("4", SqlExecuter.executeStringRetSqlCommand("select count(*) from task_table"));
-            Drive.AnswerBoxes(DialogResult.Yes, () =>
+            AppHost.AnswerMessageBoxes(DialogResult.Yes, () =>
                 Drive.MenuClick(form.done_task_edit_menutrip, c.done_panel_obj[0, 0], form.done_task_delete_menuitem));
             Assert.Equal("0", SqlExecuter.executeStringRetSqlCommand("select count(*) from task_table where start_time = '2024/05/10 09:00:00'"));
             Assert.Equal("3", SqlExecuter.executeStringRetSqlCommand("select count(*) from task_table"));
@@ -543,12 +475,12 @@ namespace TaskJenga.Tests
         private static List<string> answer(string password, Action action, List<string> seen = null)
         {
             var texts = new List<string>();
-            Drive.WithModals(f =>
+            AppHost.WithModals(f =>
             {
                 seen?.Add(f.GetType().Name);
-                if (Drive.IsMessageBox(f))
+                if (AppHost.IsMessageBox(f))
                 {
-                    texts.Add(Drive.MessageText(f));
+                    texts.Add(AppHost.MessageText(f));
                     f.DialogResult = DialogResult.Yes;
                 }
                 else if (f is DiaryTab.DiaryPassSettingForm)
@@ -638,11 +570,11 @@ namespace TaskJenga.Tests
         [Fact]
         public void ShareOpensTwitterWithEverySectionAndTheRankingPageOpens()
         {
-            string opened = Drive.RecordBrowser(dir_.Path);
+            string opened = AppHost.RecordBrowser(dir_.Path);
             var form = startOnSocial();
             form.twitter_button.PerformClick();
             form.showRankingButton.PerformClick();
-            var lines = Drive.WaitForLines(opened, 2);
+            var lines = AppHost.WaitForLines(opened, 2);
             string text = "本日は\r\n・書く\r\n\r\nを完了しました。\r\n本日のタイプ数: 2\r\n本日の作業時間: 1時間50分\r\n総作業時間: 2時間50分\r\n";
             Assert.Contains("http://twitter.com/intent/tweet?text=" + text + "https://share.example/tj&hashtags=TaskJenga", lines.Select(Uri.UnescapeDataString));
             Assert.Contains("https://tj-ranking.example/taskjenga/taskjenga_ranking/", lines);
@@ -653,7 +585,7 @@ namespace TaskJenga.Tests
         [Fact]
         public void TheShareTextHoldsOnlyTheCheckedSections()
         {
-            string opened = Drive.RecordBrowser(dir_.Path);
+            string opened = AppHost.RecordBrowser(dir_.Path);
             var form = startOnSocial();
             form.task_content_checkbox.Checked = false;
             form.type_count_checkbox.Checked = false;
@@ -663,7 +595,7 @@ namespace TaskJenga.Tests
             form.task_time_checkbox.Checked = false;
             form.type_count_checkbox.Checked = true;
             form.facebook_button.PerformClick();
-            var lines = Drive.WaitForLines(opened, 2).Select(Uri.UnescapeDataString).ToArray();
+            var lines = AppHost.WaitForLines(opened, 2).Select(Uri.UnescapeDataString).ToArray();
             string page = "http://www.facebook.com/sharer.php?src=bm&u=https://share.example/tj&quote=";
             Assert.Equal(page + "本日は\r\n　1個のタスク\r\nを完了しました。\r\n本日の作業時間: 1時間50分\r\n&hashtag=#TaskJenga", lines[0]);
             Assert.Equal(page + "本日は\r\n・書く\r\n\r\nを完了しました。\r\n本日のタイプ数: 2\r\n&hashtag=#TaskJenga", lines[1]);
@@ -673,14 +605,14 @@ namespace TaskJenga.Tests
         private string saveFrom(MainForm form, ToolStripMenuItem item)
         {
             form.save_file_dialog.InitialDirectory = dir_.Path;
-            Drive.WithModals(Drive.ClickSave, () => item.PerformClick());
+            AppHost.WithModals(Drive.ClickSave, () => item.PerformClick());
             return File.ReadAllText(form.save_file_dialog.FileName, System.Text.Encoding.GetEncoding("shift_jis"));
         }
 
         [Fact]
         public void TheMenuSavesTasksAndTypingTogglesTheAlertAndOpensManualAndAbout()
         {
-            string opened = Drive.RecordBrowser(dir_.Path);
+            string opened = AppHost.RecordBrowser(dir_.Path);
             var form = AppHost.Start();
             seedToday();
             foreach (int back in new[] { 3, 1 })
@@ -708,7 +640,7 @@ namespace TaskJenga.Tests
             Assert.Equal("1", SqlExecuter.executeStringRetSqlCommand("select alarm from system_table where rowid = 1"));
 
             form.manualToolStripMenuItem.PerformClick();
-            Assert.Equal("https://manual.example/taskjenga/taskjenga_manual/", Drive.WaitForLines(opened, 1).Single());
+            Assert.Equal("https://manual.example/taskjenga/taskjenga_manual/", AppHost.WaitForLines(opened, 1).Single());
             form.aboutToolStripMenuItem.PerformClick();
             var about = Application.OpenForms.OfType<MainFormMenu.AboutForm>().Single();
             Assert.Equal("Version: 1_0_2", about.version_label.Text);
@@ -731,7 +663,7 @@ namespace TaskJenga.Tests
             AppHost.Pump(100);
             var card = Application.OpenForms.OfType<TaskCard.TaskCardForm>().Single();
             Assert.False(form.show_task_card_button.Enabled);
-            Assert.Equal(new[] { "Cardが開いています。先にCardを閉じてください。" }, Drive.AnswerBoxes(DialogResult.OK, () => { form.Close(); AppHost.Pump(300); }));
+            Assert.Equal(new[] { "Cardが開いています。先にCardを閉じてください。" }, AppHost.AnswerMessageBoxes(DialogResult.OK, () => { form.Close(); AppHost.Pump(300); }));
             Assert.True(form.Visible);
             card.Close();
             AppHost.Pump(100);

@@ -51,7 +51,7 @@ namespace TaskJenga.Tests
             var nick_form = Application.OpenForms.OfType<SocialTab.SetNickNameForm>().Single();
             ((TextBox)nick_form.Controls.Find("nick_name_text", true)[0]).Text = name;
             ((CheckBox)nick_form.Controls.Find("doui_checkBox", true)[0]).Checked = true;
-            var texts = AppHost.AnswerMessageBoxes(() =>
+            var texts = AppHost.AnswerMessageBoxes(DialogResult.OK, () =>
             {
                 ((Button)nick_form.Controls.Find("nickname_ok_button", true)[0]).PerformClick();
                 AppHost.Pump(3200);
@@ -107,34 +107,28 @@ namespace TaskJenga.Tests
         {
             service_.Version = "9_9_9";
             string label = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            Action<Form> answer = f =>
             {
-                var notice = Application.OpenForms.OfType<VersionUpExecForm>().FirstOrDefault();
-                if (notice != null)
+                if (f is VersionUpExecForm notice)
                 {
                     label = notice.version_label.Text;
                     notice.not_nortify_check_box.Checked = true;
                     notice.close_button.PerformClick();
                 }
             };
-            timer.Start();
-            AppHost.Close(AppHost.Start());
+            AppHost.WithModals(answer, () => AppHost.Close(AppHost.Start()));
             Assert.Contains("9_9_9", label);
             Assert.Equal("9_9_9", SqlExecuter.executeStringRetSqlCommand("select nortify_version from system_table where rowid = 1"));
 
             label = null;
-            AppHost.Close(AppHost.Start());
-            timer.Dispose();
+            AppHost.WithModals(answer, () => AppHost.Close(AppHost.Start()));
             Assert.Null(label);
         }
 
         [Fact]
         public void TheAdIsShownAndAClickOpensItsLinkAndIsLogged()
         {
-            string opened = Path.Combine(dir_.Path, "opened.txt");
-            File.WriteAllText(Path.Combine(dir_.Path, "browser"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
-            Environment.SetEnvironmentVariable("BROWSER", "sh " + Path.Combine(dir_.Path, "browser"));
+            string opened = AppHost.RecordBrowser(dir_.Path);
 
             var form = AppHost.Start();
             AppHost.Pump(1000);
@@ -143,7 +137,7 @@ namespace TaskJenga.Tests
             Assert.NotNull(form.ad_picturebox.Image);
             AppHost.Call(form.ad_picturebox, "OnClick", EventArgs.Empty);
             AppHost.Pump(1500);
-            Assert.Equal(service_.AdLink, File.ReadAllText(opened).Trim());
+            Assert.Equal(service_.AdLink, AppHost.WaitForLines(opened, 1).Single());
             Assert.Contains(service_.AdLink, Assert.Single(service_.AdClicks));
             AppHost.Close(form);
         }

@@ -94,24 +94,14 @@ namespace TaskJenga.Tests
         public static List<string> CloseNotices(Action action)
         {
             var texts = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            AppHost.WithModals(f =>
             {
-                foreach (var notice in Application.OpenForms.OfType<NortifyForm>().ToList())
+                if (f is NortifyForm notice)
                 {
                     texts.Add(notice.nortify_label.Text);
                     notice.nortify_ok_button.PerformClick();
                 }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            }, action);
             return texts;
         }
     }
@@ -185,7 +175,7 @@ namespace TaskJenga.Tests
             var rows = Board.Rows(form);
             Board.SetRows(form, "first", "second");
             rows[TodoTabInitControl.TEXT_BOX_NUM - 1].Text = "last";
-            var texts = AppHost.AnswerMessageBoxes(() =>
+            var texts = AppHost.AnswerMessageBoxes(DialogResult.OK, () =>
             {
                 Board.Enter(rows[0]);
                 Board.Enter(rows[TodoTabInitControl.TEXT_BOX_NUM - 1]);
