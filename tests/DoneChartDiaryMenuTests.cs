@@ -452,6 +452,8 @@ namespace TaskJenga.Tests
 
             // Newest first; picking the older one saves the newer one and loads the older text.
             Assert.Equal(new[] { "banana split", "apple pie" }, form.dairy_list_view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            // Each row is drawn in its own place.
+            Assert.True(form.dairy_list_view.Items[1].SubItems[1].Bounds.Top > form.dairy_list_view.Items[0].SubItems[1].Bounds.Top);
             form.dairy_list_view.Items[1].Selected = true;
             AppHost.Pump(50);
             Assert.Equal("banana split", textOf(second));

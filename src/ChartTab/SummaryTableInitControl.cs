@@ -71,6 +71,8 @@ namespace TaskJenga.ChartTab
                 date_label[x].Text = "";
                 date_label[x].Location = new System.Drawing.Point(INIT_LOCATION_X + TIME_UNIT_WIDTH * x, INIT_LOCATION_Y - 15);
                 date_label[x].Visible = true;
+                // Above today_chart, which can reach down over the header row.
+                date_label[x].BringToFront();
             }
 
             for (int x=0; x<TWENTY_HOURS/2; x++)

@@ -152,14 +152,14 @@ namespace TaskJenga.DiaryTab
 
             main_form_.diary_rich_text_box.Enabled = true;
 
-            //日付のフォーマットフォルト
-            item = new ListViewItem(new ListViewItem.ListViewSubItem[] { new ListViewItem.ListViewSubItem(null, "18/08/08"
-                , System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)))),(new ListViewItem.ListViewSubItem(null, "の",
-            System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))))) }, -1);
-                
             //日付と時刻のフォーマットフォルト
             for (int i=date.Count()-1; i >= 0; i--)
             {
+                //日付のフォーマットフォルト
+                item = new ListViewItem(new ListViewItem.ListViewSubItem[] { new ListViewItem.ListViewSubItem(null, "18/08/08"
+                    , System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)))),(new ListViewItem.ListViewSubItem(null, "の",
+                System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))))) }, -1);
+
                 item.SubItems[0].Text = date[i].Substring(2, 8);
                 item.SubItems[0].Text += "\r\n    " + date[i].Substring(12, 1) + "\r\n ";
                 item.SubItems[0].Text += date[i].Substring(15, 5);
@@ -172,7 +172,7 @@ namespace TaskJenga.DiaryTab
                 
                 item.SubItems[1].Text = itemText;
 
-                main_form_.dairy_list_view.Items.Add((ListViewItem)item.Clone());
+                main_form_.dairy_list_view.Items.Add(item);
 
 
                 list_item_date_list_.Add(date[i]);
@@ -231,14 +231,14 @@ namespace TaskJenga.DiaryTab
 
             main_form_.diary_rich_text_box.Enabled = true;
 
-            //日付のフォーマットフォルト
-            item = new ListViewItem(new ListViewItem.ListViewSubItem[] { new ListViewItem.ListViewSubItem(null, "18/08/08"
-                , System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)))),(new ListViewItem.ListViewSubItem(null, "の",
-            System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))))) }, -1);
-
             //日付と時刻のフォーマットフォルト
             for (int i = date.Count() - 1; i >= 0; i--)
             {
+                //日付のフォーマットフォルト
+                item = new ListViewItem(new ListViewItem.ListViewSubItem[] { new ListViewItem.ListViewSubItem(null, "18/08/08"
+                    , System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)))),(new ListViewItem.ListViewSubItem(null, "の",
+                System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))))) }, -1);
+
                 item.SubItems[0].Text = date[i].Substring(2, 8);
                 item.SubItems[0].Text += "\r\n    " + date[i].Substring(12, 1) + "\r\n ";
                 item.SubItems[0].Text += date[i].Substring(15, 5);
@@ -251,7 +251,7 @@ namespace TaskJenga.DiaryTab
 
                 item.SubItems[1].Text = itemText;
 
-                main_form_.dairy_list_view.Items.Add((ListViewItem)item.Clone());
+                main_form_.dairy_list_view.Items.Add(item);
 
 
                 list_item_date_list_.Add(date[i]);

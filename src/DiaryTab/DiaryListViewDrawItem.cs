@@ -62,7 +62,11 @@ namespace TaskJenga.DiaryTab
                 }
 
                 e.Graphics.FillRectangle(brush, e.Bounds);
-                e.Item.ForeColor = Color.FromArgb(5, 5, 5);
+                // Mono repaints the item on every ForeColor set, even to the same colour.
+                if (e.Item.ForeColor != Color.FromArgb(5, 5, 5))
+                {
+                    e.Item.ForeColor = Color.FromArgb(5, 5, 5);
+                }
             }
 
             //ListViewでitemを描画
