@@ -30,6 +30,7 @@ namespace TaskJenga.Tests
             Pump(200);
             // The clock would open cards and notices in the middle of a test.
             form.time_table_timer.Stop();
+            RunFinalizers();
             return form;
         }
 
@@ -39,8 +40,20 @@ namespace TaskJenga.Tests
             form.Close();
             Pump(50);
             form.Dispose();
+            RunFinalizers();
             // A later start in the same process must see the file as a restart does.
             CommonConstValue.is_exist_db_file = System.IO.File.Exists(CommonConstValue.db_file);
+        }
+
+        /// <summary>
+        /// Mono leaves GDI+ objects to its finalizer thread (the Graphics that a form's autoscaling
+        /// measures with, fonts, the clip region of every paint), and libgdiplus is not safe to
+        /// call from two threads at once: their finalizers run here, while this thread draws nothing.
+        /// </summary>
+        static void RunFinalizers()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>

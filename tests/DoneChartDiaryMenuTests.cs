@@ -593,6 +593,8 @@ namespace TaskJenga.Tests
             form.type_count_checkbox.Checked = false;
             form.total_task_checkbox.Checked = false;
             form.facebook_button.PerformClick();
+            // Each click starts its own browser: wait for the first, so the two lines keep their order.
+            AppHost.WaitForLines(opened, 1);
             form.task_content_checkbox.Checked = true;
             form.task_time_checkbox.Checked = false;
             form.type_count_checkbox.Checked = true;
