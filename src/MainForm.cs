@@ -228,11 +228,11 @@ namespace TaskJenga
             {
                 MessageBox.Show("Cardが開いています。先にCardを閉じてください。");
                 e.Cancel = true;
+                return;
             }
 
-            // These Closing calls run on every FormClosing, even when the branch above has set
-            // e.Cancel. They also assume MainForm_Load finished, because every manager used here
-            // is created there.
+            // These Closing calls run only when the window really closes. They assume
+            // MainForm_Load finished, because every manager used here is created there.
             todo_tab_manager_.Closing();
             type_counter_.Closing();
             dairy_list_view_accesser_.Closing();

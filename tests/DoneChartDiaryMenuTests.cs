@@ -667,15 +667,17 @@ namespace TaskJenga.Tests
             AppHost.Pump(100);
             var card = Application.OpenForms.OfType<TaskCard.TaskCardForm>().Single();
             Assert.False(form.show_task_card_button.Enabled);
+            var todo = AppHost.Field<TodoTab.TodoTabInitControl>(AppHost.Field<object>(form, "todo_tab_manager_"), "todo_tab_init_control_");
+            todo.todo_textbox[0].Text = "牛乳を買う";
             Assert.Equal(new[] { "Cardが開いています。先にCardを閉じてください。" }, AppHost.AnswerMessageBoxes(DialogResult.OK, () => { form.Close(); AppHost.Pump(300); }));
             Assert.True(form.Visible);
+            // A refused close saves nothing.
+            Assert.Equal("", SqlExecuter.executeStringRetSqlCommand("select todo_text from todo_table where vertical_num = '0'"));
             card.Close();
             AppHost.Pump(100);
             Assert.True(form.show_task_card_button.Enabled);
 
             // Unsaved edits of each kind are written when the window closes.
-            var todo = AppHost.Field<TodoTab.TodoTabInitControl>(AppHost.Field<object>(form, "todo_tab_manager_"), "todo_tab_init_control_");
-            todo.todo_textbox[0].Text = "牛乳を買う";
             form.MainTabControl.SelectedIndex = 4;
             AppHost.Pump(100);
             form.dairy_add_button.PerformClick();

@@ -338,6 +338,11 @@ namespace TaskJenga.Tests
             Assert.Equal(new[] { "design", "review", "mail" }, cards.Select(c => c.Text));
             Assert.Equal(new[] { 40, 104, 168 }, cards.Select(c => c.Left));
             Assert.All(cards, c => Assert.Equal((slot.StartTime.AddMinutes(5), 50, CommonConstValue.COLOR_GREEN_TRANS.ToArgb()), (c.StartTime, c.Height, c.BackColor.ToArgb())));
+            // A save whose inserts fail leaves the saved cards as they were.
+            SqlExecuter.executeNoReturnSqlCommand("create trigger refuse_insert before insert on time_table begin select raise(abort, 'refused'); end");
+            Assert.ThrowsAny<Exception>(() => ((TimeTableManager)Board.TimeTableManager(form)).time_table_sql_init_closer_.Closing());
+            Assert.Equal("3", SqlExecuter.executeStringRetSqlCommand("select count(*) from time_table"));
+            SqlExecuter.executeNoReturnSqlCommand("drop trigger refuse_insert");
             AppHost.Close(form);
             Assert.Empty(AppHost.ThreadExceptions);
         }
@@ -457,16 +462,19 @@ namespace TaskJenga.Tests
             Assert.NotEqual("", card.actual_end_time_label.Text);
             Assert.False(card.task_count_timer.Enabled);
 
-            // Ticking shows the popup, then strikes the task through.
+            // Ticking shows the popup, then strikes the task through; a second tick while the popup
+            // shows strikes both. Unticking opens the task again.
             card.task1_check_box.Checked = true;
             Assert.Single(Application.OpenForms.OfType<kanryo_form>());
+            card.task2_check_box.Checked = true;
             for (int i = 0; i < 30 && Application.OpenForms.OfType<kanryo_form>().Any(); i++)
             {
                 AppHost.Pump(100);
             }
             Assert.Empty(Application.OpenForms.OfType<kanryo_form>());
-            Assert.False(card.task1_textbox.Enabled);
-            Assert.True(card.task1_textbox.Font.Strikeout);
+            Assert.Equal((false, true, false, true), (card.task1_textbox.Enabled, card.task1_textbox.Font.Strikeout, card.task2_textbox.Enabled, card.task2_textbox.Font.Strikeout));
+            card.task2_check_box.Checked = false;
+            Assert.True(card.task2_textbox.Enabled);
 
             // A ToDo row goes into an empty slot only.
             Assert.Equal(DragDropEffects.None, Board.DropRow(card.task2_textbox, 0, 5, 5));

@@ -136,8 +136,10 @@ namespace TaskJenga.ChartTab
                     // exactly on midnight, is not matched.
                     if (show_date.AddDays(i + 1) > each.start_time && show_date.AddDays(i) < each.start_time || show_date.AddDays(i + 1) > each.end_time && show_date.AddDays(i) < each.end_time)
                     {
+                        // With the pool used up the rest are left out, but the headers below are
+                        // still set.
                         if (task_idx >= SHOW_TASK_NUM)
-                            return;
+                            break;
 
                         // Task began on an earlier day: bar starts at the top of the column and
                         // runs to end_time.

@@ -127,6 +127,7 @@ namespace TaskJenga.DiaryTab
                     SQLiteDataReader r = cmd.ExecuteReader();
                     cmd.Dispose();
 
+                    using (r)
                     while (r.Read())
                     {
                         date.Add(r["date"].ToString());
@@ -202,6 +203,7 @@ namespace TaskJenga.DiaryTab
                     SQLiteDataReader r = cmd.ExecuteReader();
                     cmd.Dispose();
 
+                    using (r)
                     while (r.Read())
                     {
                         //検索テキストが含まれていたら表に入れる

@@ -42,26 +42,27 @@ namespace TaskJenga.DiaryTab
                     is_pass_get = true;
                 }
 
-                Brush brush = new SolidBrush(CommonConstValue.COLOR_BLUE_TRANS);
+                SolidBrush brush = new SolidBrush(CommonConstValue.COLOR_BLUE_TRANS);
 
                 if(local_hash <= 1)
                 {
-                    brush = new SolidBrush(CommonConstValue.COLOR_GOLD);
+                    brush.Color = CommonConstValue.COLOR_GOLD;
                 }
                 else if (local_hash <= 64)
                 {
-                    brush = new SolidBrush(CommonConstValue.COLOR_LIME_TRANS);
+                    brush.Color = CommonConstValue.COLOR_LIME_TRANS;
                 }
                 else if(local_hash <= 128)
                 {
-                    brush = new SolidBrush(CommonConstValue.COLOR_ORANGE_TRANS);
+                    brush.Color = CommonConstValue.COLOR_ORANGE_TRANS;
                 }
                 else if (local_hash <= 192)
                 {
-                    brush = new SolidBrush(CommonConstValue.COLOR_GREEN_TRANS);
+                    brush.Color = CommonConstValue.COLOR_GREEN_TRANS;
                 }
 
                 e.Graphics.FillRectangle(brush, e.Bounds);
+                brush.Dispose();
                 // Mono repaints the item on every ForeColor set, even to the same colour.
                 if (e.Item.ForeColor != Color.FromArgb(5, 5, 5))
                 {

@@ -160,6 +160,7 @@ namespace TaskJenga.DoneTab
                     SQLiteDataReader sqr    = cmd.ExecuteReader();
                     cmd.Dispose();
 
+                    using (sqr)
                     while (sqr.Read())
                     {
                         each_task.start_time    = DateTime.Parse(sqr["start_time"].ToString());

@@ -290,9 +290,12 @@ namespace TaskJenga.DoneTab
             body_mind_label[date_num, task_num].Location = new System.Drawing.Point(0, get_card_size() - 20);
             body_mind_label[date_num, task_num].Visible = true;
 
-            // A new Font is made on every call and the old one is not disposed.
-            done_rich_text_task[date_num, task_num].Font = new System.Drawing.Font("游ゴシック", get_font_size(), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            body_mind_label[date_num, task_num].Font = new System.Drawing.Font("游ゴシック", get_font_size(), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            // New Fonts are made only when the size has changed, so repeated refreshes make none.
+            if (done_rich_text_task[date_num, task_num].Font.Size != get_font_size())
+            {
+                done_rich_text_task[date_num, task_num].Font = new System.Drawing.Font("游ゴシック", get_font_size(), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+                body_mind_label[date_num, task_num].Font = new System.Drawing.Font("游ゴシック", get_font_size(), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            }
         }
 
         /// <summary>

@@ -309,6 +309,7 @@ namespace TaskJenga.DoneTab
                     command.Parameters.AddWithValue("@start_time_to", tg.ToString("yyyy/MM/dd HH:mm:ss"));
                     SQLiteDataReader done_list = command.ExecuteReader();
                     command.Dispose();
+                    using (done_list)
                     while (done_list.Read())
                     {
                         done_task_tmp.start_time = DateTime.Parse(done_list["start_time"].ToString());

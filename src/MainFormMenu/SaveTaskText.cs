@@ -150,6 +150,7 @@ namespace TaskJenga.MainFormMenu
                     SQLiteDataReader sql_reader = sql_command.ExecuteReader();
                     sql_command.Dispose();
 
+                    using (sql_reader)
                     while (sql_reader.Read())
                     {
                         // DateTime.Parse throws on an empty or malformed start_time or end_time,

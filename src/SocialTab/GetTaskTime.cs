@@ -28,6 +28,7 @@ namespace TaskJenga.SocialTab
 
                     // A task that started inside the window counts in full, even if it ended after
                     // now; rows with an unparsable time throw here.
+                    using (reader)
                     while (reader.Read())
                     {                        
                         time += (System.DateTime.Parse(reader["end_time"].ToString()) - 
@@ -55,6 +56,7 @@ namespace TaskJenga.SocialTab
                     SQLiteDataReader reader = command.ExecuteReader();
                     command.Dispose();
 
+                    using (reader)
                     while (reader.Read())
                     {
                         time += (System.DateTime.Parse(reader["end_time"].ToString()) -

@@ -39,6 +39,7 @@ namespace TaskJenga.SocialTab {
 					sqlite_cmd.Dispose();
 					// If several rows share yesterday's date, the last row read overwrites the
 					// earlier ones rather than being added.
+					using (sqlite_datareader)
 					while (sqlite_datareader.Read())
 					{
 						// ulong.Parse throws if a column is null or not a plain non-negative
@@ -106,6 +107,7 @@ namespace TaskJenga.SocialTab {
 					SQLiteDataReader sqlite_datareader = sqlite_cmd.ExecuteReader();
 					sqlite_cmd.Dispose();
 					// Unlike the 24-hour total, rows are summed with += across all matching days.
+					using (sqlite_datareader)
 					while (sqlite_datareader.Read())
 					{
 						chart_value[0] += ulong.Parse(sqlite_datareader["h0"].ToString());

@@ -26,6 +26,7 @@ namespace TaskJenga.SocialTab
 
 					SQLiteDataReader sqlite_datareader = sqlite_cmd.ExecuteReader();
 					sqlite_cmd.Dispose();
+					using (sqlite_datareader)
 					while (sqlite_datareader.Read())
 					{
 						uid1 = sqlite_datareader["uid1"].ToString();

@@ -24,7 +24,7 @@ namespace TaskJenga.SocialTab {
 		private const string facebook_url_ = "http://www.facebook.com/sharer.php?src=bm&u=";
 		private const string redirect_url_ = "https://share.example/tj";
 		private const string quote_ = "&quote=";
-		private const string hashtag_ = "&hashtag=#TaskJenga";
+		private const string hashtag_ = "&hashtag=%23TaskJenga";
 		private const string task_time_string_ = "本日の作業時間: ";
 		private const string type_count_string_ = "本日のタイプ数: ";
 		private const string total_task_time_string_ = "総作業時間: ";
@@ -43,13 +43,13 @@ namespace TaskJenga.SocialTab {
 			getSNSStruct();
 			string url = redirect_url_;
 			string hashtag = "&hashtags=TaskJenga";
-			string tasks = System.Uri.EscapeUriString(createTaskString());
+			string tasks = System.Uri.EscapeDataString(createTaskString());
 			UrlOpener.Open(twitter_url_ + tasks + url + hashtag);
 		}
 
 		private void facebook_button_Click(Object sender, EventArgs e) {
 			getSNSStruct();
-			string tasks = System.Uri.EscapeUriString(createTaskString());
+			string tasks = System.Uri.EscapeDataString(createTaskString());
 			UrlOpener.Open(facebook_url_
 				+ System.Uri.EscapeUriString(redirect_url_)
 				+ quote_ + tasks
@@ -75,6 +75,7 @@ namespace TaskJenga.SocialTab {
 
 					SQLiteDataReader sqlite_datareader = sqlite_cmd.ExecuteReader();
 					sqlite_cmd.Dispose();
+					using (sqlite_datareader)
 					while (sqlite_datareader.Read()) {
 						DateTime db_start_time = DateTime.Parse(sqlite_datareader["start_time"].ToString());
 						DateTime db_end_time = DateTime.Parse(sqlite_datareader["end_time"].ToString());

@@ -14,10 +14,9 @@ namespace TaskJenga.TaskCard
         TaskCardForm task_card_form_;
         kanryo_form kanryo_form_;
         /// <summary>
-        /// Static, so every card shares one pending task number; the timer tick reads it after the
-        /// popup, so a second tick within that window redirects the strike-through.
+        /// The item whose popup is showing; the timer tick strikes it through after the popup.
         /// </summary>
-        private static UInt16 chenged_task_num_;
+        private UInt16 chenged_task_num_;
 
         public TaskCheckBox(TaskCardForm task_card_form)
         {
@@ -33,6 +32,12 @@ namespace TaskJenga.TaskCard
 
             if (task_check_box.Checked)
             {
+                // A popup still showing for another item is finished first, so that item is
+                // struck through too.
+                if (task_card_form_.kanryo_check_timer.Enabled)
+                {
+                    OnTick_FormsTimer(this, EventArgs.Empty);
+                }
                 chenged_task_num_ = convertTasknum(task_check_box);
                 // An empty item is struck at once with no popup, since there is nothing to
                 // celebrate.
@@ -42,8 +47,8 @@ namespace TaskJenga.TaskCard
                     return;
                 }
                 task_card_form_.kanryo_check_timer.Interval = 400;
-                // A handler is added on every tick of a box and never removed, so after n
-                // completions the timer tick runs n handlers.
+                // Removed first, so the timer keeps one handler however many items are ticked.
+                task_card_form_.kanryo_check_timer.Tick -= new EventHandler(this.OnTick_FormsTimer);
                 task_card_form_.kanryo_check_timer.Tick += new EventHandler(this.OnTick_FormsTimer);
                 task_card_form_.kanryo_check_timer.Start();
 

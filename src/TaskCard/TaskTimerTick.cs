@@ -54,11 +54,10 @@ namespace TaskJenga.TaskCard
                 {
                     SystemSounds.Exclamation.Play();
                 }
-                // ShowDialog blocks until closed, so the TopMost setting after it only applies
-                // once the dialog is gone.
+                // TopMost is set before ShowDialog, which blocks until the notice is closed.
                 NortifyForm notifly_form = new NortifyForm("終了時間になりました。",false);
-                notifly_form.ShowDialog();
                 notifly_form.TopMost = true;
+                notifly_form.ShowDialog();
                 notifly_form.Dispose();
             }
             showProgressBar();

@@ -40,6 +40,7 @@ namespace TaskJenga.TimeTable
                     SQLiteDataReader reader = command.ExecuteReader();
                     command.Dispose();
 
+                    using (reader)
                     while (reader.Read())
                     {
                         TimeTableDB time_table_db = new TimeTableDB();
@@ -84,10 +85,6 @@ namespace TaskJenga.TimeTable
         /// </summary>
         public void Closing()
         {
-            // The delete runs on its own, outside the insert transaction, so if an insert fails
-            // the saved rows are already gone.
-            SqlExecuter.executeNoReturnSqlCommand("delete from time_table");
-
             var task_list = new List<TimeTableDB>();
             // timetableの残ってる全部のタスクを取ってくる
             for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
@@ -109,6 +106,13 @@ namespace TaskJenga.TimeTable
                 connection.Open();
                 using (SQLiteTransaction transaction = connection.BeginTransaction())
                 {
+                    // The delete runs in the insert transaction, so if an insert fails the saved
+                    // rows stay.
+                    using (SQLiteCommand command = connection.CreateCommand())
+                    {
+                        command.CommandText = "delete from time_table";
+                        command.ExecuteNonQuery();
+                    }
                     foreach (var element in task_list)
                     {
                         using (SQLiteCommand command = connection.CreateCommand())

@@ -38,6 +38,7 @@ namespace TaskJenga.TodoTab
                     command.CommandText = "select * from todo_table";
                     SQLiteDataReader reader = command.ExecuteReader();
                     command.Dispose();
+                    using (reader)
                     while (reader.Read() == true)
                     {
                         // int.Parse throws on a non-numeric value, so one bad row stops the whole

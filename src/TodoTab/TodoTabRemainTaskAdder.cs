@@ -31,13 +31,15 @@ namespace TaskJenga.TodoTab
         {
             // Each task goes after the last non-empty row, so gaps inside the list stay unfilled.
             // If the last row is occupied, the method returns false; tasks placed before that
-            // point stay in the boxes and are not saved.
+            // point stay in the boxes and are saved.
+            bool is_added_all = true;
             foreach (string todo_text in remain_task)
             {
                 int task_add_index = searchAddIndex();
                 if (task_add_index < 0)
                 {
-                    return false;
+                    is_added_all = false;
+                    break;
                 }
 
                 // An appended task keeps whatever HoriNum the box already had.
@@ -48,7 +50,7 @@ namespace TaskJenga.TodoTab
             // Saved at once rather than only on close.
             todo_tab_init_control_.saveCurrentTodo();
 
-            return true;
+            return is_added_all;
         }
 
         private int searchAddIndex()

@@ -96,10 +96,10 @@ namespace TaskJenga.TodoTab
 
 
         /// <summary>
-        /// Indents the child rows of this line by one, but changes nothing if any child is already
-        /// at level 10 or more.
+        /// Indents the child rows of this line by one, but changes nothing and returns false if any
+        /// child is already at level 10 or more.
         /// </summary>
-        private void indentUnderList(TodoTabInitControl.CustomTextBox this_text_box)
+        private bool indentUnderList(TodoTabInitControl.CustomTextBox this_text_box)
         {
             int search_num = searchWhichNumUnderList(this_text_box);
 
@@ -107,7 +107,7 @@ namespace TaskJenga.TodoTab
             {
                 if (todo_tab_init_control_.todo_textbox[i].HoriNum >= 10)
                 {
-                    return;
+                    return false;
                 }
             }
 
@@ -115,6 +115,7 @@ namespace TaskJenga.TodoTab
             {
                 todo_tab_init_control_.todo_textbox[i].HoriNum++;
             }
+            return true;
         }
 
         /// <summary>
@@ -138,8 +139,8 @@ namespace TaskJenga.TodoTab
 
         /// <summary>
         /// Returns the first row below this one whose indent is no deeper than this one, which ends
-        /// its subtree. E.g. indents 1,2,3,1 from row 0 give 3. With no such row it returns the
-        /// last index, so that last row is never counted as a child.
+        /// its subtree. E.g. indents 1,2,3,1 from row 0 give 3. With no such row the subtree runs to
+        /// the end of the list.
         /// </summary>
         private int searchWhichNumUnderList(TodoTabInitControl.CustomTextBox this_text_box)
         {
@@ -148,7 +149,7 @@ namespace TaskJenga.TodoTab
                 if (this_text_box.HoriNum >= todo_tab_init_control_.todo_textbox[i].HoriNum) { return i; }
             }
 
-            return TodoTabInitControl.TEXT_BOX_NUM - 1;
+            return TodoTabInitControl.TEXT_BOX_NUM;
         }
 
         void PreviewTodoTextBoxKeyDownTab(object sender, PreviewKeyDownEventArgs e)
@@ -175,12 +176,14 @@ namespace TaskJenga.TodoTab
             {
                 e.IsInputKey = true;
                 //先頭ではないかつ一つ上の行のインデントの高さがこの行より高い（もしくは同じ）ならインデントを上げる
-                if (this_text_box.VerNum != 0 && this_text_box.HoriNum <= 10 && todo_tab_init_control_.todo_textbox[this_text_box.VerNum].HoriNum <= todo_tab_init_control_.todo_textbox[this_text_box.VerNum - 1].HoriNum)
+                if (this_text_box.VerNum != 0 && this_text_box.HoriNum < 10 && todo_tab_init_control_.todo_textbox[this_text_box.VerNum].HoriNum <= todo_tab_init_control_.todo_textbox[this_text_box.VerNum - 1].HoriNum)
                 {
                     // Children move with the row before its own indent changes, for the same
-                    // reason as the unindent case.
-                    this.indentUnderList(this_text_box);
-                    todo_tab_init_control_.todo_textbox[this_text_box.VerNum].HoriNum++;
+                    // reason as the unindent case; the row stays when they cannot move.
+                    if (this.indentUnderList(this_text_box))
+                    {
+                        todo_tab_init_control_.todo_textbox[this_text_box.VerNum].HoriNum++;
+                    }
                 }
 
                 todo_tab_init_control_.refreshPanelTextLocation();

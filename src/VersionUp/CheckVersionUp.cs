@@ -47,8 +47,8 @@ namespace TaskJenga.VersionUp
                 if (server_version != db_version)
                 {
                     VersionUpExecForm versionup_form = new VersionUpExecForm(server_version, main_form_);
-                    versionup_form.ShowDialog();
                     versionup_form.TopMost = true;
+                    versionup_form.ShowDialog();
                     versionup_form.Dispose();
                 }
             }
@@ -64,15 +64,16 @@ namespace TaskJenga.VersionUp
             {
                 WebRequest webreq = WebRequest.Create(Properties.Settings.Default.version);
                 webreq.Credentials = CredentialCache.DefaultCredentials;
-                WebResponse webres = webreq.GetResponse();
+                using (WebResponse webres = webreq.GetResponse())
+                using (StreamReader result = new StreamReader(webres.GetResponseStream()))
+                {
+                    string responseFromServer = result.ReadToEnd();
 
-                StreamReader result = new StreamReader(webres.GetResponseStream());
-                string responseFromServer = result.ReadToEnd();
+                    result.Close();
+                    webres.Close();
 
-                result.Close();
-                webres.Close();
-
-                return responseFromServer;
+                    return responseFromServer;
+                }
             }
             catch (WebException)
             {
