@@ -25,6 +25,7 @@ namespace TaskJenga.TaskCard
             task_card_form_.task2_check_box.CheckedChanged += new System.EventHandler(this.task_check_box_CheckedChanged);
             task_card_form_.task3_check_box.CheckedChanged += new System.EventHandler(this.task_check_box_CheckedChanged);
             task_card_form_.task4_check_box.CheckedChanged += new System.EventHandler(this.task_check_box_CheckedChanged);
+            task_card_form_.kanryo_check_timer.Tick += new EventHandler(this.OnTick_FormsTimer);
         }
         private void task_check_box_CheckedChanged(object sender, EventArgs e)
         {
@@ -47,9 +48,6 @@ namespace TaskJenga.TaskCard
                     return;
                 }
                 task_card_form_.kanryo_check_timer.Interval = 400;
-                // Removed first, so the timer keeps one handler however many items are ticked.
-                task_card_form_.kanryo_check_timer.Tick -= new EventHandler(this.OnTick_FormsTimer);
-                task_card_form_.kanryo_check_timer.Tick += new EventHandler(this.OnTick_FormsTimer);
                 task_card_form_.kanryo_check_timer.Start();
 
                 kanryo_form_ = new kanryo_form();
