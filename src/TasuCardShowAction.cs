@@ -16,9 +16,9 @@ namespace TaskJenga
         private RefleshDoneDateList reflesh_done_date_list_;
         private TodoTabRemainTaskAdder todo_tab_remain_task_adder_;
         private TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
 
-        public TasuCardShowAction(MainForm main_form, RefleshDoneDateList reflesh_done_date_list, TodoTabRemainTaskAdder todo_tab_remain_task_adder, TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, TimeTableInitConrol time_table_init_control)
+        public TasuCardShowAction(MainForm main_form, RefleshDoneDateList reflesh_done_date_list, TodoTabRemainTaskAdder todo_tab_remain_task_adder, TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, TimeTableInitControl time_table_init_control)
         {
             main_form_ = main_form;
             reflesh_done_date_list_ = reflesh_done_date_list;

@@ -25,7 +25,7 @@ namespace TaskJenga.Tests
 
         public static object TimeTableManager(MainForm form) => AppHost.Field<object>(form, "time_table_manager_");
 
-        public static TimeTableInitConrol Table(MainForm form) => AppHost.Field<TimeTableInitConrol>(TimeTableManager(form), "time_table_init_control_");
+        public static TimeTableInitControl Table(MainForm form) => AppHost.Field<TimeTableInitControl>(TimeTableManager(form), "time_table_init_control_");
 
         public static void SetRows(MainForm form, params string[] texts)
         {
@@ -74,7 +74,7 @@ namespace TaskJenga.Tests
         public static MouseEventArgs Mouse(MouseButtons button, int y) => new MouseEventArgs(button, button == MouseButtons.None ? 0 : 1, 5, y, 0);
 
         /// <summary>The visible cards, top to bottom and left to right.</summary>
-        public static List<TimeTableInitConrol.CustomLabel> Cards(MainForm form) =>
+        public static List<TimeTableInitControl.CustomLabel> Cards(MainForm form) =>
             Table(form).task_label.Where(l => l.Visible).OrderBy(l => l.StartTime).ThenBy(l => l.Left).ToList();
 
         public static void AddCard(MainForm form, string text, DateTime start, int minutes)

@@ -24,7 +24,7 @@ namespace TaskJenga.TaskCard
         private MainForm main_form_;
         private RefleshDoneDateList reflesh_done_date_list_;
         private TodoTabRemainTaskAdder todo_tab_remain_task_adder_;
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
 
         private ChangeBodyMindToggle change_body_mind_toggle_;
         private ChangeEndTime change_end_time_;
@@ -36,7 +36,7 @@ namespace TaskJenga.TaskCard
         private TaskStop task_stop_;
         private TaskTimerTick task_timer_tick_;
 
-        internal TaskCardForm(MainForm main_form, DateTime end_time, List<string> tasks, Color colour, RefleshDoneDateList reflesh_done_date_list, TodoTabRemainTaskAdder todo_tab_remain_task_adder, TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, TimeTableInitConrol time_table_init_control)
+        internal TaskCardForm(MainForm main_form, DateTime end_time, List<string> tasks, Color colour, RefleshDoneDateList reflesh_done_date_list, TodoTabRemainTaskAdder todo_tab_remain_task_adder, TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, TimeTableInitControl time_table_init_control)
         {
             InitializeComponent();
 

@@ -23,18 +23,18 @@ namespace TaskJenga.TimeTable
         /// </summary>
         private MainForm main_form_;
 
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
 
         private TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
 
-        public TimeTableAddFirstTask(MainForm main_form, TimeTableInitConrol time_table_init_control,
+        public TimeTableAddFirstTask(MainForm main_form, TimeTableInitControl time_table_init_control,
             TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper)
         {
             this.main_form_ = main_form;
             this.time_table_init_control_ = time_table_init_control;
             this.todo_tab_task_card_dd_helper_ = todo_tab_task_card_dd_helper;
 
-            for (int i = 0; i < TimeTableInitConrol.UNIT_PANEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.UNIT_PANEL_NUM; i++)
             {
                 time_table_init_control_.time_unit_label[i].DragOver += new DragEventHandler(TimeUnitPanelDragOver);
                 time_table_init_control_.time_unit_label[i].DragLeave += new EventHandler(TimeUnitPanelDragLeave);
@@ -47,7 +47,7 @@ namespace TaskJenga.TimeTable
 
         private void TimeUnitPanelDragOver(object sender, DragEventArgs e)
         {
-            TimeTableInitConrol.CustomLabel this_time_unit = (TimeTableInitConrol.CustomLabel)sender;
+            TimeTableInitControl.CustomLabel this_time_unit = (TimeTableInitControl.CustomLabel)sender;
             // One pixel equals one minute, so the Y offset in the panel becomes minutes past its
             // StartTime; e.g. Y=20 on a 9:00 panel gives 9:20.
             int mouse_position_to_task_card_y = this_time_unit.PointToClient(new Point(e.X, e.Y)).Y;
@@ -64,7 +64,7 @@ namespace TaskJenga.TimeTable
 
             // A drop is offered only if the free gap is at least 15 minutes and the cursor is left
             // of the task column's right edge.
-            if (resisterd_task_timespan.TotalMinutes >= 15 && mouse_position_to_task_card_x < TimeTableInitConrol.TASK_SIZE_X - 1)
+            if (resisterd_task_timespan.TotalMinutes >= 15 && mouse_position_to_task_card_x < TimeTableInitControl.TASK_SIZE_X - 1)
             {
                 e.Effect = DragDropEffects.Copy;
                 todo_tab_task_card_dd_helper_.taskCardDDChangeColor(true);
@@ -83,7 +83,7 @@ namespace TaskJenga.TimeTable
 
         private void TimeUnitPanelDragDrop(object sender, DragEventArgs e)
         {
-            TimeTableInitConrol.CustomLabel this_time_unit = (TimeTableInitConrol.CustomLabel)sender;
+            TimeTableInitControl.CustomLabel this_time_unit = (TimeTableInitControl.CustomLabel)sender;
             int mouse_position_to_task_card_y = this_time_unit.PointToClient(new Point(e.X, e.Y)).Y;
             int mouse_position_to_task_card_x = this_time_unit.PointToClient(new Point(e.X, e.Y)).X;
 
@@ -96,13 +96,13 @@ namespace TaskJenga.TimeTable
 
             // Refuses the drop only when both the gap is too short and the cursor is outside the
             // task column.
-            if (resisterd_task_timespan.TotalMinutes < 15 && mouse_position_to_task_card_x >= TimeTableInitConrol.TASK_SIZE_X - 1)
+            if (resisterd_task_timespan.TotalMinutes < 15 && mouse_position_to_task_card_x >= TimeTableInitControl.TASK_SIZE_X - 1)
             {
                 todo_tab_task_card_dd_helper_.taskCardDDChangeColor(false);
                 return;
             }
 
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (!time_table_init_control_.task_label[i].Visible)
                 {
@@ -139,7 +139,7 @@ namespace TaskJenga.TimeTable
         private DateTime getEndTimeFromStartTime(DateTime start)
         {
 
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (time_table_init_control_.task_label[i].Visible
                     && time_table_init_control_.task_label[i].StartTime == start)
@@ -156,7 +156,7 @@ namespace TaskJenga.TimeTable
         /// the gap before the next task or after the previous one. A gap longer than 30 minutes is
         /// cut to the 30 minutes touching that task.
         /// </summary>
-        private void getInsertTaskMargin(TimeTableInitConrol.CustomLabel time_unit, DateTime mouse_st, out DateTime st, out TimeSpan ts)
+        private void getInsertTaskMargin(TimeTableInitControl.CustomLabel time_unit, DateTime mouse_st, out DateTime st, out TimeSpan ts)
         {
             //ユニットパネルの範囲を定める。
             st = time_unit.StartTime;
@@ -167,7 +167,7 @@ namespace TaskJenga.TimeTable
             // Tasks sharing a start time are listed once, since they sit side by side.
             List<DateTime> existing_card_list = new List<DateTime>();
 
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (time_table_init_control_.task_label[i].Visible
                     && !existing_card_list.Contains(time_table_init_control_.task_label[i].StartTime))
@@ -230,8 +230,8 @@ namespace TaskJenga.TimeTable
 
                     if (i == existing_card_list.Count() - 1)
                     {
-                        ed = time_table_init_control_.time_unit_label[TimeTableInitConrol.UNIT_PANEL_NUM - 1].StartTime
-                            + new TimeSpan(0, time_table_init_control_.time_unit_label[TimeTableInitConrol.UNIT_PANEL_NUM - 1].Height, 0);
+                        ed = time_table_init_control_.time_unit_label[TimeTableInitControl.UNIT_PANEL_NUM - 1].StartTime
+                            + new TimeSpan(0, time_table_init_control_.time_unit_label[TimeTableInitControl.UNIT_PANEL_NUM - 1].Height, 0);
                         if ((ed - st).TotalMinutes > 30)
                         {
                             // E.g. a task ending 10:00 before a free end at 12:00 gives a slot of

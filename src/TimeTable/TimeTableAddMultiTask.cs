@@ -20,18 +20,18 @@ namespace TaskJenga.TimeTable
         /// </summary>
         private MainForm main_form_;
 
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
 
         private TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
 
-        public TimeTableAddMultiTask(MainForm main_form, TimeTableInitConrol time_tabele_init_control
+        public TimeTableAddMultiTask(MainForm main_form, TimeTableInitControl time_tabele_init_control
             , TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper)
         {
             this.main_form_ = main_form;
             this.time_table_init_control_ = time_tabele_init_control;
             this.todo_tab_task_card_dd_helper_ = todo_tab_task_card_dd_helper;
 
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 time_table_init_control_.task_label[i].DragOver += new DragEventHandler(TaskLabelDragOver);
                 time_table_init_control_.task_label[i].DragLeave += new EventHandler(TaskLabelDragLeave);
@@ -43,7 +43,7 @@ namespace TaskJenga.TimeTable
 
         private void TaskLabelDragOver(object sender, DragEventArgs e)
         {
-            TimeTableInitConrol.CustomLabel this_time_unit = (TimeTableInitConrol.CustomLabel)sender;
+            TimeTableInitControl.CustomLabel this_time_unit = (TimeTableInitControl.CustomLabel)sender;
 
             // At most four tasks may share one start time; past that the drop is refused.
             if (time_table_init_control_.getTimeTableTaskNum(this_time_unit.StartTime) >= 4)
@@ -66,8 +66,8 @@ namespace TaskJenga.TimeTable
 
         private void TaskLabelDragDrop(object sender, DragEventArgs e)
         {
-            TimeTableInitConrol.CustomLabel this_time_unit = (TimeTableInitConrol.CustomLabel)sender;
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            TimeTableInitControl.CustomLabel this_time_unit = (TimeTableInitControl.CustomLabel)sender;
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (!time_table_init_control_.task_label[i].Visible)
                 {

@@ -10,7 +10,7 @@ namespace TaskJenga.TimeTable
     class TimeTableManager
     {
         private MainForm main_form_;
-        public TimeTableInitConrol time_table_init_control_;
+        public TimeTableInitControl time_table_init_control_;
         private TimeTableTimer time_tabe_timer_;
         private TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
         private TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder_;
@@ -28,7 +28,7 @@ namespace TaskJenga.TimeTable
             this.todo_tab_remain_task_adder_ = todo_tab_remain_task_adder;
             this.reflesh_done_date_list_ = reflesh_done_date_list;
 
-            this.time_table_init_control_ = new TimeTableInitConrol(main_form_);
+            this.time_table_init_control_ = new TimeTableInitControl(main_form_);
             // Runs the database load right away, so the cards are filled in before the timer and
             // the drag-and-drop helpers are created.
             this.time_table_sql_init_closer_ = new TimeTableSqlInitCloser(main_form_, this.time_table_init_control_);

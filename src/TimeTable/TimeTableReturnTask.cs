@@ -10,7 +10,7 @@ namespace TaskJenga.TimeTable
     class TimeTableReturnTask
     {
         private MainForm main_form_;
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
         private TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder_;
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace TaskJenga.TimeTable
         /// </summary>
         private string task_name_ = "0";
 
-        public TimeTableReturnTask(MainForm main_form, TimeTableInitConrol time_table_init_control, TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder)
+        public TimeTableReturnTask(MainForm main_form, TimeTableInitControl time_table_init_control, TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder)
         {
             this.main_form_ = main_form;
             this.time_table_init_control_ = time_table_init_control;

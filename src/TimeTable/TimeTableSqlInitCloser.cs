@@ -21,9 +21,9 @@ namespace TaskJenga.TimeTable
         }
 
         private MainForm main_form_;
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
 
-        public TimeTableSqlInitCloser(MainForm main_form, TimeTableInitConrol time_table_init_control)
+        public TimeTableSqlInitCloser(MainForm main_form, TimeTableInitControl time_table_init_control)
         {
             this.main_form_ = main_form;
             this.time_table_init_control_ = time_table_init_control;
@@ -87,7 +87,7 @@ namespace TaskJenga.TimeTable
         {
             var task_list = new List<TimeTableDB>();
             // timetableの残ってる全部のタスクを取ってくる
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 var task_element = new TimeTableDB();
                 if (!time_table_init_control_.task_label[i].Visible)

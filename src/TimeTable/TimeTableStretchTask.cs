@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using TaskJenga.TimeTable;
-using static TaskJenga.TimeTable.TimeTableInitConrol;
+using static TaskJenga.TimeTable.TimeTableInitControl;
 
 namespace TaskJenga.TimeTable
 {
@@ -15,7 +15,7 @@ namespace TaskJenga.TimeTable
     class TimeTableStretchTask
     {
         private MainForm main_form_;
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
 
         private const int MINIMUM_MOVE_SIZE_Y = 5;
 
@@ -68,14 +68,14 @@ namespace TaskJenga.TimeTable
             public int end_y;
         };
 
-        public TimeTableStretchTask(MainForm main_form, TimeTableInitConrol time_table_init_control)
+        public TimeTableStretchTask(MainForm main_form, TimeTableInitControl time_table_init_control)
         {
             main_form_               = main_form;
             time_table_init_control_ = time_table_init_control;
 
             // Every task label shares these handlers. The hovered label is identified later by its
             // Name, which must parse as its index.
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 time_table_init_control_.task_label[i].MouseMove += new MouseEventHandler(TaskLabelMouseMove);
                 time_table_init_control_.task_label[i].MouseDown += new MouseEventHandler(this.TaskLabellMouseDown);
@@ -98,12 +98,12 @@ namespace TaskJenga.TimeTable
 
             // Entering the timeline background, hour labels or unit cells hides the handles and
             // cancels any drag.
-            for (int i = 0; i < TimeTableInitConrol.UNIT_PANEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.UNIT_PANEL_NUM; i++)
             {
                 time_table_init_control_.time_unit_label[i].MouseEnter += new EventHandler(this.OtherMouseEnter);
             }
 
-            for (int i = 0; i < TimeTableInitConrol.UNIT_PANEL_NUM / 2; i++)
+            for (int i = 0; i < TimeTableInitControl.UNIT_PANEL_NUM / 2; i++)
             {
                 time_table_init_control_.time_label[i].MouseEnter += new EventHandler(this.OtherMouseEnter);
             }
@@ -124,7 +124,7 @@ namespace TaskJenga.TimeTable
             // Without a later task, the limit is the bottom of the last unit cell.
             // AutoScrollPosition.Y is zero or negative, so subtracting it converts screen Y to
             // content Y.
-            movable_reash_.to_y = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + TimeTableInitConrol.PANEL_SIZE_Y;
+            movable_reash_.to_y = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + TimeTableInitControl.PANEL_SIZE_Y;
             // The bottom edge stops at the top of the nearest later visible task. Tasks with the
             // same start time are not strictly later, so they never limit the drag; they move
             // together with this one.
@@ -168,13 +168,13 @@ namespace TaskJenga.TimeTable
             {
                 return;
             }
-            TimeTableInitConrol.CustomLabel task_label = (CustomLabel)sender;
+            TimeTableInitControl.CustomLabel task_label = (CustomLabel)sender;
             task_label_mouse_down = true;
             relative_y_ = e.Y;
             // A whole-block move is bounded above by the end of the closest earlier task and below
             // by the start of the closest later task.
             movable_reash_.from_y = time_table_init_control_.time_unit_label[0].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
-            movable_reash_.to_y   = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y + TimeTableInitConrol.PANEL_SIZE_Y - main_form_.time_table_panel.AutoScrollPosition.Y;
+            movable_reash_.to_y   = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y + TimeTableInitControl.PANEL_SIZE_Y - main_form_.time_table_panel.AutoScrollPosition.Y;
             for (int i = 0; i < TASK_LABEL_NUM; i++) {
                 if (time_table_init_control_.task_label[i].Visible && time_table_init_control_.task_label[origin_obj_param_.index].StartTime > time_table_init_control_.task_label[i].StartTime) {
                     if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height > movable_reash_.from_y) {
@@ -295,11 +295,11 @@ namespace TaskJenga.TimeTable
         private void showTaskTime(int index)
         {
             // Guards against an index that was never set to a valid label.
-            if (index >= TimeTableInitConrol.TASK_LABEL_NUM)
+            if (index >= TimeTableInitControl.TASK_LABEL_NUM)
             {
                 return;
             }
-            time_table_init_control_.show_start_time_label.Location = new Point(time_table_init_control_.stretch_label[0].Location.X - TimeTableInitConrol.TIME_LABEL_SIZE_X - 7, time_table_init_control_.task_label[index].Location.Y);
+            time_table_init_control_.show_start_time_label.Location = new Point(time_table_init_control_.stretch_label[0].Location.X - TimeTableInitControl.TIME_LABEL_SIZE_X - 7, time_table_init_control_.task_label[index].Location.Y);
             time_table_init_control_.show_end_time_label.Location = new Point(time_table_init_control_.stretch_label[1].Location.X + time_table_init_control_.stretch_label[1].Width + 7, time_table_init_control_.task_label[index].Location.Y + time_table_init_control_.task_label[index].Height - time_table_init_control_.show_end_time_label.Height);
             time_table_init_control_.show_timespan_label.Location = new Point(195, time_table_init_control_.task_label[index].Location.Y);
             time_table_init_control_.show_start_time_label.Text = time_table_init_control_.task_label[index].StartTime.ToString("HH:mm");
@@ -331,7 +331,7 @@ namespace TaskJenga.TimeTable
             // drag origin. Mouse down only works on whatever was last hovered here.
             if (!task_label_mouse_down)
             {
-                TimeTableInitConrol.CustomLabel task_label = (CustomLabel)sender;
+                TimeTableInitControl.CustomLabel task_label = (CustomLabel)sender;
                 time_table_init_control_.setUpStretchLabel(task_label.Location.Y, true);
                 time_table_init_control_.setDownStretchLabel(task_label.Location.Y + task_label.Height, true);
                 origin_obj_param_.start_time = task_label.StartTime;
@@ -341,7 +341,7 @@ namespace TaskJenga.TimeTable
                 invisibleTaskTime();
                 return;
             }
-            TimeTableInitConrol.CustomLabel task_label_2 = sender as CustomLabel;
+            TimeTableInitControl.CustomLabel task_label_2 = sender as CustomLabel;
             // Subtracting relative_y_ keeps the original grab offset inside the block.
             int new_y = e.Y + task_label_2.Location.Y - relative_y_ - main_form_.time_table_panel.AutoScrollPosition.Y;
             new_y = (new_y / MINIMUM_MOVE_SIZE_Y) * MINIMUM_MOVE_SIZE_Y;

@@ -16,14 +16,14 @@ namespace TaskJenga.TimeTable
     class TimeTableTimer
     {
         private MainForm main_form_;
-        private TimeTableInitConrol time_table_init_control_;
+        private TimeTableInitControl time_table_init_control_;
         private TaskJenga.TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder_;
         private TaskJenga.DoneDateListBox.RefleshDoneDateList reflesh_done_date_list_;
         private TaskJenga.TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
 
         public DateTime time_unit_start_time_;
 
-        public TimeTableTimer(MainForm main_form, TimeTableInitConrol time_table_init_control, TaskJenga.TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder, TaskJenga.DoneDateListBox.RefleshDoneDateList reflesh_done_date_list, TaskJenga.TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper)
+        public TimeTableTimer(MainForm main_form, TimeTableInitControl time_table_init_control, TaskJenga.TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder, TaskJenga.DoneDateListBox.RefleshDoneDateList reflesh_done_date_list, TaskJenga.TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper)
         {
             main_form_               = main_form;
             time_table_init_control_ = time_table_init_control;
@@ -85,7 +85,7 @@ namespace TaskJenga.TimeTable
 
             // Task labels are placed only after the time labels have their start times, since
             // placement depends on them.
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++) {
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++) {
                 time_table_init_control_.setTimeTableTask(i);
             }
         }
@@ -105,17 +105,17 @@ namespace TaskJenga.TimeTable
             }
 
             // There is one hour label for every two 30-minute unit cells.
-            for (int i = 0; i < TimeTableInitConrol.UNIT_PANEL_NUM / 2; i++) {
+            for (int i = 0; i < TimeTableInitControl.UNIT_PANEL_NUM / 2; i++) {
                 time_table_init_control_.time_label[i].Text = time_unit_start_time_.AddHours(i).ToString("HH:mm");
             }
-            for (int i = 0; i < TimeTableInitConrol.UNIT_PANEL_NUM; i++) {
+            for (int i = 0; i < TimeTableInitControl.UNIT_PANEL_NUM; i++) {
                 time_table_init_control_.time_unit_label[i].StartTime = time_unit_start_time_.AddMinutes(i * 30);
             }
             
             TimeSpan time_span = current_time - time_unit_start_time_;
             // Marker offset is minutes since the table start at one pixel per minute, plus the
             // scroll offset. Example: 10:42 is 42 pixels below the top.
-            time_table_init_control_.current_time_panel.Location = new Point(TimeTableInitConrol.INIT_LOCATION_X - TimeTableInitConrol.BAR_SIZE_Y + 7, TimeTableInitConrol.INIT_LOCATION_Y + (int)time_span.TotalMinutes + main_form_.time_table_panel.AutoScrollPosition.Y);
+            time_table_init_control_.current_time_panel.Location = new Point(TimeTableInitControl.INIT_LOCATION_X - TimeTableInitControl.BAR_SIZE_Y + 7, TimeTableInitControl.INIT_LOCATION_Y + (int)time_span.TotalMinutes + main_form_.time_table_panel.AutoScrollPosition.Y);
             time_table_init_control_.current_time_panel.BringToFront();
             time_table_init_control_.current_time_panel.StartTime = current_time;
             time_table_init_control_.current_time_panel.Visible = true;
@@ -131,7 +131,7 @@ namespace TaskJenga.TimeTable
                 TimeTableStretchTask.down_stretch_label_mouse_down = false;
                 TimeTableStretchTask.up_stretch_label_mouse_down = false;
                 TimeTableStretchTask.task_label_mouse_down = false;
-                for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+                for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
                 {
                     // A hidden card keeps its old start, colour and height, which must not be
                     // copied onto the visible cards that share its start.
@@ -148,7 +148,7 @@ namespace TaskJenga.TimeTable
         private void checkPastTask()
         {
             List<string> add_title_list = new List<string>();
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (!time_table_init_control_.task_label[i].Visible)
                 {
@@ -189,12 +189,12 @@ namespace TaskJenga.TimeTable
         /// open_when_empty false no card opens when none is running. Returns whether it opened.
         /// Shared with the Card button (TasuCardShowAction).
         /// </summary>
-        internal static bool showRunningTaskCard(MainForm main_form, TimeTableInitConrol time_table_init_control, TaskJenga.DoneDateListBox.RefleshDoneDateList reflesh_done_date_list, TaskJenga.TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder, TaskJenga.TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, bool open_when_empty)
+        internal static bool showRunningTaskCard(MainForm main_form, TimeTableInitControl time_table_init_control, TaskJenga.DoneDateListBox.RefleshDoneDateList reflesh_done_date_list, TaskJenga.TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder, TaskJenga.TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, bool open_when_empty)
         {
             Color panel_color = CommonConstValue.COLOR_BLUE;
             List<string> task_name_list = new List<string>();
             DateTime end_time = DateTime.Now.AddMinutes(90);
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 // Collects visible tasks running right now. If there are several, the colour and
                 // end time of the last one win.

@@ -11,7 +11,7 @@ namespace TaskJenga.TimeTable
     /// Builds every timetable control once, up front, and hides the ones not in use, so later code
     /// only moves, shows and hides them and never creates or removes controls.
     /// </summary>
-    class TimeTableInitConrol
+    class TimeTableInitControl
     {
         /// <summary>
         /// Label that carries the time its slot or card starts at, which the layout and save code
@@ -64,7 +64,7 @@ namespace TaskJenga.TimeTable
         public static int TIME_LABEL_SIZE_X = 32;
         public static int TIME_LABEL_SIZE_Y = 12;
 
-        public TimeTableInitConrol(MainForm main_form)
+        public TimeTableInitControl(MainForm main_form)
         {
             this.main_form_ = main_form;
 
@@ -212,12 +212,12 @@ namespace TaskJenga.TimeTable
         {
             List<int> same_start_time_index = new List<int>();
 
-            if (index >= TimeTableInitConrol.TASK_LABEL_NUM)
+            if (index >= TimeTableInitControl.TASK_LABEL_NUM)
             {
                 return same_start_time_index;
             }
 
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (!(this.task_label[i]).Visible)
                 {
@@ -240,14 +240,14 @@ namespace TaskJenga.TimeTable
         /// </summary>
         public void setTimeTableTask(int index)
         {
-            if (index >= TimeTableInitConrol.TASK_LABEL_NUM)
+            if (index >= TimeTableInitControl.TASK_LABEL_NUM)
             {
                 return;
             }
 
             // startTimeが引数と同じCustomLabelのindexを取得
             var same_start_time_index = new List<int>();
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (!(this.task_label[i]).Visible)
                 {
@@ -272,11 +272,11 @@ namespace TaskJenga.TimeTable
                 // The width is split evenly with integer division: three cards give 192 / 3 = 64
                 // pixels each. All cards take card index's height.
                 this.task_label[value].Size = new Size(
-                    TimeTableInitConrol.TASK_SIZE_X / same_start_time_index.Count(), this.task_label[index].Height);
+                    TimeTableInitControl.TASK_SIZE_X / same_start_time_index.Count(), this.task_label[index].Height);
                 // One pixel per minute from the first slot's StartTime, shifted by the scroll
                 // offset, which is zero or negative, so the card lines up with the scrolled panel.
                 this.task_label[value].Location = new Point(
-                     TimeTableInitConrol.INIT_LOCATION_X + order * this.task_label[value].Width, (int)((this.task_label[value].StartTime - this.time_unit_label[0].StartTime).TotalMinutes) + TimeTableInitConrol.INIT_LOCATION_Y + this.main_form_.time_table_panel.AutoScrollPosition.Y);
+                     TimeTableInitControl.INIT_LOCATION_X + order * this.task_label[value].Width, (int)((this.task_label[value].StartTime - this.time_unit_label[0].StartTime).TotalMinutes) + TimeTableInitControl.INIT_LOCATION_Y + this.main_form_.time_table_panel.AutoScrollPosition.Y);
                 this.task_label[value].BringToFront();
                 order++;
             }
@@ -288,7 +288,7 @@ namespace TaskJenga.TimeTable
         public int getTimeTableTaskNum(DateTime start_time)
         {
             int num = 0;
-            for (int i = 0; i < TimeTableInitConrol.TASK_LABEL_NUM; i++)
+            for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (!(this.task_label[i]).Visible)
                 {
