@@ -21,7 +21,7 @@ namespace TaskJenga
     {
         private AdBrowserManager ad_browser_;
         private AdLog ad_log_;
-        private TasuCardShowAction task_card_show_action_;
+        private TaskCardShowAction task_card_show_action_;
         private TodoTabManager todo_tab_manager_;
         private DiaryListViewAccesser dairy_list_view_accesser_;
         private DiaryLock dairy_lock_;
@@ -185,7 +185,7 @@ namespace TaskJenga
             time_table_manager_ = new TimeTableManager(this, todo_tab_manager_.todo_tab_task_card_dd_helper_, todo_tab_manager_.todo_tab_remain_task_adder_, reflesh_done_date_list_);
             waitingForm.UpProgressBar();
             // The card action needs time_table_init_control_, so it must follow the time table.
-            task_card_show_action_ = new TasuCardShowAction(this, reflesh_done_date_list_, todo_tab_manager_.todo_tab_remain_task_adder_, todo_tab_manager_.todo_tab_task_card_dd_helper_, time_table_manager_.time_table_init_control_);
+            task_card_show_action_ = new TaskCardShowAction(this, reflesh_done_date_list_, todo_tab_manager_.todo_tab_remain_task_adder_, todo_tab_manager_.todo_tab_task_card_dd_helper_, time_table_manager_.time_table_init_control_);
             waitingForm.UpProgressBar();
             // The type count getter wraps type_counter_, and the ranking below uses it.
             get_type_count_ = new GetTypeCount(type_counter_);

@@ -187,7 +187,7 @@ namespace TaskJenga.TimeTable
         /// <summary>
         /// Takes the tasks running now off the table and opens a task card with them. With
         /// open_when_empty false no card opens when none is running. Returns whether it opened.
-        /// Shared with the Card button (TasuCardShowAction).
+        /// Shared with the Card button (TaskCardShowAction).
         /// </summary>
         internal static bool showRunningTaskCard(MainForm main_form, TimeTableInitControl time_table_init_control, TaskJenga.DoneDateListBox.RefleshDoneDateList reflesh_done_date_list, TaskJenga.TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder, TaskJenga.TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, bool open_when_empty)
         {

@@ -9,7 +9,7 @@ namespace TaskJenga.TodoTab
     {
         private MainForm main_form_;
         private TodoTabInitControl todo_tab_init_control_;
-        private TodoTabTextBoxMousInter todo_tab_textbox_mouse_inter_;
+        private TodoTabTextBoxMouseEnter todo_tab_textbox_mouse_enter_;
         private TodoTabTextKeyDown todo_tab_text_key_down_;
         private TodoTabInitCloser todo_tab_init_closer_;
         private TodoTabChangePanelColor todo_tab_change_panel_color_;
@@ -25,7 +25,7 @@ namespace TaskJenga.TodoTab
         {
             main_form_ = main_form;
             todo_tab_init_control_ = new TodoTabInitControl(main_form_);
-            todo_tab_textbox_mouse_inter_ = new TodoTabTextBoxMousInter(main_form_, todo_tab_init_control_);
+            todo_tab_textbox_mouse_enter_ = new TodoTabTextBoxMouseEnter(main_form_, todo_tab_init_control_);
             todo_tab_text_key_down_ = new TodoTabTextKeyDown(main_form_, todo_tab_init_control_);
             todo_tab_init_closer_ = new TodoTabInitCloser(main_form_, todo_tab_init_control_);
             todo_tab_remain_task_adder_ = new TodoTabRemainTaskAdder(main_form_, todo_tab_init_control_);

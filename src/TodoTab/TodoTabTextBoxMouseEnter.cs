@@ -7,7 +7,7 @@ namespace TaskJenga.TodoTab
     /// <summary>
     /// Tracks mouse hover over each to-do text box so the panel colouring can show it.
     /// </summary>
-    class TodoTabTextBoxMousInter
+    class TodoTabTextBoxMouseEnter
     {
         /// <summary>
         /// メニューから呼び出し用
@@ -16,7 +16,7 @@ namespace TaskJenga.TodoTab
 
         private TodoTabInitControl todo_tab_init_control_;
 
-        public TodoTabTextBoxMousInter(MainForm main_form, TodoTabInitControl todo_tab_init_control)
+        public TodoTabTextBoxMouseEnter(MainForm main_form, TodoTabInitControl todo_tab_init_control)
         {
             this.main_form_ = main_form;
             this.todo_tab_init_control_ = todo_tab_init_control;

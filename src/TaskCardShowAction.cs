@@ -10,7 +10,7 @@ namespace TaskJenga
     /// The Card button: opens a task card with the time-table tasks running now, as the time
     /// table clock does, but also with none (an empty card) and without the start notice.
     /// </summary>
-    class TasuCardShowAction
+    class TaskCardShowAction
     {
         private MainForm main_form_;
         private RefleshDoneDateList reflesh_done_date_list_;
@@ -18,7 +18,7 @@ namespace TaskJenga
         private TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
         private TimeTableInitControl time_table_init_control_;
 
-        public TasuCardShowAction(MainForm main_form, RefleshDoneDateList reflesh_done_date_list, TodoTabRemainTaskAdder todo_tab_remain_task_adder, TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, TimeTableInitControl time_table_init_control)
+        public TaskCardShowAction(MainForm main_form, RefleshDoneDateList reflesh_done_date_list, TodoTabRemainTaskAdder todo_tab_remain_task_adder, TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper, TimeTableInitControl time_table_init_control)
         {
             main_form_ = main_form;
             reflesh_done_date_list_ = reflesh_done_date_list;
