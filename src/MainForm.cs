@@ -23,12 +23,12 @@ namespace TaskJenga
         private AdLog ad_log_;
         private TaskCardShowAction task_card_show_action_;
         private TodoTabManager todo_tab_manager_;
-        private DiaryListViewAccesser dairy_list_view_accesser_;
-        private DiaryLock dairy_lock_;
-        private DiaryAddButton dairy_add_button_;
-        private DiaryDelete dairy_delete_;
-        private DiaryListViewDrawItem dairy_list_view_draq_item_;
-        private DiaryItemSelectionChanged dairy_item_selection_changed_;
+        private DiaryListViewAccesser diary_list_view_accesser_;
+        private DiaryLock diary_lock_;
+        private DiaryAddButton diary_add_button_;
+        private DiaryDelete diary_delete_;
+        private DiaryListViewDrawItem diary_list_view_draw_item_;
+        private DiaryItemSelectionChanged diary_item_selection_changed_;
         private DiaryTextChanged diary_text_changed_;
         private DiaryRetrieve diary_retrieve_;
         private TargetButtonClicked target_button_clicked_;
@@ -41,7 +41,7 @@ namespace TaskJenga
         private PastTypeChart past_type_chart_;
         private TotalTaskChartDateManager total_task_chart_date_manager_;
         private AccumulateChart accumulate_chart_;
-        private SummaryTableInitControl summary_tab_init_control_;
+        private SummaryTableInitControl summary_table_init_control_;
         private GetRanking get_ranking_;
         private SetNickName set_nickname_;
         private SocialTabCheckBoxManager socialtab_checkbox_manager_;
@@ -49,7 +49,7 @@ namespace TaskJenga
         private OpenTjRanking open_tj_ranking_;
         private DiaryTabOpen diary_tab_open_;
         private RefleshDoneDateList reflesh_done_date_list_;
-        private DoneDateListBoxDoubleClick done_date_list_box_doubel_click_;
+        private DoneDateListBoxDoubleClick done_date_list_box_double_click_;
         private DoneCardSizeMenu done_card_size_menu_;
         private MainMenuFontSize main_menu_font_size_;
         private SaveTypeCount save_type_count_;
@@ -71,16 +71,16 @@ namespace TaskJenga
         {
             // The controls must exist before the diary helpers below, which are handed this form.
             InitializeComponent();
-            dairy_list_view_accesser_ = new DiaryListViewAccesser(this);
-            dairy_add_button_ = new DiaryAddButton(this, this.dairy_list_view_accesser_);
-            dairy_delete_ = new DiaryDelete(this, this.dairy_list_view_accesser_);
-            dairy_list_view_draq_item_ = new DiaryListViewDrawItem(this);
-            dairy_item_selection_changed_ = new DiaryItemSelectionChanged(this, this.dairy_list_view_accesser_);
+            diary_list_view_accesser_ = new DiaryListViewAccesser(this);
+            diary_add_button_ = new DiaryAddButton(this, this.diary_list_view_accesser_);
+            diary_delete_ = new DiaryDelete(this, this.diary_list_view_accesser_);
+            diary_list_view_draw_item_ = new DiaryListViewDrawItem(this);
+            diary_item_selection_changed_ = new DiaryItemSelectionChanged(this, this.diary_list_view_accesser_);
             diary_text_changed_ = new DiaryTextChanged(this);
-            diary_retrieve_ = new DiaryRetrieve(this, this.dairy_list_view_accesser_);
-            target_button_clicked_ = new TargetButtonClicked(this, this.dairy_list_view_accesser_);
-            body_button_clicked_ = new BodyButtonClicked(this, this.dairy_list_view_accesser_);
-            mind_button_clicked_ = new MindButtonClicked(this, this.dairy_list_view_accesser_);
+            diary_retrieve_ = new DiaryRetrieve(this, this.diary_list_view_accesser_);
+            target_button_clicked_ = new TargetButtonClicked(this, this.diary_list_view_accesser_);
+            body_button_clicked_ = new BodyButtonClicked(this, this.diary_list_view_accesser_);
+            mind_button_clicked_ = new MindButtonClicked(this, this.diary_list_view_accesser_);
             // The remaining setup waits for Load, so it runs after the constructor and any
             // database creation happens before the tables are used.
             Load += MainForm_Load;
@@ -147,11 +147,11 @@ namespace TaskJenga
             // This needs accumulate_chart_ from the line above.
             total_task_chart_date_manager_ = new TotalTaskChartDateManager(this, accumulate_chart_);
             waitingForm.UpProgressBar();
-            summary_tab_init_control_ = new SummaryTableInitControl(this);
+            summary_table_init_control_ = new SummaryTableInitControl(this);
             waitingForm.UpProgressBar();
             // This depends on the done tab, past chart and summary instances, so it comes after
             // all three.
-            done_tab_show_tag_ = new DoneTabShowTag(this, done_tab_init_control_, past_type_chart_, summary_tab_init_control_);
+            done_tab_show_tag_ = new DoneTabShowTag(this, done_tab_init_control_, past_type_chart_, summary_table_init_control_);
             waitingForm.UpProgressBar();
             done_card_size_menu_ = new DoneCardSizeMenu(this, done_tab_show_tag_);
             waitingForm.UpProgressBar();
@@ -167,9 +167,9 @@ namespace TaskJenga
             alert_end_time_ = new AlertEndTime(this);
             manual_about_ = new ManualAbout(this);
             waitingForm.UpProgressBar();
-            done_date_list_box_doubel_click_ = new DoneDateListBoxDoubleClick(this, done_tab_show_tag_);
+            done_date_list_box_double_click_ = new DoneDateListBoxDoubleClick(this, done_tab_show_tag_);
             waitingForm.UpProgressBar();
-            dairy_lock_ = new DiaryLock(this);
+            diary_lock_ = new DiaryLock(this);
             waitingForm.UpProgressBar();
             diary_tab_open_ = new DiaryTabOpen(this);
             waitingForm.UpProgressBar();
@@ -235,7 +235,7 @@ namespace TaskJenga
             // MainForm_Load finished, because every manager used here is created there.
             todo_tab_manager_.Closing();
             type_counter_.Closing();
-            dairy_list_view_accesser_.Closing();
+            diary_list_view_accesser_.Closing();
             time_table_manager_.time_table_sql_init_closer_.Closing();
 
         }

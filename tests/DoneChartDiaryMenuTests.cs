@@ -157,7 +157,7 @@ namespace TaskJenga.Tests
             Assert.False(c.done_panel_obj[0, 1].Visible);
             Assert.False(c.done_panel_obj[2, 0].Visible);
             // The summary table and the past chart follow the same date.
-            var summary = AppHost.Field<ChartTab.SummaryTableInitControl>(form, "summary_tab_init_control_");
+            var summary = AppHost.Field<ChartTab.SummaryTableInitControl>(form, "summary_table_init_control_");
             Assert.Equal("02日 木", summary.date_label[0].Text);
             form.MainTabControl.SelectedIndex = 2;
             AppHost.Pump(100);
