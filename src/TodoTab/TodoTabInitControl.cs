@@ -16,7 +16,7 @@ namespace TaskJenga.TodoTab
         /// Row pitch in pixels. Panel i sits at y = 25 * i + 25, so row 2's panel is at 75 and its
         /// text box at 78 because of TEXTBOX_OFFSET.
         /// </summary>
-        private const int TEXTBOX_Y_INTERBAL = 25;
+        private const int TEXTBOX_Y_INTERVAL = 25;
         private const int TEXTBOX_SIZE_X = 550;
         public const int TEXTBOX_SIZE_Y = 19;
 
@@ -35,8 +35,8 @@ namespace TaskJenga.TodoTab
         /// </summary>
         private const int INDENT_LENGTH = 30;
 
-        private const int INSERT_VAR_SIZE_X = 200;
-        private const int INSERT_VAR_SIZE_Y = 2;
+        private const int INSERT_BAR_SIZE_X = 200;
+        private const int INSERT_BAR_SIZE_Y = 2;
 
         private const float FONT_SIZE = 9;
 
@@ -44,7 +44,7 @@ namespace TaskJenga.TodoTab
 
         //todoのパネルの色
         public static readonly Color PANEL_MOUSEON_COLOR = CommonConstValue.COLOR_LIGHTGREEN;
-        public static readonly Color PANEL_UNVISIVLE_COLOR = Color.White;
+        public static readonly Color PANEL_INVISIBLE_COLOR = Color.White;
 
         //initで変数を渡せない
         //VerNumとHoriNumが入っている
@@ -98,11 +98,11 @@ namespace TaskJenga.TodoTab
 
             //挿入位置を示すパネルの初期化
             main_form_.TodoTab.Controls.Add(insert_panel);
-            // Drop-position marker; it stays hidden until insertVarController shows it during a
+            // Drop-position marker; it stays hidden until insertBarController shows it during a
             // drag.
             insert_panel.BackColor = CommonConstValue.COLOR_LIGHTPINK;
             insert_panel.BorderStyle = BorderStyle.None;
-            insert_panel.Size = new Size(INSERT_VAR_SIZE_X, INSERT_VAR_SIZE_Y);
+            insert_panel.Size = new Size(INSERT_BAR_SIZE_X, INSERT_BAR_SIZE_Y);
             insert_panel.Location = new Point(0, 0);
             insert_panel.Visible = false;
                 
@@ -116,7 +116,7 @@ namespace TaskJenga.TodoTab
                 todo_textbox[i].VerNum = i;
                 todo_textbox[i].BackColor = Color.White;
                 todo_textbox[i].BorderStyle = BorderStyle.None;
-                todo_textbox[i].Location = new Point(INIT_TEXTBOX_LOCATION_X, TEXTBOX_Y_INTERBAL * i + INIT_TEXTBOX_LOCATION_Y + TEXTBOX_OFFSET);
+                todo_textbox[i].Location = new Point(INIT_TEXTBOX_LOCATION_X, TEXTBOX_Y_INTERVAL * i + INIT_TEXTBOX_LOCATION_Y + TEXTBOX_OFFSET);
                 todo_textbox[i].Name = i.ToString() + "_0";
                 todo_textbox[i].Size = new Size(TEXTBOX_SIZE_X, TEXTBOX_SIZE_Y);
                 todo_textbox[i].TabIndex = 0;
@@ -134,8 +134,8 @@ namespace TaskJenga.TodoTab
                 main_form_.TodoTab.Controls.Add(todo_panel[i]);
 
                 todo_panel[i].Size = new Size(PANEL_SIZE_X, PANEL_SIZE_Y);
-                todo_panel[i].BackColor = PANEL_UNVISIVLE_COLOR;
-                todo_panel[i].Location = new Point(INIT_PANEL_LOCATION_X, TEXTBOX_Y_INTERBAL * i + INIT_PANEL_LOCATION_Y);
+                todo_panel[i].BackColor = PANEL_INVISIBLE_COLOR;
+                todo_panel[i].Location = new Point(INIT_PANEL_LOCATION_X, TEXTBOX_Y_INTERVAL * i + INIT_PANEL_LOCATION_Y);
                 todo_panel[i].Name = "todo_panel_" + i.ToString();
                 todo_panel[i].VerNum = i;
                 todo_panel[i].AllowDrop = true;
@@ -216,7 +216,7 @@ namespace TaskJenga.TodoTab
         /// </summary>
         /// <param name="ver_num">縦のリストの位置</param>
         /// <param name="is_visible">表示するか</param>
-        public void insertVarController(int ver_num, bool is_visible)
+        public void insertBarController(int ver_num, bool is_visible)
         {
             // ver_num is the gap before that row. TEXT_BOX_NUM means after the last row; larger
             // values hide the marker.
@@ -235,7 +235,7 @@ namespace TaskJenga.TodoTab
             {
                 // After the last row, the marker is drawn one row pitch (25 px) below the last
                 // panel.
-                insert_panel.Location = new Point(todo_panel[(TEXT_BOX_NUM - 1)].Location.X, todo_panel[(TEXT_BOX_NUM - 1)].Location.Y + 25);
+                insert_panel.Location = new Point(todo_panel[(TEXT_BOX_NUM - 1)].Location.X, todo_panel[(TEXT_BOX_NUM - 1)].Location.Y + TEXTBOX_Y_INTERVAL);
             }
             else if(ver_num == 0)
             {

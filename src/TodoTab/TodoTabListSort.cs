@@ -119,22 +119,22 @@ namespace TaskJenga.TodoTab
 
         private void TodoDragOver(object sender, DragEventArgs e)
         {
-            scrollDuaringDD();
-            dd_object_vernum_ = convertObjectToPoint(sender, e);
+            scrollDuringDD();
+            dd_object_vernum_ = convertObjectToVerNum(sender, e);
             e.Effect = DragDropEffects.Copy;
             todo_tab_change_panel_color_.changePanelColor(sort_target_.ver_num_from, sort_target_.ver_num_to);
             for (int i = sort_target_.ver_num_from; i < sort_target_.ver_num_to + 1; i++)
             {
                 if (dd_object_vernum_ == i)
                 {
-                    todo_tab_init_control_.insertVarController(0, false);
+                    todo_tab_init_control_.insertBarController(0, false);
                     return;
                 }
             }
-            todo_tab_init_control_.insertVarController(dd_object_vernum_, true);
+            todo_tab_init_control_.insertBarController(dd_object_vernum_, true);
         }
 
-        private void scrollDuaringDD()
+        private void scrollDuringDD()
         {
             // 下方向への自動スクロール
             if (main_form_.Location.Y + main_form_.Size.Height - Control.MousePosition.Y < 50)
@@ -148,7 +148,7 @@ namespace TaskJenga.TodoTab
             }
         }
 
-        private int convertObjectToPoint(object sender, DragEventArgs e)
+        private int convertObjectToVerNum(object sender, DragEventArgs e)
         {
             if (sender is TabPage)
             {
@@ -157,7 +157,7 @@ namespace TaskJenga.TodoTab
                 int mouse_y = ((TabPage)(sender)).PointToClient(new Point(e.X, e.Y)).Y;
                 for (int i = 0; i < TodoTabInitControl.TEXT_BOX_NUM; i++)
                 {
-                    if (todo_tab_init_control_.todo_panel[i].Location.Y + ((25 / 2)) > mouse_y)
+                    if (todo_tab_init_control_.todo_panel[i].Location.Y + TodoTabInitControl.PANEL_SIZE_Y / 2 > mouse_y)
                     {
                         return i;
                     }
@@ -166,19 +166,19 @@ namespace TaskJenga.TodoTab
             }
             else if (sender is TodoTabInitControl.CustomTextBox)
             {
-                TodoTabInitControl.CustomTextBox this_panel = (TodoTabInitControl.CustomTextBox)(sender);
+                TodoTabInitControl.CustomTextBox this_text_box = (TodoTabInitControl.CustomTextBox)(sender);
                 // The upper part of a 19 px box (y < 9) inserts before its row and the lower part
                 // after it. Panels split at 12, about half of 25.
-                if (this_panel.PointToClient(new Point(e.X, e.Y)).Y < 9)
+                if (this_text_box.PointToClient(new Point(e.X, e.Y)).Y < TodoTabInitControl.TEXTBOX_SIZE_Y / 2)
                 {
-                    return this_panel.VerNum;
+                    return this_text_box.VerNum;
                 }
-                return this_panel.VerNum + 1;
+                return this_text_box.VerNum + 1;
             }
             else if (sender is TodoTabInitControl.CustomPanel)
             {
                 TodoTabInitControl.CustomPanel this_panel = (TodoTabInitControl.CustomPanel)(sender);
-                if (this_panel.PointToClient(new Point(e.X, e.Y)).Y < 12)
+                if (this_panel.PointToClient(new Point(e.X, e.Y)).Y < TodoTabInitControl.PANEL_SIZE_Y / 2)
                 {
                     return this_panel.VerNum;
                 }
@@ -193,7 +193,7 @@ namespace TaskJenga.TodoTab
             // A hidden marker means DragOver found no valid gap.
             if (todo_tab_init_control_.insert_panel.Visible == false)
             {
-                todo_tab_init_control_.insertVarController(0, false);
+                todo_tab_init_control_.insertBarController(0, false);
                 return;
             }
             // The block is copied first because the shifting loops overwrite its rows.
@@ -255,13 +255,13 @@ namespace TaskJenga.TodoTab
             // tint.
             todo_tab_init_control_.refreshPanelTextLocation();
             todo_tab_init_control_.refreshPanelColor();
-            todo_tab_init_control_.insertVarController(0, false);
+            todo_tab_init_control_.insertBarController(0, false);
         }
 
         private void TodoDragLeave(object sender, System.EventArgs e)
         {
             // Leaving any control hides the marker and removes the drag tint.
-            todo_tab_init_control_.insertVarController(0, false);
+            todo_tab_init_control_.insertBarController(0, false);
             todo_tab_init_control_.refreshPanelColor();
         }
     }

@@ -36,7 +36,7 @@ namespace TaskJenga.TodoTab
         {
             TodoTabInitControl.CustomTextBox this_text_box = sender as TodoTabInitControl.CustomTextBox;
             // Hides the insert bar when the mouse enters a box.
-            todo_tab_init_control_.insertVarController(0, false);
+            todo_tab_init_control_.insertBarController(0, false);
             todo_tab_init_control_.todo_textbox[this_text_box.VerNum].is_mouse_enter = true;
             todo_tab_init_control_.refreshPanelColor();
         }
