@@ -383,7 +383,7 @@ namespace TaskJenga.Tests
             Board.AddCard(form, "later", table.time_unit_label[6].StartTime, 30);
             table.current_time_panel.Top = 0;
             var notices = Board.CloseNotices(() =>
-                AppHost.Call(AppHost.Field<object>(Board.TimeTableManager(form), "time_tabe_timer_"), "setTimeTableTime"));
+                AppHost.Call(AppHost.Field<object>(Board.TimeTableManager(form), "time_table_timer_"), "setTimeTableTime"));
             Assert.Equal(new[] { "開始時間になりました。" }, notices);
             int minutes = (int)(DateTime.Now - table.time_unit_label[0].StartTime).TotalMinutes;
             Assert.InRange(table.current_time_panel.Top - 10 - form.time_table_panel.AutoScrollPosition.Y, minutes - 1, minutes);
@@ -409,7 +409,7 @@ namespace TaskJenga.Tests
             Board.AddCard(form, "ended", table.time_unit_label[0].StartTime, 1);
             Board.AddCard(form, "running", new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(-2), 30);
             Board.AddCard(form, "later", table.time_unit_label[6].StartTime, 30);
-            AppHost.Call(AppHost.Field<object>(Board.TimeTableManager(form), "time_tabe_timer_"), "checkPastTask");
+            AppHost.Call(AppHost.Field<object>(Board.TimeTableManager(form), "time_table_timer_"), "checkPastTask");
             Assert.Equal(new[] { "running", "later" }, Board.Cards(form).Select(c => c.Text));
             Assert.Equal(new[] { "kept", "before", "ended", "" }, Board.Rows(form).Take(4).Select(r => r.Text));
             // Saved at once.

@@ -56,15 +56,15 @@ namespace TaskJenga.TimeTable
             DateTime mouse_start = this_time_unit.StartTime +
                             new TimeSpan(0, mouse_position_to_task_card_y, 0);
 
-            DateTime resisterd_task_start;
-            TimeSpan resisterd_task_timespan;
-            getInsertTaskMargin(this_time_unit, mouse_start, out resisterd_task_start, out resisterd_task_timespan);
+            DateTime registered_task_start;
+            TimeSpan registered_task_timespan;
+            getInsertTaskMargin(this_time_unit, mouse_start, out registered_task_start, out registered_task_timespan);
 
 
 
             // A drop is offered only if the free gap is at least 15 minutes and the cursor is left
             // of the task column's right edge.
-            if (resisterd_task_timespan.TotalMinutes >= 15 && mouse_position_to_task_card_x < TimeTableInitControl.TASK_SIZE_X - 1)
+            if (registered_task_timespan.TotalMinutes >= 15 && mouse_position_to_task_card_x < TimeTableInitControl.TASK_SIZE_X - 1)
             {
                 e.Effect = DragDropEffects.Copy;
                 todo_tab_task_card_dd_helper_.taskCardDDChangeColor(true);
@@ -90,13 +90,13 @@ namespace TaskJenga.TimeTable
             DateTime mouse_start = this_time_unit.StartTime +
                             new TimeSpan(0, mouse_position_to_task_card_y, 0);
 
-            DateTime resisterd_task_start;
-            TimeSpan resisterd_task_timespan;
-            getInsertTaskMargin(this_time_unit, mouse_start, out resisterd_task_start, out resisterd_task_timespan);
+            DateTime registered_task_start;
+            TimeSpan registered_task_timespan;
+            getInsertTaskMargin(this_time_unit, mouse_start, out registered_task_start, out registered_task_timespan);
 
             // Refuses the drop only when both the gap is too short and the cursor is outside the
             // task column.
-            if (resisterd_task_timespan.TotalMinutes < 15 && mouse_position_to_task_card_x >= TimeTableInitControl.TASK_SIZE_X - 1)
+            if (registered_task_timespan.TotalMinutes < 15 && mouse_position_to_task_card_x >= TimeTableInitControl.TASK_SIZE_X - 1)
             {
                 todo_tab_task_card_dd_helper_.taskCardDDChangeColor(false);
                 return;
@@ -107,9 +107,9 @@ namespace TaskJenga.TimeTable
                 if (!time_table_init_control_.task_label[i].Visible)
                 {
                     time_table_init_control_.task_label[i].Visible = true;
-                    time_table_init_control_.task_label[i].StartTime = resisterd_task_start;
+                    time_table_init_control_.task_label[i].StartTime = registered_task_start;
                     // Height in pixels is the slot length in minutes.
-                    time_table_init_control_.task_label[i].Height = (int)resisterd_task_timespan.TotalMinutes;
+                    time_table_init_control_.task_label[i].Height = (int)registered_task_timespan.TotalMinutes;
                     time_table_init_control_.task_label[i].BackColor = CommonConstValue.COLOR_BLUE_TRANS;
                     time_table_init_control_.task_label[i].Text = todo_tab_task_card_dd_helper_.getCopyOriginText();
                     // The text is read first because deleteOriginText shifts the dragged row away.
@@ -219,10 +219,10 @@ namespace TaskJenga.TimeTable
 
                 //もしタスクカードの終了地点がユニットパネルの範囲内にあり、
                 //マウスが終了地点の下（ユニットパネルの下）にいるならば、
-                DateTime timetable_start = getEndTimeFromStartTime(existing_card_list[i]);
-                if (time_unit.StartTime < timetable_start
-                    && timetable_start < time_unit.StartTime + new TimeSpan(0, time_unit.Height, 0)
-                    && mouse_st > timetable_start)
+                DateTime task_end = getEndTimeFromStartTime(existing_card_list[i]);
+                if (time_unit.StartTime < task_end
+                    && task_end < time_unit.StartTime + new TimeSpan(0, time_unit.Height, 0)
+                    && mouse_st > task_end)
                 {
                     // The gap starts at this task's end and runs to the next task's start, or to
                     // the timetable's end.

@@ -24,11 +24,11 @@ namespace TaskJenga.TimeTable
 
         private TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
 
-        public TimeTableAddMultiTask(MainForm main_form, TimeTableInitControl time_tabele_init_control
+        public TimeTableAddMultiTask(MainForm main_form, TimeTableInitControl time_table_init_control
             , TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper)
         {
             this.main_form_ = main_form;
-            this.time_table_init_control_ = time_tabele_init_control;
+            this.time_table_init_control_ = time_table_init_control;
             this.todo_tab_task_card_dd_helper_ = todo_tab_task_card_dd_helper;
 
             for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
@@ -43,10 +43,10 @@ namespace TaskJenga.TimeTable
 
         private void TaskLabelDragOver(object sender, DragEventArgs e)
         {
-            TimeTableInitControl.CustomLabel this_time_unit = (TimeTableInitControl.CustomLabel)sender;
+            TimeTableInitControl.CustomLabel this_task_label = (TimeTableInitControl.CustomLabel)sender;
 
             // At most four tasks may share one start time; past that the drop is refused.
-            if (time_table_init_control_.getTimeTableTaskNum(this_time_unit.StartTime) >= 4)
+            if (time_table_init_control_.getTimeTableTaskNum(this_task_label.StartTime) >= 4)
             {
                 e.Effect = DragDropEffects.None;
                 todo_tab_task_card_dd_helper_.taskCardDDChangeColor(false);
@@ -66,7 +66,7 @@ namespace TaskJenga.TimeTable
 
         private void TaskLabelDragDrop(object sender, DragEventArgs e)
         {
-            TimeTableInitControl.CustomLabel this_time_unit = (TimeTableInitControl.CustomLabel)sender;
+            TimeTableInitControl.CustomLabel this_task_label = (TimeTableInitControl.CustomLabel)sender;
             for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 if (!time_table_init_control_.task_label[i].Visible)
@@ -74,9 +74,9 @@ namespace TaskJenga.TimeTable
                     time_table_init_control_.task_label[i].Visible = true;
                     // The new task copies the target's start, height and colour so it lines up
                     // with it.
-                    time_table_init_control_.task_label[i].StartTime = this_time_unit.StartTime;
-                    time_table_init_control_.task_label[i].Height = this_time_unit.Height;
-                    time_table_init_control_.task_label[i].BackColor = this_time_unit.BackColor;
+                    time_table_init_control_.task_label[i].StartTime = this_task_label.StartTime;
+                    time_table_init_control_.task_label[i].Height = this_task_label.Height;
+                    time_table_init_control_.task_label[i].BackColor = this_task_label.BackColor;
                     // Text is read before deleteOriginText shifts the dragged row away.
                     time_table_init_control_.task_label[i].Text = todo_tab_task_card_dd_helper_.getCopyOriginText();
                     todo_tab_task_card_dd_helper_.deleteOriginText();

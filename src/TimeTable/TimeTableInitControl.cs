@@ -40,8 +40,8 @@ namespace TaskJenga.TimeTable
         public Label show_timespan_label = new Label();
 
 
-        private const int CURRENT_VAR_SIZE_X = 30;
-        private const int CURRENT_VAR_SIZE_Y = 2;
+        private const int CURRENT_BAR_SIZE_X = 30;
+        private const int CURRENT_BAR_SIZE_Y = 2;
         /// <summary>
         /// The slot grid is UNIT_PANEL_NUM rows of PANEL_SIZE_Y pixels, with one hour label for
         /// every two rows.
@@ -72,7 +72,7 @@ namespace TaskJenga.TimeTable
             this.main_form_.time_table_panel.Controls.Add(current_time_panel);
             this.current_time_panel.BackColor = CommonConstValue.COLOR_LIGHTPINK;
             this.current_time_panel.BorderStyle = BorderStyle.None;
-            this.current_time_panel.Size = new Size(CURRENT_VAR_SIZE_X, CURRENT_VAR_SIZE_Y);
+            this.current_time_panel.Size = new Size(CURRENT_BAR_SIZE_X, CURRENT_BAR_SIZE_Y);
             this.current_time_panel.Location = new Point(0, 0);
             this.current_time_panel.Visible = false;
 

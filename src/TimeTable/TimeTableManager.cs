@@ -11,7 +11,7 @@ namespace TaskJenga.TimeTable
     {
         private MainForm main_form_;
         public TimeTableInitControl time_table_init_control_;
-        private TimeTableTimer time_tabe_timer_;
+        private TimeTableTimer time_table_timer_;
         private TodoTab.TodoTabTaskCardDDHelper todo_tab_task_card_dd_helper_;
         private TodoTab.TodoTabRemainTaskAdder todo_tab_remain_task_adder_;
         private TimeTableAddFirstTask time_table_add_first_task_;
@@ -32,7 +32,7 @@ namespace TaskJenga.TimeTable
             // Runs the database load right away, so the cards are filled in before the timer and
             // the drag-and-drop helpers are created.
             this.time_table_sql_init_closer_ = new TimeTableSqlInitCloser(main_form_, this.time_table_init_control_);
-            this.time_tabe_timer_ = new TimeTableTimer(main_form_, this.time_table_init_control_, todo_tab_remain_task_adder, reflesh_done_date_list_, todo_tab_task_card_dd_helper_);
+            this.time_table_timer_ = new TimeTableTimer(main_form_, this.time_table_init_control_, todo_tab_remain_task_adder, reflesh_done_date_list_, todo_tab_task_card_dd_helper_);
             this.time_table_add_first_task_ = new TimeTableAddFirstTask(main_form_, this.time_table_init_control_, todo_tab_task_card_dd_helper_);
             this.time_table_add_multi_task_ = new TimeTableAddMultiTask(main_form_, this.time_table_init_control_, todo_tab_task_card_dd_helper_);
             this.time_table_return_task_ = new TimeTableReturnTask(main_form_, this.time_table_init_control_, todo_tab_remain_task_adder);

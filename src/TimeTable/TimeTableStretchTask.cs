@@ -29,7 +29,7 @@ namespace TaskJenga.TimeTable
         /// Allowed Y range for the current drag, in content coordinates, set on mouse down from the
         /// table edges and the neighbouring visible tasks.
         /// </summary>
-        private MovableReach movable_reash_;
+        private MovableReach movable_reach_;
 
         /// <summary>
         /// Static so that TimeTableTimer can cancel any drag in progress when it rebuilds or hides
@@ -78,8 +78,8 @@ namespace TaskJenga.TimeTable
             for (int i = 0; i < TimeTableInitControl.TASK_LABEL_NUM; i++)
             {
                 time_table_init_control_.task_label[i].MouseMove += new MouseEventHandler(TaskLabelMouseMove);
-                time_table_init_control_.task_label[i].MouseDown += new MouseEventHandler(this.TaskLabellMouseDown);
-                time_table_init_control_.task_label[i].MouseUp   += new MouseEventHandler(this.StretchLabellMouseUp);
+                time_table_init_control_.task_label[i].MouseDown += new MouseEventHandler(this.TaskLabelMouseDown);
+                time_table_init_control_.task_label[i].MouseUp   += new MouseEventHandler(this.StretchLabelMouseUp);
             }
 
             // stretch_label[0] is the top-edge handle and stretch_label[1] the bottom-edge handle.
@@ -87,14 +87,14 @@ namespace TaskJenga.TimeTable
             for (int i = 0; i < 2; i++)
             {
                 time_table_init_control_.stretch_label[i].MouseEnter += new System.EventHandler(this.StretchLabelMouseEnter);
-                time_table_init_control_.stretch_label[i].MouseUp    += new MouseEventHandler(this.StretchLabellMouseUp);
+                time_table_init_control_.stretch_label[i].MouseUp    += new MouseEventHandler(this.StretchLabelMouseUp);
             }
 
-            time_table_init_control_.stretch_label[0].MouseDown += new MouseEventHandler(this.UpStretchLabellMouseDown);
-            time_table_init_control_.stretch_label[0].MouseMove += new MouseEventHandler(this.UpStretchLabellMouseMove);
+            time_table_init_control_.stretch_label[0].MouseDown += new MouseEventHandler(this.UpStretchLabelMouseDown);
+            time_table_init_control_.stretch_label[0].MouseMove += new MouseEventHandler(this.UpStretchLabelMouseMove);
 
-            time_table_init_control_.stretch_label[1].MouseDown += new MouseEventHandler(this.DownStretchLabellMouseDown);
-            time_table_init_control_.stretch_label[1].MouseMove += new MouseEventHandler(this.DownStretchLabellMouseMove);
+            time_table_init_control_.stretch_label[1].MouseDown += new MouseEventHandler(this.DownStretchLabelMouseDown);
+            time_table_init_control_.stretch_label[1].MouseMove += new MouseEventHandler(this.DownStretchLabelMouseMove);
 
             // Entering the timeline background, hour labels or unit cells hides the handles and
             // cancels any drag.
@@ -111,7 +111,7 @@ namespace TaskJenga.TimeTable
             main_form_.time_table_panel.MouseEnter += new EventHandler(this.OtherMouseEnter);
         }
 
-        private void DownStretchLabellMouseDown(object sender, MouseEventArgs e)
+        private void DownStretchLabelMouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left)
             {
@@ -120,11 +120,11 @@ namespace TaskJenga.TimeTable
             down_stretch_label_mouse_down = true;
             // The bottom edge may not come closer than 15 pixels to the start, so a stretched task
             // keeps at least 15 minutes.
-            movable_reash_.from_y = origin_obj_param_.start_y + 15;
+            movable_reach_.from_y = origin_obj_param_.start_y + 15;
             // Without a later task, the limit is the bottom of the last unit cell.
             // AutoScrollPosition.Y is zero or negative, so subtracting it converts screen Y to
             // content Y.
-            movable_reash_.to_y = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + TimeTableInitControl.PANEL_SIZE_Y;
+            movable_reach_.to_y = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + TimeTableInitControl.PANEL_SIZE_Y;
             // The bottom edge stops at the top of the nearest later visible task. Tasks with the
             // same start time are not strictly later, so they never limit the drag; they move
             // together with this one.
@@ -132,15 +132,15 @@ namespace TaskJenga.TimeTable
             {
                 if (time_table_init_control_.task_label[i].Visible && time_table_init_control_.task_label[origin_obj_param_.index].StartTime < time_table_init_control_.task_label[i].StartTime)
                 {
-                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y < movable_reash_.to_y)
+                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y < movable_reach_.to_y)
                     {
-                        movable_reash_.to_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
+                        movable_reach_.to_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
                     }
                 }
             }
         }
 
-        private void UpStretchLabellMouseDown(object sender, MouseEventArgs e)
+        private void UpStretchLabelMouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left)
             {
@@ -148,21 +148,21 @@ namespace TaskJenga.TimeTable
             }
             up_stretch_label_mouse_down = true;
             // The top edge keeps at least 15 pixels, that is 15 minutes, above the fixed end.
-            movable_reash_.to_y = origin_obj_param_.end_y - 15;
-            movable_reash_.from_y = time_table_init_control_.time_unit_label[0].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
+            movable_reach_.to_y = origin_obj_param_.end_y - 15;
+            movable_reach_.from_y = time_table_init_control_.time_unit_label[0].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
             // The top edge stops at the bottom of the nearest earlier visible task, otherwise at
             // the top of the first unit cell.
             for (int i = 0; i < TASK_LABEL_NUM; i++)
             {
                 if (time_table_init_control_.task_label[i].Visible && time_table_init_control_.task_label[origin_obj_param_.index].StartTime > time_table_init_control_.task_label[i].StartTime) {
-                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height > movable_reash_.from_y) {
-                        movable_reash_.from_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height;
+                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height > movable_reach_.from_y) {
+                        movable_reach_.from_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height;
                     }
                 }
             }
         }
 
-        private void TaskLabellMouseDown(object sender, MouseEventArgs e)
+        private void TaskLabelMouseDown(object sender, MouseEventArgs e)
         {
             if(e.Button != MouseButtons.Left)
             {
@@ -173,19 +173,19 @@ namespace TaskJenga.TimeTable
             relative_y_ = e.Y;
             // A whole-block move is bounded above by the end of the closest earlier task and below
             // by the start of the closest later task.
-            movable_reash_.from_y = time_table_init_control_.time_unit_label[0].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
-            movable_reash_.to_y   = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y + TimeTableInitControl.PANEL_SIZE_Y - main_form_.time_table_panel.AutoScrollPosition.Y;
+            movable_reach_.from_y = time_table_init_control_.time_unit_label[0].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
+            movable_reach_.to_y   = time_table_init_control_.time_unit_label[UNIT_PANEL_NUM - 1].Location.Y + TimeTableInitControl.PANEL_SIZE_Y - main_form_.time_table_panel.AutoScrollPosition.Y;
             for (int i = 0; i < TASK_LABEL_NUM; i++) {
                 if (time_table_init_control_.task_label[i].Visible && time_table_init_control_.task_label[origin_obj_param_.index].StartTime > time_table_init_control_.task_label[i].StartTime) {
-                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height > movable_reash_.from_y) {
-                        movable_reash_.from_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height;
+                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height > movable_reach_.from_y) {
+                        movable_reach_.from_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y + time_table_init_control_.task_label[i].Height;
                     }
                 }
                 if (time_table_init_control_.task_label[i].Visible && time_table_init_control_.task_label[origin_obj_param_.index].StartTime < time_table_init_control_.task_label[i].StartTime)
                 {
-                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y < movable_reash_.to_y)
+                    if (time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y < movable_reach_.to_y)
                     {
-                        movable_reash_.to_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
+                        movable_reach_.to_y = time_table_init_control_.task_label[i].Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
                     }
                 }
             }
@@ -203,14 +203,14 @@ namespace TaskJenga.TimeTable
             pre_mouse_y = 0;
         }
 
-        private void StretchLabellMouseUp(object sender, MouseEventArgs e)
+        private void StretchLabelMouseUp(object sender, MouseEventArgs e)
         {
             resetMoveTask();
             invisibleTaskTime();
             main_form_.Refresh();
         }
 
-        private void UpStretchLabellMouseMove(object sender, MouseEventArgs e)
+        private void UpStretchLabelMouseMove(object sender, MouseEventArgs e)
         {
             if (!up_stretch_label_mouse_down)
             {
@@ -220,7 +220,7 @@ namespace TaskJenga.TimeTable
             int new_y = e.Y + stretch_label.Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
             // Snaps to a 5-pixel (5-minute) grid. For example, 123 becomes 120.
             new_y = (new_y / MINIMUM_MOVE_SIZE_Y) * MINIMUM_MOVE_SIZE_Y;
-            if (new_y < movable_reash_.from_y || new_y > movable_reash_.to_y)
+            if (new_y < movable_reach_.from_y || new_y > movable_reach_.to_y)
             {
                 return;
             }
@@ -255,7 +255,7 @@ namespace TaskJenga.TimeTable
             showTaskTime(origin_obj_param_.index);
         }
 
-        private void DownStretchLabellMouseMove(object sender, MouseEventArgs e)
+        private void DownStretchLabelMouseMove(object sender, MouseEventArgs e)
         {
             if (!down_stretch_label_mouse_down)
             {
@@ -264,7 +264,7 @@ namespace TaskJenga.TimeTable
             Label stretch_label = sender as Label;
             int new_y = e.Y + stretch_label.Location.Y - main_form_.time_table_panel.AutoScrollPosition.Y;
             new_y = (new_y / MINIMUM_MOVE_SIZE_Y) * MINIMUM_MOVE_SIZE_Y;
-            if (new_y < movable_reash_.from_y || new_y > movable_reash_.to_y)
+            if (new_y < movable_reach_.from_y || new_y > movable_reach_.to_y)
             {
                 return;
             }
@@ -341,13 +341,13 @@ namespace TaskJenga.TimeTable
                 invisibleTaskTime();
                 return;
             }
-            TimeTableInitControl.CustomLabel task_label_2 = sender as CustomLabel;
+            TimeTableInitControl.CustomLabel dragged_task_label = sender as CustomLabel;
             // Subtracting relative_y_ keeps the original grab offset inside the block.
-            int new_y = e.Y + task_label_2.Location.Y - relative_y_ - main_form_.time_table_panel.AutoScrollPosition.Y;
+            int new_y = e.Y + dragged_task_label.Location.Y - relative_y_ - main_form_.time_table_panel.AutoScrollPosition.Y;
             new_y = (new_y / MINIMUM_MOVE_SIZE_Y) * MINIMUM_MOVE_SIZE_Y;
 
             // Both the top and the bottom of the moved block must stay inside the allowed range.
-            if (new_y < movable_reash_.from_y || new_y + task_label_2.Height > movable_reash_.to_y)
+            if (new_y < movable_reach_.from_y || new_y + dragged_task_label.Height > movable_reach_.to_y)
             {
                 return;
             }

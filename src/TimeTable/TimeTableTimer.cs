@@ -51,7 +51,7 @@ namespace TaskJenga.TimeTable
         /// 10:12:30 gives 10:15:00, 150000 + 100 ms. From minute 55 on, no step exceeds the minute,
         /// so the next full hour is used.
         /// </summary>
-        private int nextTimerMillseccond()
+        private int nextTimerMillisecond()
         {
             DateTime current_time = DateTime.Now;
             int next_minute = 0;
@@ -79,7 +79,7 @@ namespace TaskJenga.TimeTable
 
         private void initTableTimer()
         {
-            main_form_.time_table_timer.Interval = this.nextTimerMillseccond();
+            main_form_.time_table_timer.Interval = this.nextTimerMillisecond();
             main_form_.time_table_timer.Start();
             setTimeTableTime();
 
