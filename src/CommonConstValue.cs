@@ -207,11 +207,11 @@ namespace TaskJenga
 
 
         /// <summary>
-        /// valu must be declared above COLOR_TIME_UNIT: static fields initialise in textual order,
-        /// so declaring it later would leave it 0 and make the colour black.
+        /// time_unit_gray must be declared above COLOR_TIME_UNIT: static fields initialise in textual
+        /// order, so declaring it later would leave it 0 and make the colour black.
         /// </summary>
-        private static int valu = 235;
-        public static Color COLOR_TIME_UNIT = Color.FromArgb(valu, valu, valu);
+        private static int time_unit_gray = 235;
+        public static Color COLOR_TIME_UNIT = Color.FromArgb(time_unit_gray, time_unit_gray, time_unit_gray);
         public static Color COLOR_FONT = Color.FromArgb(51, 51, 51);
         public static Color COLOR_STRETCH = Color.FromArgb(181, 181, 181);
         public static Color COLOR_TASK_TIME = Color.FromArgb(100, 100, 100);
@@ -223,17 +223,17 @@ namespace TaskJenga
         /// </summary>
         public static string convertTimeSpanToString(TimeSpan ts)
         {
-            int dou = (int)Math.Floor(ts.TotalMinutes);
-            string hour = (dou / 60).ToString();
-            string minute = (dou % 60).ToString();
-            string ts_sring = "";
+            int total_minutes = (int)Math.Floor(ts.TotalMinutes);
+            string hour = (total_minutes / 60).ToString();
+            string minute = (total_minutes % 60).ToString();
+            string ts_string = "";
             // The hour part is shown only when at least one full hour is present.
             if (hour != "0")
             {
-                ts_sring = ts_sring + hour + "時間";
+                ts_string = ts_string + hour + "時間";
             }
-            ts_sring = ts_sring + minute + "分";
-            return ts_sring;
+            ts_string = ts_string + minute + "分";
+            return ts_string;
         }
     }
 }
