@@ -62,7 +62,7 @@ namespace TaskJenga
             this.main_menu_strip = new System.Windows.Forms.MenuStrip();
             this.tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             this.save_task_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
-            this.save_dairy_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
+            this.save_diary_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             this.save_typing_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             this.alert_end_time_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             this.card_size_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,11 +71,11 @@ namespace TaskJenga
             this.card_menu_item300 = new System.Windows.Forms.ToolStripMenuItem();
             this.card_menu_item350 = new System.Windows.Forms.ToolStripMenuItem();
             this.font_size_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
-            this.fonr8_menu_item = new System.Windows.Forms.ToolStripMenuItem();
-            this.fonr9_menu_item = new System.Windows.Forms.ToolStripMenuItem();
-            this.fonr10_menu_item = new System.Windows.Forms.ToolStripMenuItem();
-            this.fonr11_menu_item = new System.Windows.Forms.ToolStripMenuItem();
-            this.fonr12_menu_item = new System.Windows.Forms.ToolStripMenuItem();
+            this.font8_menu_item = new System.Windows.Forms.ToolStripMenuItem();
+            this.font9_menu_item = new System.Windows.Forms.ToolStripMenuItem();
+            this.font10_menu_item = new System.Windows.Forms.ToolStripMenuItem();
+            this.font11_menu_item = new System.Windows.Forms.ToolStripMenuItem();
+            this.font12_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             this.manual_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             this.manualToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -612,7 +612,7 @@ namespace TaskJenga
             // 
             this.tool_strip_menu_item.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.save_task_tool_strip_menu_item,
-            this.save_dairy_tool_strip_menu_item,
+            this.save_diary_tool_strip_menu_item,
             this.save_typing_tool_strip_menu_item,
             this.alert_end_time_menu_item});
             this.tool_strip_menu_item.Name = "tool_strip_menu_item";
@@ -625,11 +625,11 @@ namespace TaskJenga
             this.save_task_tool_strip_menu_item.Size = new System.Drawing.Size(232, 22);
             this.save_task_tool_strip_menu_item.Text = "作業内容をテキストで保存";
             // 
-            // save_dairy_tool_strip_menu_item
+            // save_diary_tool_strip_menu_item
             // 
-            this.save_dairy_tool_strip_menu_item.Name = "save_dairy_tool_strip_menu_item";
-            this.save_dairy_tool_strip_menu_item.Size = new System.Drawing.Size(232, 22);
-            this.save_dairy_tool_strip_menu_item.Text = "Diaryをテキストで保存";
+            this.save_diary_tool_strip_menu_item.Name = "save_diary_tool_strip_menu_item";
+            this.save_diary_tool_strip_menu_item.Size = new System.Drawing.Size(232, 22);
+            this.save_diary_tool_strip_menu_item.Text = "Diaryをテキストで保存";
             // 
             // save_typing_tool_strip_menu_item
             // 
@@ -681,44 +681,44 @@ namespace TaskJenga
             // font_size_tool_strip_menu_item
             // 
             this.font_size_tool_strip_menu_item.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fonr8_menu_item,
-            this.fonr9_menu_item,
-            this.fonr10_menu_item,
-            this.fonr11_menu_item,
-            this.fonr12_menu_item});
+            this.font8_menu_item,
+            this.font9_menu_item,
+            this.font10_menu_item,
+            this.font11_menu_item,
+            this.font12_menu_item});
             this.font_size_tool_strip_menu_item.Name = "font_size_tool_strip_menu_item";
             this.font_size_tool_strip_menu_item.Size = new System.Drawing.Size(111, 20);
             this.font_size_tool_strip_menu_item.Text = "フォントサイズ";
             // 
-            // fonr8_menu_item
+            // font8_menu_item
             // 
-            this.fonr8_menu_item.Name = "fonr8_menu_item";
-            this.fonr8_menu_item.Size = new System.Drawing.Size(103, 22);
-            this.fonr8_menu_item.Text = "8pt";
+            this.font8_menu_item.Name = "font8_menu_item";
+            this.font8_menu_item.Size = new System.Drawing.Size(103, 22);
+            this.font8_menu_item.Text = "8pt";
             // 
-            // fonr9_menu_item
+            // font9_menu_item
             // 
-            this.fonr9_menu_item.Name = "fonr9_menu_item";
-            this.fonr9_menu_item.Size = new System.Drawing.Size(103, 22);
-            this.fonr9_menu_item.Text = "9pt";
+            this.font9_menu_item.Name = "font9_menu_item";
+            this.font9_menu_item.Size = new System.Drawing.Size(103, 22);
+            this.font9_menu_item.Text = "9pt";
             // 
-            // fonr10_menu_item
+            // font10_menu_item
             // 
-            this.fonr10_menu_item.Name = "fonr10_menu_item";
-            this.fonr10_menu_item.Size = new System.Drawing.Size(103, 22);
-            this.fonr10_menu_item.Text = "10pt";
+            this.font10_menu_item.Name = "font10_menu_item";
+            this.font10_menu_item.Size = new System.Drawing.Size(103, 22);
+            this.font10_menu_item.Text = "10pt";
             // 
-            // fonr11_menu_item
+            // font11_menu_item
             // 
-            this.fonr11_menu_item.Name = "fonr11_menu_item";
-            this.fonr11_menu_item.Size = new System.Drawing.Size(103, 22);
-            this.fonr11_menu_item.Text = "11pt";
+            this.font11_menu_item.Name = "font11_menu_item";
+            this.font11_menu_item.Size = new System.Drawing.Size(103, 22);
+            this.font11_menu_item.Text = "11pt";
             // 
-            // fonr12_menu_item
+            // font12_menu_item
             // 
-            this.fonr12_menu_item.Name = "fonr12_menu_item";
-            this.fonr12_menu_item.Size = new System.Drawing.Size(103, 22);
-            this.fonr12_menu_item.Text = "12pt";
+            this.font12_menu_item.Name = "font12_menu_item";
+            this.font12_menu_item.Size = new System.Drawing.Size(103, 22);
+            this.font12_menu_item.Text = "12pt";
             // 
             // manual_tool_strip_menu_item
             // 
@@ -2239,11 +2239,11 @@ namespace TaskJenga
         internal System.Windows.Forms.ToolStripMenuItem card_menu_item250;
         internal System.Windows.Forms.ToolStripMenuItem card_menu_item300;
         internal System.Windows.Forms.ToolStripMenuItem card_menu_item350;
-        internal System.Windows.Forms.ToolStripMenuItem fonr8_menu_item;
-        internal System.Windows.Forms.ToolStripMenuItem fonr9_menu_item;
-        internal System.Windows.Forms.ToolStripMenuItem fonr10_menu_item;
-        internal System.Windows.Forms.ToolStripMenuItem fonr11_menu_item;
-        internal System.Windows.Forms.ToolStripMenuItem fonr12_menu_item;
+        internal System.Windows.Forms.ToolStripMenuItem font8_menu_item;
+        internal System.Windows.Forms.ToolStripMenuItem font9_menu_item;
+        internal System.Windows.Forms.ToolStripMenuItem font10_menu_item;
+        internal System.Windows.Forms.ToolStripMenuItem font11_menu_item;
+        internal System.Windows.Forms.ToolStripMenuItem font12_menu_item;
         internal System.Windows.Forms.PictureBox ad_picturebox;
         internal System.Windows.Forms.ToolStripMenuItem save_typing_tool_strip_menu_item;
         internal System.Windows.Forms.SaveFileDialog save_file_dialog;
@@ -2293,7 +2293,7 @@ namespace TaskJenga
         internal System.Windows.Forms.ToolStripMenuItem done_task_orange_menu_item;
         private System.Windows.Forms.Panel panel;
         internal MaterialSkin.Controls.MaterialFlatButton showRankingButton;
-        internal System.Windows.Forms.ToolStripMenuItem save_dairy_tool_strip_menu_item;
+        internal System.Windows.Forms.ToolStripMenuItem save_diary_tool_strip_menu_item;
         internal System.Windows.Forms.Timer time_table_timer;
         internal System.Windows.Forms.ContextMenuStrip time_table_change_task_menu_strip;
         internal System.Windows.Forms.ToolStripMenuItem return_tasklist_StripMenuItem;

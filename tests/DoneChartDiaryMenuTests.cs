@@ -256,7 +256,7 @@ namespace TaskJenga.Tests
             var c = cards(form);
             Assert.Equal(250, c.done_panel_obj[0, 0].Width);
             form.card_menu_item300.PerformClick();
-            form.fonr12_menu_item.PerformClick();
+            form.font12_menu_item.PerformClick();
             Assert.Equal(300, c.done_panel_obj[0, 0].Width);
             Assert.Equal(8 + (300 + 15) * 2, c.done_panel_obj[2, 0].Left);
             Assert.Equal(12f, c.done_rich_text_task[0, 0].Font.Size);
@@ -266,8 +266,8 @@ namespace TaskJenga.Tests
             form = AppHost.Start();
             c = cards(form);
             Assert.True(form.card_menu_item300.Checked);
-            Assert.True(form.fonr12_menu_item.Checked);
-            Assert.False(form.fonr10_menu_item.Checked);
+            Assert.True(form.font12_menu_item.Checked);
+            Assert.False(form.font10_menu_item.Checked);
             Assert.Equal(300, c.done_panel_obj[0, 0].Width);
             Assert.Equal(12f, c.done_rich_text_task[0, 0].Font.Size);
             AppHost.Close(form);
@@ -525,9 +525,9 @@ namespace TaskJenga.Tests
             // The export asks first: a wrong password opens no save dialog.
             form.save_file_dialog.InitialDirectory = dir_.Path;
             var seen = new List<string>();
-            answer("wrong", () => form.save_dairy_tool_strip_menu_item.PerformClick(), seen);
+            answer("wrong", () => form.save_diary_tool_strip_menu_item.PerformClick(), seen);
             Assert.DoesNotContain("DialogForm", seen);
-            answer("pw12", () => form.save_dairy_tool_strip_menu_item.PerformClick());
+            answer("pw12", () => form.save_diary_tool_strip_menu_item.PerformClick());
             string file = form.save_file_dialog.FileName;
             Assert.EndsWith("_diary.txt", file);
             string saved = File.ReadAllText(file, System.Text.Encoding.GetEncoding("shift_jis"));

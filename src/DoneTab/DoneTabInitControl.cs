@@ -64,23 +64,23 @@ namespace TaskJenga.DoneTab
         /// </summary>
         public float get_font_size()
         {
-            if (main_form_.fonr8_menu_item.Checked == true)
+            if (main_form_.font8_menu_item.Checked == true)
             {
                 return (8.0f);
             }
-            else if (main_form_.fonr9_menu_item.Checked == true)
+            else if (main_form_.font9_menu_item.Checked == true)
             {
                 return (9.0f);
             }
-            else if (main_form_.fonr10_menu_item.Checked == true)
+            else if (main_form_.font10_menu_item.Checked == true)
             {
                 return (10.0f);
             }
-            else if (main_form_.fonr11_menu_item.Checked == true)
+            else if (main_form_.font11_menu_item.Checked == true)
             {
                 return (11.0f);
             }
-            else if (main_form_.fonr12_menu_item.Checked == true)
+            else if (main_form_.font12_menu_item.Checked == true)
             {
                 return (12.0f);
             }

@@ -24,39 +24,39 @@ namespace TaskJenga.MainFormMenu
             done_tab_show_tag_ = done_tab_show_tag;
 
             // Tool strip menu event
-            main_form_.fonr8_menu_item.Click += new System.EventHandler(this.menu_font8_CLick);
-            main_form_.fonr9_menu_item.Click += new System.EventHandler(this.menu_font9_CLick);
-            main_form_.fonr10_menu_item.Click += new System.EventHandler(this.menu_font10_CLick);
-            main_form_.fonr11_menu_item.Click += new System.EventHandler(this.menu_font11_CLick);
-            main_form_.fonr12_menu_item.Click += new System.EventHandler(this.menu_font12_CLick);
+            main_form_.font8_menu_item.Click += new System.EventHandler(this.menu_font8_CLick);
+            main_form_.font9_menu_item.Click += new System.EventHandler(this.menu_font9_CLick);
+            main_form_.font10_menu_item.Click += new System.EventHandler(this.menu_font10_CLick);
+            main_form_.font11_menu_item.Click += new System.EventHandler(this.menu_font11_CLick);
+            main_form_.font12_menu_item.Click += new System.EventHandler(this.menu_font12_CLick);
 
             // Init Setup
             string font_size = SqlExecuter.executeStringRetSqlCommand("select font_size from system_table where rowid = 1");
             if (font_size == "8")
             {
-                main_form_.fonr8_menu_item.Checked = true;
+                main_form_.font8_menu_item.Checked = true;
             }
             else if (font_size == "9")
             {
-                main_form_.fonr9_menu_item.Checked = true;
+                main_form_.font9_menu_item.Checked = true;
             }
             else if (font_size == "10")
             {
-                main_form_.fonr10_menu_item.Checked = true;
+                main_form_.font10_menu_item.Checked = true;
             }
             else if (font_size == "11")
             {
-                main_form_.fonr11_menu_item.Checked = true;
+                main_form_.font11_menu_item.Checked = true;
             }
             else if (font_size == "12")
             {
-                main_form_.fonr12_menu_item.Checked = true;
+                main_form_.font12_menu_item.Checked = true;
             }
             else
             {
                 // Any other stored value, including an empty one, falls back to showing 10 as
                 // checked without updating the table.
-                main_form_.fonr10_menu_item.Checked = true;
+                main_form_.font10_menu_item.Checked = true;
             }
         }
 
@@ -69,11 +69,11 @@ namespace TaskJenga.MainFormMenu
         {
             // Saving first means the redraw below sees the new font size.
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '8' where rowid = 1");
-            main_form_.fonr8_menu_item.Checked = true;
-            main_form_.fonr9_menu_item.Checked = false;
-            main_form_.fonr10_menu_item.Checked = false;
-            main_form_.fonr11_menu_item.Checked = false;
-            main_form_.fonr12_menu_item.Checked = false;
+            main_form_.font8_menu_item.Checked = true;
+            main_form_.font9_menu_item.Checked = false;
+            main_form_.font10_menu_item.Checked = false;
+            main_form_.font11_menu_item.Checked = false;
+            main_form_.font12_menu_item.Checked = false;
             // Called last so the cards are rebuilt after both the setting and the menu reflect the
             // change.
             done_tab_show_tag_.showDoneTag();
@@ -87,11 +87,11 @@ namespace TaskJenga.MainFormMenu
         private void menu_font9_CLick(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '9' where rowid = 1");
-            main_form_.fonr8_menu_item.Checked = false;
-            main_form_.fonr9_menu_item.Checked = true;
-            main_form_.fonr10_menu_item.Checked = false;
-            main_form_.fonr11_menu_item.Checked = false;
-            main_form_.fonr12_menu_item.Checked = false;
+            main_form_.font8_menu_item.Checked = false;
+            main_form_.font9_menu_item.Checked = true;
+            main_form_.font10_menu_item.Checked = false;
+            main_form_.font11_menu_item.Checked = false;
+            main_form_.font12_menu_item.Checked = false;
             done_tab_show_tag_.showDoneTag();
         }
 
@@ -103,11 +103,11 @@ namespace TaskJenga.MainFormMenu
         private void menu_font10_CLick(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '10' where rowid = 1");
-            main_form_.fonr8_menu_item.Checked = false;
-            main_form_.fonr9_menu_item.Checked = false;
-            main_form_.fonr10_menu_item.Checked = true;
-            main_form_.fonr11_menu_item.Checked = false;
-            main_form_.fonr12_menu_item.Checked = false;
+            main_form_.font8_menu_item.Checked = false;
+            main_form_.font9_menu_item.Checked = false;
+            main_form_.font10_menu_item.Checked = true;
+            main_form_.font11_menu_item.Checked = false;
+            main_form_.font12_menu_item.Checked = false;
             done_tab_show_tag_.showDoneTag();
         }
 
@@ -119,11 +119,11 @@ namespace TaskJenga.MainFormMenu
         private void menu_font11_CLick(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '11' where rowid = 1");
-            main_form_.fonr8_menu_item.Checked = false;
-            main_form_.fonr9_menu_item.Checked = false;
-            main_form_.fonr10_menu_item.Checked = false;
-            main_form_.fonr11_menu_item.Checked = true;
-            main_form_.fonr12_menu_item.Checked = false;
+            main_form_.font8_menu_item.Checked = false;
+            main_form_.font9_menu_item.Checked = false;
+            main_form_.font10_menu_item.Checked = false;
+            main_form_.font11_menu_item.Checked = true;
+            main_form_.font12_menu_item.Checked = false;
             done_tab_show_tag_.showDoneTag();
         }
 
@@ -135,11 +135,11 @@ namespace TaskJenga.MainFormMenu
         private void menu_font12_CLick(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '12' where rowid = 1");
-            main_form_.fonr8_menu_item.Checked = false;
-            main_form_.fonr9_menu_item.Checked = false;
-            main_form_.fonr10_menu_item.Checked = false;
-            main_form_.fonr11_menu_item.Checked = false;
-            main_form_.fonr12_menu_item.Checked = true;
+            main_form_.font8_menu_item.Checked = false;
+            main_form_.font9_menu_item.Checked = false;
+            main_form_.font10_menu_item.Checked = false;
+            main_form_.font11_menu_item.Checked = false;
+            main_form_.font12_menu_item.Checked = true;
             done_tab_show_tag_.showDoneTag();
         }
     }

@@ -21,7 +21,7 @@ namespace TaskJenga.MainFormMenu
             main_form_ = main_form;
 
             // Tool strip menu event
-            main_form_.save_dairy_tool_strip_menu_item.Click += new System.EventHandler(this.SaveDiary_StripMenuItem_Click);
+            main_form_.save_diary_tool_strip_menu_item.Click += new System.EventHandler(this.SaveDiary_StripMenuItem_Click);
         }
 
         /// <summary>
