@@ -17,11 +17,11 @@ namespace TaskJenga.ChartTab
         /// Keys are task types and values are seconds. One bar is added per key, in dictionary
         /// order.
         /// </summary>
-        internal void setAccumulateChart(Dictionary<string, ulong> tatal_tasks_dic)
+        internal void setAccumulateChart(Dictionary<string, ulong> total_tasks_dic)
         {
             //集計タスクがそこまで多くないはずなので、寄与率10%以下のタスクをその他にまとめて表示するような設計にしていない。
             main_form_.accumulate_chart.Series["accumulate"].Points.Clear();
-            foreach (var type_second in tatal_tasks_dic)
+            foreach (var type_second in total_tasks_dic)
             {
                 DataPoint point = new DataPoint();
                 point.SetValueXY(type_second.Key, type_second.Value);

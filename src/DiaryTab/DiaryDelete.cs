@@ -11,10 +11,10 @@ namespace TaskJenga.DiaryTab
         MainForm main_form_;
         DiaryListViewAccesser diary_list_view_accesser_;
 
-        public DiaryDelete(MainForm main_form, DiaryListViewAccesser diary_list_view_accesse)
+        public DiaryDelete(MainForm main_form, DiaryListViewAccesser diary_list_view_accesser)
         {
             main_form_ = main_form;
-            diary_list_view_accesser_ = diary_list_view_accesse;
+            diary_list_view_accesser_ = diary_list_view_accesser;
             main_form_.dairy_list_view.ContextMenuStrip = main_form_.diary_context_menustrip;
             main_form_.diary_context_menustrip.Opening += DiaryDeleteContextMenuStrip_Opening;
             main_form_.delete_tool_strip_menu_item.Click += DiaryDeleteExecuteMenuStrip_Click;

@@ -32,7 +32,7 @@ namespace TaskJenga.DiaryTab
             diary_list_view_accesser_.saveCurrentDiary();
 
             int selected_index = (int)listView.SelectedItems[0].Index;
-            diary_list_view_accesser_.callListViewSetectedItem(selected_index);
+            diary_list_view_accesser_.callListViewSelectedItem(selected_index);
         }
     }
 }

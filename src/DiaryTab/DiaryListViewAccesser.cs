@@ -85,7 +85,7 @@ namespace TaskJenga.DiaryTab
         /// リストビューで選択されたアイテムのテキストをリッチテキストに反映させる
         /// </summary>
         /// <param name="index"></param>
-        internal void callListViewSetectedItem(int index)
+        internal void callListViewSelectedItem(int index)
         {
             main_form_.dairy_date_label_text.Text = list_item_date_list_[index];
             main_form_.dairy_date_label_text.Select(23, 0);

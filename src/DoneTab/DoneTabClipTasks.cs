@@ -16,7 +16,7 @@ namespace TaskJenga.DoneTab
         /// Name of the control the context menu was opened on; the click handlers parse it as a
         /// date, so that control's Name must hold a date string.
         /// </summary>
-        string          for_retreval_text_ = "";
+        string          for_retrieval_text_ = "";
 
         public DoneTabClipTasks(MainForm main_form)
         {
@@ -32,7 +32,7 @@ namespace TaskJenga.DoneTab
             ContextMenuStrip menu       = (ContextMenuStrip)sender;
             // Captured on Opening because the menu item's Click event no longer carries the source
             // control; the later click reads this value.
-            for_retreval_text_          = menu.SourceControl.Name;
+            for_retrieval_text_          = menu.SourceControl.Name;
         }
 
         // １日分クリップボードコピー
@@ -40,7 +40,7 @@ namespace TaskJenga.DoneTab
         {
             // One day runs from the parsed instant up to but not including 24 hours later,
             // matching the half-open range in the query.
-            DateTime    from_date   = DateTime.Parse(for_retreval_text_);
+            DateTime    from_date   = DateTime.Parse(for_retrieval_text_);
             DateTime    end_date    = from_date.AddDays(1);
             clipTaskCore(from_date, end_date);
         }
@@ -50,7 +50,7 @@ namespace TaskJenga.DoneTab
         {
             // Week ends on the clicked day: for a clicked day D the range is D-6 through D, seven
             // days in all, e.g. the 1st with 7 days gives the 1st to before the 8th.
-            DateTime    from_date   = DateTime.Parse(for_retreval_text_).AddDays(-6);
+            DateTime    from_date   = DateTime.Parse(for_retrieval_text_).AddDays(-6);
             DateTime    end_date    = from_date.AddDays(7);
             clipTaskCore(from_date, end_date);
         }

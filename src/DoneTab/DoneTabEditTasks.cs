@@ -11,7 +11,7 @@ namespace TaskJenga.DoneTab
     {
         MainForm    main_form_;
         DoneDateListBox.RefleshDoneDateList reflesh_done_date_list_;
-        string      for_retreval_text_ = "";
+        string      for_retrieval_text_ = "";
 
         public DoneTabEditTasks(MainForm main_form, DoneDateListBox.RefleshDoneDateList reflesh_done_date_list)
         {
@@ -33,7 +33,7 @@ namespace TaskJenga.DoneTab
         private void done_task_editMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ContextMenuStrip    menu    = (ContextMenuStrip)sender;
-            for_retreval_text_          = menu.SourceControl.Name;
+            for_retrieval_text_          = menu.SourceControl.Name;
         }
 
         // Delete
@@ -45,7 +45,7 @@ namespace TaskJenga.DoneTab
                 // start_time is the key of a block; the card's control name is used as that key,
                 // and every row with that exact start time is removed. Quotes are doubled so the
                 // text stays inside the SQL literal.
-                SqlExecuter.executeNoReturnSqlCommand("delete from task_table where start_time = '" + for_retreval_text_.Replace("'", "''") + "'");
+                SqlExecuter.executeNoReturnSqlCommand("delete from task_table where start_time = '" + for_retrieval_text_.Replace("'", "''") + "'");
                 reflesh_done_date_list_.refleshDoneDateListAndSelect();
             }
         }
@@ -62,7 +62,7 @@ namespace TaskJenga.DoneTab
                 return;
             }
 
-            SqlExecuter.executeNoReturnSqlCommand("update task_table set color = '" + select_color.Replace("'", "''") + "' where start_time = '" + for_retreval_text_.Replace("'", "''") + "'");
+            SqlExecuter.executeNoReturnSqlCommand("update task_table set color = '" + select_color.Replace("'", "''") + "' where start_time = '" + for_retrieval_text_.Replace("'", "''") + "'");
             reflesh_done_date_list_.refleshDoneDateListAndSelect();
         }
     }

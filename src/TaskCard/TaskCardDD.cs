@@ -19,10 +19,10 @@ namespace TaskJenga.TaskCard
             main_form_ = main_form;
             task_card_form_ = task_card_form;
             todo_tab_task_card_dd_helper_ = todo_tab_task_card_dd_helper;
-            task_card_form_.task1_textbox.DragOver += new DragEventHandler(TaskCartDragOver);
-            task_card_form_.task2_textbox.DragOver += new DragEventHandler(TaskCartDragOver);
-            task_card_form_.task3_textbox.DragOver += new DragEventHandler(TaskCartDragOver);
-            task_card_form_.task4_textbox.DragOver += new DragEventHandler(TaskCartDragOver);
+            task_card_form_.task1_textbox.DragOver += new DragEventHandler(TaskCardDragOver);
+            task_card_form_.task2_textbox.DragOver += new DragEventHandler(TaskCardDragOver);
+            task_card_form_.task3_textbox.DragOver += new DragEventHandler(TaskCardDragOver);
+            task_card_form_.task4_textbox.DragOver += new DragEventHandler(TaskCardDragOver);
 
             task_card_form_.task1_textbox.DragDrop += new DragEventHandler(TaskCardDragDrop);
             task_card_form_.task2_textbox.DragDrop += new DragEventHandler(TaskCardDragDrop);
@@ -35,7 +35,7 @@ namespace TaskJenga.TaskCard
             task_card_form_.task4_textbox.DragLeave += new EventHandler(TaskCardDragLeave);
         }
 
-        private void TaskCartDragOver(object sender, DragEventArgs e)
+        private void TaskCardDragOver(object sender, DragEventArgs e)
         {
             // Filled slots return before setting an effect, so the drop is refused and existing
             // text is never overwritten.

@@ -16,7 +16,7 @@ namespace TaskJenga.TaskCard
         /// <summary>
         /// The item whose popup is showing; the timer tick strikes it through after the popup.
         /// </summary>
-        private UInt16 chenged_task_num_;
+        private UInt16 changed_task_num_;
 
         public TaskCheckBox(TaskCardForm task_card_form)
         {
@@ -39,12 +39,12 @@ namespace TaskJenga.TaskCard
                 {
                     OnTick_FormsTimer(this, EventArgs.Empty);
                 }
-                chenged_task_num_ = convertTasknum(task_check_box);
+                changed_task_num_ = convertTasknum(task_check_box);
                 // An empty item is struck at once with no popup, since there is nothing to
                 // celebrate.
-                if (isEmptyTextbox(chenged_task_num_))
+                if (isEmptyTextbox(changed_task_num_))
                 {
-                    disableTaskTextbox(chenged_task_num_);
+                    disableTaskTextbox(changed_task_num_);
                     return;
                 }
                 task_card_form_.kanryo_check_timer.Interval = 400;
@@ -71,7 +71,7 @@ namespace TaskJenga.TaskCard
             // Focus goes back to the card before the textbox is disabled, so input does not stay
             // on the closing popup.
             task_card_form_.Focus();
-            disableTaskTextbox(chenged_task_num_);
+            disableTaskTextbox(changed_task_num_);
         }
         /// <summary>
         /// Maps a checkbox name to its item number 1 to 4; an unknown name gives 0, which the other
@@ -100,30 +100,30 @@ namespace TaskJenga.TaskCard
         /// <summary>
         /// Returns false for 0 or any number outside 1 to 4.
         /// </summary>
-        private Boolean isEmptyTextbox(UInt16 task_numm)
+        private Boolean isEmptyTextbox(UInt16 task_num)
         {
-            if (task_numm == 1)
+            if (task_num == 1)
             {
                 if (task_card_form_.task1_textbox.Text == "")
                 {
                     return true;
                 }
             }
-            else if (task_numm == 2)
+            else if (task_num == 2)
             {
                 if (task_card_form_.task2_textbox.Text == "")
                 {
                     return true;
                 }
             }
-            else if (task_numm == 3)
+            else if (task_num == 3)
             {
                 if (task_card_form_.task3_textbox.Text == "")
                 {
                     return true;
                 }
             }
-            else if (task_numm == 4)
+            else if (task_num == 4)
             {
                 if (task_card_form_.task4_textbox.Text == "")
                 {
@@ -162,24 +162,24 @@ namespace TaskJenga.TaskCard
         /// Disabling plus a Strikeout font is what marks an item as done; enableTaskTextbox undoes
         /// both.
         /// </summary>
-        private void disableTaskTextbox(UInt16 task_numm)
+        private void disableTaskTextbox(UInt16 task_num)
         {
-            if (task_numm == 1)
+            if (task_num == 1)
             {
                 task_card_form_.task1_textbox.Enabled = false;
                 task_card_form_.task1_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Strikeout, GraphicsUnit.Point, ((byte)(128)));
             }
-            else if (task_numm == 2)
+            else if (task_num == 2)
             {
                 task_card_form_.task2_textbox.Enabled = false;
                 task_card_form_.task2_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Strikeout, GraphicsUnit.Point, ((byte)(128)));
             }
-            else if (task_numm == 3)
+            else if (task_num == 3)
             {
                 task_card_form_.task3_textbox.Enabled = false;
                 task_card_form_.task3_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Strikeout, GraphicsUnit.Point, ((byte)(128)));
             }
-            else if (task_numm == 4)
+            else if (task_num == 4)
             {
                 task_card_form_.task4_textbox.Enabled = false;
                 task_card_form_.task4_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Strikeout, GraphicsUnit.Point, ((byte)(128)));

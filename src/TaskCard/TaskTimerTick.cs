@@ -55,10 +55,10 @@ namespace TaskJenga.TaskCard
                     SystemSounds.Exclamation.Play();
                 }
                 // TopMost is set before ShowDialog, which blocks until the notice is closed.
-                NortifyForm notifly_form = new NortifyForm("終了時間になりました。",false);
-                notifly_form.TopMost = true;
-                notifly_form.ShowDialog();
-                notifly_form.Dispose();
+                NortifyForm nortify_form = new NortifyForm("終了時間になりました。",false);
+                nortify_form.TopMost = true;
+                nortify_form.ShowDialog();
+                nortify_form.Dispose();
             }
             showProgressBar();
         }
