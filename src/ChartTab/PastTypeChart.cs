@@ -41,7 +41,7 @@ namespace TaskJenga.ChartTab
         /// </summary>
         void setBodyMindChartValue(System.DateTime date_time)
         {
-            List<EachTask> eachwk_list = new List<EachTask>();
+            List<EachTask> each_task_list = new List<EachTask>();
 
             main_form_.type_body_mind_chart.Series["body"].Points.Clear();
             main_form_.type_body_mind_chart.Series["mind"].Points.Clear();
@@ -63,26 +63,26 @@ namespace TaskJenga.ChartTab
                     // plot.
                     while (reader.Read())
                     {
-                        var wk_task = new EachTask();
-                        wk_task.start_time = System.DateTime.Parse(reader["start_time"].ToString());
-                        wk_task.body = int.Parse(reader["body"].ToString());
-                        wk_task.mind = int.Parse(reader["mind"].ToString());
-                        eachwk_list.Add(wk_task);
+                        var each_task = new EachTask();
+                        each_task.start_time = System.DateTime.Parse(reader["start_time"].ToString());
+                        each_task.body = int.Parse(reader["body"].ToString());
+                        each_task.mind = int.Parse(reader["mind"].ToString());
+                        each_task_list.Add(each_task);
                     }
                 }
                 cnn.Close();
             }
 
-            for (int i = 0; i < eachwk_list.Count(); i++)
+            for (int i = 0; i < each_task_list.Count(); i++)
             {
                 var each_body_point = new DataPoint();
                 var each_mind_point = new DataPoint();
                 // X is hours since date_time, e.g. a task started 13:30 on that day gives 13.5,
                 // matching the 0-23 hour axis of the typing series.
-                each_body_point.SetValueXY((eachwk_list[i].start_time - date_time).TotalMinutes / 60.0, eachwk_list[i].body);
+                each_body_point.SetValueXY((each_task_list[i].start_time - date_time).TotalMinutes / 60.0, each_task_list[i].body);
                 main_form_.type_body_mind_chart.Series["body"].Points.Add(each_body_point);
 
-                each_mind_point.SetValueXY((eachwk_list[i].start_time - date_time).TotalMinutes / 60.0, eachwk_list[i].mind);
+                each_mind_point.SetValueXY((each_task_list[i].start_time - date_time).TotalMinutes / 60.0, each_task_list[i].mind);
                 main_form_.type_body_mind_chart.Series["mind"].Points.Add(each_mind_point);
             }
         }
@@ -93,7 +93,7 @@ namespace TaskJenga.ChartTab
         /// </summary>
         void setTypingChartValue(System.DateTime date_time)
         {
-            ulong[] _each_hour_input = new ulong[24];
+            ulong[] each_hour_input = new ulong[24];
             ulong entire_input = 0;
 
             using (var cnn = new System.Data.SQLite.SQLiteConnection("Data Source=" + CommonConstValue.db_file + ";"))
@@ -108,30 +108,30 @@ namespace TaskJenga.ChartTab
 
                     while (reader.Read())
                     {
-                        _each_hour_input[0] = ulong.Parse(reader["h0"].ToString());
-                        _each_hour_input[1] = ulong.Parse(reader["h1"].ToString());
-                        _each_hour_input[2] = ulong.Parse(reader["h2"].ToString());
-                        _each_hour_input[3] = ulong.Parse(reader["h3"].ToString());
-                        _each_hour_input[4] = ulong.Parse(reader["h4"].ToString());
-                        _each_hour_input[5] = ulong.Parse(reader["h5"].ToString());
-                        _each_hour_input[6] = ulong.Parse(reader["h6"].ToString());
-                        _each_hour_input[7] = ulong.Parse(reader["h7"].ToString());
-                        _each_hour_input[8] = ulong.Parse(reader["h8"].ToString());
-                        _each_hour_input[9] = ulong.Parse(reader["h9"].ToString());
-                        _each_hour_input[10] = ulong.Parse(reader["h10"].ToString());
-                        _each_hour_input[11] = ulong.Parse(reader["h11"].ToString());
-                        _each_hour_input[12] = ulong.Parse(reader["h12"].ToString());
-                        _each_hour_input[13] = ulong.Parse(reader["h13"].ToString());
-                        _each_hour_input[14] = ulong.Parse(reader["h14"].ToString());
-                        _each_hour_input[15] = ulong.Parse(reader["h15"].ToString());
-                        _each_hour_input[16] = ulong.Parse(reader["h16"].ToString());
-                        _each_hour_input[17] = ulong.Parse(reader["h17"].ToString());
-                        _each_hour_input[18] = ulong.Parse(reader["h18"].ToString());
-                        _each_hour_input[19] = ulong.Parse(reader["h19"].ToString());
-                        _each_hour_input[20] = ulong.Parse(reader["h20"].ToString());
-                        _each_hour_input[21] = ulong.Parse(reader["h21"].ToString());
-                        _each_hour_input[22] = ulong.Parse(reader["h22"].ToString());
-                        _each_hour_input[23] = ulong.Parse(reader["h23"].ToString());
+                        each_hour_input[0] = ulong.Parse(reader["h0"].ToString());
+                        each_hour_input[1] = ulong.Parse(reader["h1"].ToString());
+                        each_hour_input[2] = ulong.Parse(reader["h2"].ToString());
+                        each_hour_input[3] = ulong.Parse(reader["h3"].ToString());
+                        each_hour_input[4] = ulong.Parse(reader["h4"].ToString());
+                        each_hour_input[5] = ulong.Parse(reader["h5"].ToString());
+                        each_hour_input[6] = ulong.Parse(reader["h6"].ToString());
+                        each_hour_input[7] = ulong.Parse(reader["h7"].ToString());
+                        each_hour_input[8] = ulong.Parse(reader["h8"].ToString());
+                        each_hour_input[9] = ulong.Parse(reader["h9"].ToString());
+                        each_hour_input[10] = ulong.Parse(reader["h10"].ToString());
+                        each_hour_input[11] = ulong.Parse(reader["h11"].ToString());
+                        each_hour_input[12] = ulong.Parse(reader["h12"].ToString());
+                        each_hour_input[13] = ulong.Parse(reader["h13"].ToString());
+                        each_hour_input[14] = ulong.Parse(reader["h14"].ToString());
+                        each_hour_input[15] = ulong.Parse(reader["h15"].ToString());
+                        each_hour_input[16] = ulong.Parse(reader["h16"].ToString());
+                        each_hour_input[17] = ulong.Parse(reader["h17"].ToString());
+                        each_hour_input[18] = ulong.Parse(reader["h18"].ToString());
+                        each_hour_input[19] = ulong.Parse(reader["h19"].ToString());
+                        each_hour_input[20] = ulong.Parse(reader["h20"].ToString());
+                        each_hour_input[21] = ulong.Parse(reader["h21"].ToString());
+                        each_hour_input[22] = ulong.Parse(reader["h22"].ToString());
+                        each_hour_input[23] = ulong.Parse(reader["h23"].ToString());
                     }
                 }
                 cnn.Close();
@@ -139,7 +139,7 @@ namespace TaskJenga.ChartTab
 
             main_form_.type_body_mind_chart.Series["type"].Points.Clear();
             main_form_.type_body_mind_chart.Series["ave_type"].Points.Clear();
-            for (int i = 0; i < _each_hour_input.Count(); i++)
+            for (int i = 0; i < each_hour_input.Count(); i++)
             {
                 var each_hour_point = new DataPoint();
                 var each_ave_point = new DataPoint();
@@ -152,8 +152,8 @@ namespace TaskJenga.ChartTab
                 }
                 else
                 {
-                    each_hour_point.SetValueXY(i, _each_hour_input[i]);
-                    entire_input += _each_hour_input[i];
+                    each_hour_point.SetValueXY(i, each_hour_input[i]);
+                    entire_input += each_hour_input[i];
                 }
                 // Average per hour is the summed count divided by the number of days counted; this
                 // is integer-style division on the counter types and fails if day is 0.

@@ -15,7 +15,7 @@ namespace TaskJenga.ChartTab
     {
         MainForm main_form_;
         private static readonly int SEVEN_DAYS = 7;
-        private static readonly int TWENTY_HOURS = 24;
+        private static readonly int TWENTY_FOUR_HOURS = 24;
         private static readonly int INIT_LOCATION_X = 30;
         private static readonly int INIT_LOCATION_Y = 284;
         private static readonly int TIME_UNIT_WIDTH = 46;
@@ -27,9 +27,9 @@ namespace TaskJenga.ChartTab
         /// <summary>
         /// Twelve rows of two hours each, so each cell spans TIME_UNIT_HEIGHT pixels per two hours.
         /// </summary>
-        public Label[,] time_unit_label = new Label[SEVEN_DAYS, TWENTY_HOURS / 2];
+        public Label[,] time_unit_label = new Label[SEVEN_DAYS, TWENTY_FOUR_HOURS / 2];
         public Label[] date_label = new Label[SEVEN_DAYS];
-        public Label[] time_label = new Label[TWENTY_HOURS / 2];
+        public Label[] time_label = new Label[TWENTY_FOUR_HOURS / 2];
         public Label[] task_label = new Label[SHOW_TASK_NUM];
 
         public SummaryTableInitControl(MainForm main_form)
@@ -38,7 +38,7 @@ namespace TaskJenga.ChartTab
 
             for (int x = 0; x < SEVEN_DAYS; x++)
             {
-                for (int y = 0; y < TWENTY_HOURS / 2; y++)
+                for (int y = 0; y < TWENTY_FOUR_HOURS / 2; y++)
                 {
                     time_unit_label[x, y] = new System.Windows.Forms.Label();
                     main_form_.ChartTab.Controls.Add(time_unit_label[x, y]);
@@ -75,7 +75,7 @@ namespace TaskJenga.ChartTab
                 date_label[x].BringToFront();
             }
 
-            for (int x=0; x<TWENTY_HOURS/2; x++)
+            for (int x=0; x<TWENTY_FOUR_HOURS/2; x++)
             {
                 time_label[x] = new Label();
                 main_form_.ChartTab.Controls.Add(time_label[x]);
@@ -124,7 +124,7 @@ namespace TaskJenga.ChartTab
             int task_idx = 0;
             // Pixels per second: 12 rows x 33 px over 86400 s, about 0.00458, so one hour is 16.5
             // px.
-            double pixel_k = TIME_UNIT_HEIGHT * 12.0 / (TWENTY_HOURS * 3600);
+            double pixel_k = TIME_UNIT_HEIGHT * 12.0 / (TWENTY_FOUR_HOURS * 3600);
             foreach (DoneTabShowTag.EachDoneTask each in each_list)
             {
                 // i runs 0 down to -6; column index is -i, so i = 0 is show_date and i = -6 is six

@@ -114,7 +114,7 @@ namespace TaskJenga.DiaryTab
         internal bool refreshListView()
         {
             List<String> date = new List<string>();
-            List<String> dairy_text = new List<string>();
+            List<String> diary_text = new List<string>();
             ListViewItem item;
 
             //データベースからdata_tableを呼び出し、新しい地点からリストビューに表示する
@@ -124,14 +124,14 @@ namespace TaskJenga.DiaryTab
                 using (var cmd = cn.CreateCommand())
                 {
                     cmd.CommandText = "select * from diary_table";
-                    SQLiteDataReader r = cmd.ExecuteReader();
+                    SQLiteDataReader reader = cmd.ExecuteReader();
                     cmd.Dispose();
 
-                    using (r)
-                    while (r.Read())
+                    using (reader)
+                    while (reader.Read())
                     {
-                        date.Add(r["date"].ToString());
-                        dairy_text.Add(r["diary_text"].ToString());
+                        date.Add(reader["date"].ToString());
+                        diary_text.Add(reader["diary_text"].ToString());
                     }
                 }
                 cn.Close();
@@ -165,7 +165,7 @@ namespace TaskJenga.DiaryTab
                 item.SubItems[0].Text += "\r\n    " + date[i].Substring(12, 1) + "\r\n ";
                 item.SubItems[0].Text += date[i].Substring(15, 5);
                 
-                string itemText = dairy_text[i].Replace("\r", "").Replace("\n", "");
+                string itemText = diary_text[i].Replace("\r", "").Replace("\n", "");
                 if(itemText.Length > 30)
                 {
                     itemText = itemText.Substring(0,30) + "...";
@@ -190,7 +190,7 @@ namespace TaskJenga.DiaryTab
         internal bool refreshSpecificTextListView(string retrieve_text)
         {
             List<String> date = new List<string>();
-            List<String> dairy_text = new List<string>();
+            List<String> diary_text = new List<string>();
             ListViewItem item;
 
             //データベースからdata_tableを呼び出し、
@@ -200,17 +200,17 @@ namespace TaskJenga.DiaryTab
                 using (var cmd = cn.CreateCommand())
                 {
                     cmd.CommandText = "select * from diary_table";
-                    SQLiteDataReader r = cmd.ExecuteReader();
+                    SQLiteDataReader reader = cmd.ExecuteReader();
                     cmd.Dispose();
 
-                    using (r)
-                    while (r.Read())
+                    using (reader)
+                    while (reader.Read())
                     {
                         //検索テキストが含まれていたら表に入れる
-                        if(r["diary_text"].ToString().Contains(main_form_.retrieval_textbox.Text))
+                        if(reader["diary_text"].ToString().Contains(main_form_.retrieval_textbox.Text))
                         {
-                            date.Add(r["date"].ToString());
-                            dairy_text.Add(r["diary_text"].ToString());
+                            date.Add(reader["date"].ToString());
+                            diary_text.Add(reader["diary_text"].ToString());
                         }
                         
                     }
@@ -245,7 +245,7 @@ namespace TaskJenga.DiaryTab
                 item.SubItems[0].Text += "\r\n    " + date[i].Substring(12, 1) + "\r\n ";
                 item.SubItems[0].Text += date[i].Substring(15, 5);
 
-                string itemText = dairy_text[i].Replace("\r", "").Replace("\n", "");
+                string itemText = diary_text[i].Replace("\r", "").Replace("\n", "");
                 if (itemText.Length > 30)
                 {
                     itemText = itemText.Substring(0, 30) + "...";

@@ -27,17 +27,17 @@ namespace TaskJenga.DiaryTab
             {
                 diary_list_view_accesser_.saveCurrentDiary();
             }
-            bool flag = false;
+            bool has_items = false;
             if (main_form_.retrieval_textbox.Text == "")
             {
-                flag = diary_list_view_accesser_.refreshListView();
+                has_items = diary_list_view_accesser_.refreshListView();
             }
             else
             {
-                flag = diary_list_view_accesser_.refreshSpecificTextListView(main_form_.retrieval_textbox.Text);
+                has_items = diary_list_view_accesser_.refreshSpecificTextListView(main_form_.retrieval_textbox.Text);
             }
             //日誌のリストビューをリフレッシュといっても、指定したSQLコマンドを叩いて持ってきたテーブルの結果を表示するだけ。
-            if (flag == true)
+            if (has_items == true)
             {
                 // Row 0 is indexed only when the refresh returned true. Otherwise no row is
                 // selected.

@@ -82,16 +82,16 @@ namespace TaskJenga.DoneDateListBox
                 using (SQLiteCommand command = cnn.CreateCommand())
                 {
                     command.CommandText = "select start_time from task_table order by start_time asc";
-                    SQLiteDataReader done_list = command.ExecuteReader();
+                    SQLiteDataReader reader = command.ExecuteReader();
                     command.Dispose();
-                    while (done_list.Read())
+                    while (reader.Read())
                     {
-                        DateTime day = DateTime.Parse(done_list[0].ToString());
+                        DateTime day = DateTime.Parse(reader[0].ToString());
                         // The weekday name follows the current culture.
                         string day_kanji = day.ToString("ddd");
                         // The date part is taken from the stored text up to the first space, so
                         // the entry keeps the database's own date format.
-                        string[] all_list = done_list[0].ToString().Split(' ');
+                        string[] all_list = reader[0].ToString().Split(' ');
                         dateStrList.Add(all_list[0] + " " + day_kanji);
                     };
                 }

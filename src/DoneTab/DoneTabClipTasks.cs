@@ -157,26 +157,26 @@ namespace TaskJenga.DoneTab
                     cmd.Parameters.AddWithValue("@from_date", from_date.ToString("yyyy/MM/dd HH:mm:ss"));
                     cmd.Parameters.AddWithValue("@to_date", to_date.ToString("yyyy/MM/dd HH:mm:ss"));
 
-                    SQLiteDataReader sqr    = cmd.ExecuteReader();
+                    SQLiteDataReader reader = cmd.ExecuteReader();
                     cmd.Dispose();
 
-                    using (sqr)
-                    while (sqr.Read())
+                    using (reader)
+                    while (reader.Read())
                     {
-                        each_task.start_time    = DateTime.Parse(sqr["start_time"].ToString());
-                        each_task.end_time      = DateTime.Parse(sqr["end_time"].ToString());
-                        each_task.body          = sqr["body"].ToString();
-                        each_task.mind          = sqr["mind"].ToString();
-                        each_task.task1         = sqr["task1"].ToString();
-                        each_task.task2         = sqr["task2"].ToString();
-                        each_task.task3         = sqr["task3"].ToString();
-                        each_task.task4         = sqr["task4"].ToString();
-                        each_task.task1_done    = sqr["task1_done"].ToString();
-                        each_task.task2_done    = sqr["task2_done"].ToString();
-                        each_task.task3_done    = sqr["task3_done"].ToString();
-                        each_task.task4_done    = sqr["task4_done"].ToString();
-                        each_task.comment       = sqr["comment"].ToString();
-                        each_task.color         = sqr["color"].ToString();
+                        each_task.start_time    = DateTime.Parse(reader["start_time"].ToString());
+                        each_task.end_time      = DateTime.Parse(reader["end_time"].ToString());
+                        each_task.body          = reader["body"].ToString();
+                        each_task.mind          = reader["mind"].ToString();
+                        each_task.task1         = reader["task1"].ToString();
+                        each_task.task2         = reader["task2"].ToString();
+                        each_task.task3         = reader["task3"].ToString();
+                        each_task.task4         = reader["task4"].ToString();
+                        each_task.task1_done    = reader["task1_done"].ToString();
+                        each_task.task2_done    = reader["task2_done"].ToString();
+                        each_task.task3_done    = reader["task3_done"].ToString();
+                        each_task.task4_done    = reader["task4_done"].ToString();
+                        each_task.comment       = reader["comment"].ToString();
+                        each_task.color         = reader["color"].ToString();
                         done_task_list.Add(each_task);
                     }
                     sq_conn.Close();

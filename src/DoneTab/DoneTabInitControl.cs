@@ -238,8 +238,8 @@ namespace TaskJenga.DoneTab
                 // The largest value the scrollbar can actually reach is Maximum - LargeChange + 1;
                 // clamping keeps the setter in range.
                 int max = 1 + this.main_form_.Donetab.VerticalScroll.Maximum - this.main_form_.Donetab.VerticalScroll.LargeChange;
-                int d = -(e.Delta / 5) * this.main_form_.Donetab.VerticalScroll.SmallChange;
-                int value = Math.Min(Math.Max(this.main_form_.Donetab.VerticalScroll.Value + d, this.main_form_.Donetab.VerticalScroll.Minimum), max);
+                int scroll_step = -(e.Delta / 5) * this.main_form_.Donetab.VerticalScroll.SmallChange;
+                int value = Math.Min(Math.Max(this.main_form_.Donetab.VerticalScroll.Value + scroll_step, this.main_form_.Donetab.VerticalScroll.Minimum), max);
 
                 this.main_form_.Donetab.VerticalScroll.Value = value;
                 // The value is assigned twice; one assignment alone may not leave the scroll

@@ -150,8 +150,8 @@ namespace TaskJenga.DoneTab
             // Midnight after the newest session's day. For a session at 09:30 on that day,
             // tomorrow minus start is 14.5 hours, Days is 0, and the card lands in column 0; a
             // session six days earlier gives Days 6.
-            DateTime tm = done_last.start_time.AddDays(1);
-            DateTime tomorrow = new DateTime(tm.Year, tm.Month, tm.Day);
+            DateTime next_day = done_last.start_time.AddDays(1);
+            DateTime tomorrow = new DateTime(next_day.Year, next_day.Month, next_day.Day);
 
 
             int[] number_of_day_date = new int[7];
@@ -295,8 +295,8 @@ namespace TaskJenga.DoneTab
             done_task_list.Clear();
             using (SQLiteConnection cnn = new SQLiteConnection("Data Source=" + CommonConstValue.db_file + ";"))
             {
-                DateTime tg = selected_date.AddDays(1);
-                DateTime target = selected_date.AddDays(-6);
+                DateTime to_date = selected_date.AddDays(1);
+                DateTime from_date = selected_date.AddDays(-6);
 
                 // A struct, so each Add stores a copy, and reusing one variable across rows is
                 // fine.
@@ -305,27 +305,27 @@ namespace TaskJenga.DoneTab
                 using (SQLiteCommand command = cnn.CreateCommand())
                 {
                     command.CommandText = "select * from task_table where start_time >= @start_time_from AND start_time < @start_time_to order by start_time asc";
-                    command.Parameters.AddWithValue("@start_time_from", target.ToString("yyyy/MM/dd HH:mm:ss"));
-                    command.Parameters.AddWithValue("@start_time_to", tg.ToString("yyyy/MM/dd HH:mm:ss"));
-                    SQLiteDataReader done_list = command.ExecuteReader();
+                    command.Parameters.AddWithValue("@start_time_from", from_date.ToString("yyyy/MM/dd HH:mm:ss"));
+                    command.Parameters.AddWithValue("@start_time_to", to_date.ToString("yyyy/MM/dd HH:mm:ss"));
+                    SQLiteDataReader reader = command.ExecuteReader();
                     command.Dispose();
-                    using (done_list)
-                    while (done_list.Read())
+                    using (reader)
+                    while (reader.Read())
                     {
-                        done_task_tmp.start_time = DateTime.Parse(done_list["start_time"].ToString());
-                        done_task_tmp.end_time = DateTime.Parse(done_list["end_time"].ToString());
-                        done_task_tmp.body = done_list["body"].ToString();
-                        done_task_tmp.mind = done_list["mind"].ToString();
-                        done_task_tmp.task1 = done_list["task1"].ToString();
-                        done_task_tmp.task2 = done_list["task2"].ToString();
-                        done_task_tmp.task3 = done_list["task3"].ToString();
-                        done_task_tmp.task4 = done_list["task4"].ToString();
-                        done_task_tmp.task1_done = done_list["task1_done"].ToString();
-                        done_task_tmp.task2_done = done_list["task2_done"].ToString();
-                        done_task_tmp.task3_done = done_list["task3_done"].ToString();
-                        done_task_tmp.task4_done = done_list["task4_done"].ToString();
-                        done_task_tmp.comment = done_list["comment"].ToString();
-                        done_task_tmp.color = done_list["color"].ToString();
+                        done_task_tmp.start_time = DateTime.Parse(reader["start_time"].ToString());
+                        done_task_tmp.end_time = DateTime.Parse(reader["end_time"].ToString());
+                        done_task_tmp.body = reader["body"].ToString();
+                        done_task_tmp.mind = reader["mind"].ToString();
+                        done_task_tmp.task1 = reader["task1"].ToString();
+                        done_task_tmp.task2 = reader["task2"].ToString();
+                        done_task_tmp.task3 = reader["task3"].ToString();
+                        done_task_tmp.task4 = reader["task4"].ToString();
+                        done_task_tmp.task1_done = reader["task1_done"].ToString();
+                        done_task_tmp.task2_done = reader["task2_done"].ToString();
+                        done_task_tmp.task3_done = reader["task3_done"].ToString();
+                        done_task_tmp.task4_done = reader["task4_done"].ToString();
+                        done_task_tmp.comment = reader["comment"].ToString();
+                        done_task_tmp.color = reader["color"].ToString();
 
                         done_task_list.Add(done_task_tmp);
 

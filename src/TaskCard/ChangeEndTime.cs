@@ -44,12 +44,12 @@ namespace TaskJenga.TaskCard
         {
             time_text = time_text.Remove(2, 1);
             time_text = time_text.Remove(3, 1);
-            DateTime td = DateTime.Parse(time_text);
-            if ((td - DateTime.Now).TotalSeconds <= 0)
+            DateTime end_time = DateTime.Parse(time_text);
+            if ((end_time - DateTime.Now).TotalSeconds <= 0)
             {
-                td = td.AddDays(1);
+                end_time = end_time.AddDays(1);
             }
-            return td;
+            return end_time;
         }
 
         private void setEndTime(DateTime end_time)

@@ -57,21 +57,21 @@ namespace TaskJenga.TaskCard
         /// </summary>
         private void textBox_Enter(object sender, EventArgs e)
         {
-            TextBox change_task_label = (TextBox)sender;
+            TextBox task_textbox = (TextBox)sender;
 
-            if (change_task_label.Name == "task1_textbox")
+            if (task_textbox.Name == "task1_textbox")
             {
                 task_card_form_.task1_textbox.BackColor = CommonConstValue.OFF_WHITE;
             }
-            if (change_task_label.Name == "task2_textbox")
+            if (task_textbox.Name == "task2_textbox")
             {
                 task_card_form_.task2_textbox.BackColor = CommonConstValue.OFF_WHITE;
             }
-            if (change_task_label.Name == "task3_textbox")
+            if (task_textbox.Name == "task3_textbox")
             {
                 task_card_form_.task3_textbox.BackColor = CommonConstValue.OFF_WHITE;
             }
-            if (change_task_label.Name == "task4_textbox")
+            if (task_textbox.Name == "task4_textbox")
             {
                 task_card_form_.task4_textbox.BackColor = CommonConstValue.OFF_WHITE;
             }
@@ -81,20 +81,20 @@ namespace TaskJenga.TaskCard
         /// </summary>
         private void textBox_Leave(object sender, EventArgs e)
         {
-            TextBox change_task_label = (TextBox)sender;
-            if (change_task_label.Name == "task1_textbox")
+            TextBox task_textbox = (TextBox)sender;
+            if (task_textbox.Name == "task1_textbox")
             {
                 task_card_form_.task1_textbox.BackColor = Color.White;
             }
-            if (change_task_label.Name == "task2_textbox")
+            if (task_textbox.Name == "task2_textbox")
             {
                 task_card_form_.task2_textbox.BackColor = Color.White;
             }
-            if (change_task_label.Name == "task3_textbox")
+            if (task_textbox.Name == "task3_textbox")
             {
                 task_card_form_.task3_textbox.BackColor = Color.White;
             }
-            if (change_task_label.Name == "task4_textbox")
+            if (task_textbox.Name == "task4_textbox")
             {
                 task_card_form_.task4_textbox.BackColor = Color.White;
             }

@@ -77,21 +77,21 @@ namespace TaskJenga.TaskCard
         /// Maps a checkbox name to its item number 1 to 4; an unknown name gives 0, which the other
         /// helpers treat as matching no item.
         /// </summary>
-        private UInt16 convertTasknum(MaterialCheckBox lsender)
+        private UInt16 convertTasknum(MaterialCheckBox task_check_box)
         {
-            if (lsender.Name == "task1_check_box")
+            if (task_check_box.Name == "task1_check_box")
             {
                 return 1;
             }
-            if (lsender.Name == "task2_check_box")
+            if (task_check_box.Name == "task2_check_box")
             {
                 return 2;
             }
-            if (lsender.Name == "task3_check_box")
+            if (task_check_box.Name == "task3_check_box")
             {
                 return 3;
             }
-            if (lsender.Name == "task4_check_box")
+            if (task_check_box.Name == "task4_check_box")
             {
                 return 4;
             }
@@ -135,24 +135,24 @@ namespace TaskJenga.TaskCard
         /// <summary>
         /// Keys on the checkbox name rather than a number, unlike disableTaskTextbox.
         /// </summary>
-        private void enableTaskTextbox(MaterialCheckBox lsender)
+        private void enableTaskTextbox(MaterialCheckBox task_check_box)
         {
-            if (lsender.Name == "task1_check_box")
+            if (task_check_box.Name == "task1_check_box")
             {
                 task_card_form_.task1_textbox.Enabled = true;
                 task_card_form_.task1_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
             }
-            if (lsender.Name == "task2_check_box")
+            if (task_check_box.Name == "task2_check_box")
             {
                 task_card_form_.task2_textbox.Enabled = true;
                 task_card_form_.task2_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
             }
-            if (lsender.Name == "task3_check_box")
+            if (task_check_box.Name == "task3_check_box")
             {
                 task_card_form_.task3_textbox.Enabled = true;
                 task_card_form_.task3_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
             }
-            if (lsender.Name == "task4_check_box")
+            if (task_check_box.Name == "task4_check_box")
             {
                 task_card_form_.task4_textbox.Enabled = true;
                 task_card_form_.task4_textbox.Font = new Font("游ゴシック", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
