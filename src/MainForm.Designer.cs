@@ -52,10 +52,10 @@ namespace TaskJenga
             this.total_task_checkbox = new System.Windows.Forms.CheckBox();
             this.task_content_checkbox = new System.Windows.Forms.CheckBox();
             this.retrieval_textbox = new System.Windows.Forms.TextBox();
-            this.dairy_pass_label = new MetroFramework.Controls.MetroLabel();
-            this.daiary_pass_toggle = new MetroFramework.Controls.MetroToggle();
+            this.diary_pass_label = new MetroFramework.Controls.MetroLabel();
+            this.diary_pass_toggle = new MetroFramework.Controls.MetroToggle();
             this.diary_rich_text_box = new System.Windows.Forms.RichTextBox();
-            this.dairy_list_view = new System.Windows.Forms.ListView();
+            this.diary_list_view = new System.Windows.Forms.ListView();
             this.columnHeaderDate = new System.Windows.Forms.ColumnHeader();
             this.columnHeaderContent = new System.Windows.Forms.ColumnHeader();
             this.DiaryImageList = new System.Windows.Forms.ImageList(this.components);
@@ -156,11 +156,11 @@ namespace TaskJenga
             this.mind_button = new MaterialSkin.Controls.MaterialFlatButton();
             this.panel11 = new System.Windows.Forms.Panel();
             this.target_button = new MaterialSkin.Controls.MaterialFlatButton();
-            this.dairy_date_label_text = new System.Windows.Forms.RichTextBox();
+            this.diary_date_label_text = new System.Windows.Forms.RichTextBox();
             this.retrieval_button_panel = new System.Windows.Forms.Panel();
             this.retrieval_button = new MaterialSkin.Controls.MaterialFlatButton();
-            this.dairy_back_panel = new System.Windows.Forms.Panel();
-            this.dairy_add_button = new MaterialSkin.Controls.MaterialFlatButton();
+            this.diary_back_panel = new System.Windows.Forms.Panel();
+            this.diary_add_button = new MaterialSkin.Controls.MaterialFlatButton();
             this.post_timer = new System.Windows.Forms.Timer(this.components);
             this.diary_context_menustrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.delete_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
@@ -219,7 +219,7 @@ namespace TaskJenga
             this.panel13.SuspendLayout();
             this.panel11.SuspendLayout();
             this.retrieval_button_panel.SuspendLayout();
-            this.dairy_back_panel.SuspendLayout();
+            this.diary_back_panel.SuspendLayout();
             this.diary_context_menustrip.SuspendLayout();
             this.done_task_edit_menutrip.SuspendLayout();
             this.time_table_change_task_menu_strip.SuspendLayout();
@@ -522,27 +522,27 @@ namespace TaskJenga
             this.retrieval_textbox.Size = new System.Drawing.Size(137, 21);
             this.retrieval_textbox.TabIndex = 8;
             // 
-            // dairy_pass_label
+            // diary_pass_label
             // 
-            this.dairy_pass_label.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.dairy_pass_label.AutoSize = true;
-            this.dairy_pass_label.Location = new System.Drawing.Point(43, 665);
-            this.dairy_pass_label.Name = "dairy_pass_label";
-            this.dairy_pass_label.Size = new System.Drawing.Size(63, 19);
-            this.dairy_pass_label.TabIndex = 7;
-            this.dairy_pass_label.Text = "Unlocked";
+            this.diary_pass_label.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.diary_pass_label.AutoSize = true;
+            this.diary_pass_label.Location = new System.Drawing.Point(43, 665);
+            this.diary_pass_label.Name = "diary_pass_label";
+            this.diary_pass_label.Size = new System.Drawing.Size(63, 19);
+            this.diary_pass_label.TabIndex = 7;
+            this.diary_pass_label.Text = "Unlocked";
             // 
-            // daiary_pass_toggle
+            // diary_pass_toggle
             // 
-            this.daiary_pass_toggle.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.daiary_pass_toggle.Location = new System.Drawing.Point(-22, 668);
-            this.daiary_pass_toggle.Name = "daiary_pass_toggle";
-            this.daiary_pass_toggle.Size = new System.Drawing.Size(62, 15);
-            this.daiary_pass_toggle.Style = MetroFramework.MetroColorStyle.Silver;
-            this.daiary_pass_toggle.TabIndex = 6;
-            this.daiary_pass_toggle.Text = "Off";
-            this.daiary_pass_toggle.Theme = MetroFramework.MetroThemeStyle.Light;
-            this.daiary_pass_toggle.UseSelectable = true;
+            this.diary_pass_toggle.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.diary_pass_toggle.Location = new System.Drawing.Point(-22, 668);
+            this.diary_pass_toggle.Name = "diary_pass_toggle";
+            this.diary_pass_toggle.Size = new System.Drawing.Size(62, 15);
+            this.diary_pass_toggle.Style = MetroFramework.MetroColorStyle.Silver;
+            this.diary_pass_toggle.TabIndex = 6;
+            this.diary_pass_toggle.Text = "Off";
+            this.diary_pass_toggle.Theme = MetroFramework.MetroThemeStyle.Light;
+            this.diary_pass_toggle.UseSelectable = true;
             // 
             // diary_rich_text_box
             // 
@@ -556,26 +556,26 @@ namespace TaskJenga
             this.diary_rich_text_box.TabIndex = 5;
             this.diary_rich_text_box.Text = "";
             // 
-            // dairy_list_view
+            // diary_list_view
             // 
-            this.dairy_list_view.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.dairy_list_view.BackColor = System.Drawing.Color.White;
-            this.dairy_list_view.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.dairy_list_view.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.diary_list_view.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.diary_list_view.BackColor = System.Drawing.Color.White;
+            this.diary_list_view.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.diary_list_view.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeaderDate,
             this.columnHeaderContent});
-            this.dairy_list_view.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.dairy_list_view.FullRowSelect = true;
-            this.dairy_list_view.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
-            this.dairy_list_view.Location = new System.Drawing.Point(9, 60);
-            this.dairy_list_view.MultiSelect = false;
-            this.dairy_list_view.Name = "dairy_list_view";
-            this.dairy_list_view.OwnerDraw = true;
-            this.dairy_list_view.Size = new System.Drawing.Size(257, 603);
-            this.dairy_list_view.SmallImageList = this.DiaryImageList;
-            this.dairy_list_view.TabIndex = 2;
-            this.dairy_list_view.UseCompatibleStateImageBehavior = false;
-            this.dairy_list_view.View = System.Windows.Forms.View.Details;
+            this.diary_list_view.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.diary_list_view.FullRowSelect = true;
+            this.diary_list_view.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
+            this.diary_list_view.Location = new System.Drawing.Point(9, 60);
+            this.diary_list_view.MultiSelect = false;
+            this.diary_list_view.Name = "diary_list_view";
+            this.diary_list_view.OwnerDraw = true;
+            this.diary_list_view.Size = new System.Drawing.Size(257, 603);
+            this.diary_list_view.SmallImageList = this.DiaryImageList;
+            this.diary_list_view.TabIndex = 2;
+            this.diary_list_view.UseCompatibleStateImageBehavior = false;
+            this.diary_list_view.View = System.Windows.Forms.View.Details;
             // 
             // columnHeaderDate
             // 
@@ -1728,14 +1728,14 @@ namespace TaskJenga
             this.DiaryTab.Controls.Add(this.panel12);
             this.DiaryTab.Controls.Add(this.panel13);
             this.DiaryTab.Controls.Add(this.panel11);
-            this.DiaryTab.Controls.Add(this.dairy_date_label_text);
+            this.DiaryTab.Controls.Add(this.diary_date_label_text);
             this.DiaryTab.Controls.Add(this.retrieval_button_panel);
             this.DiaryTab.Controls.Add(this.diary_rich_text_box);
-            this.DiaryTab.Controls.Add(this.dairy_list_view);
+            this.DiaryTab.Controls.Add(this.diary_list_view);
             this.DiaryTab.Controls.Add(this.retrieval_textbox);
-            this.DiaryTab.Controls.Add(this.dairy_pass_label);
-            this.DiaryTab.Controls.Add(this.daiary_pass_toggle);
-            this.DiaryTab.Controls.Add(this.dairy_back_panel);
+            this.DiaryTab.Controls.Add(this.diary_pass_label);
+            this.DiaryTab.Controls.Add(this.diary_pass_toggle);
+            this.DiaryTab.Controls.Add(this.diary_back_panel);
             this.DiaryTab.Location = new System.Drawing.Point(4, 25);
             this.DiaryTab.Name = "DiaryTab";
             this.DiaryTab.Padding = new System.Windows.Forms.Padding(3);
@@ -1836,18 +1836,18 @@ namespace TaskJenga
             this.target_button.Text = "目標";
             this.target_button.UseVisualStyleBackColor = true;
             // 
-            // dairy_date_label_text
+            // diary_date_label_text
             // 
-            this.dairy_date_label_text.BackColor = System.Drawing.Color.White;
-            this.dairy_date_label_text.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dairy_date_label_text.Font = new System.Drawing.Font("游ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.dairy_date_label_text.Location = new System.Drawing.Point(279, 34);
-            this.dairy_date_label_text.Multiline = false;
-            this.dairy_date_label_text.Name = "dairy_date_label_text";
-            this.dairy_date_label_text.ReadOnly = true;
-            this.dairy_date_label_text.Size = new System.Drawing.Size(194, 20);
-            this.dairy_date_label_text.TabIndex = 13;
-            this.dairy_date_label_text.Text = "";
+            this.diary_date_label_text.BackColor = System.Drawing.Color.White;
+            this.diary_date_label_text.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.diary_date_label_text.Font = new System.Drawing.Font("游ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.diary_date_label_text.Location = new System.Drawing.Point(279, 34);
+            this.diary_date_label_text.Multiline = false;
+            this.diary_date_label_text.Name = "diary_date_label_text";
+            this.diary_date_label_text.ReadOnly = true;
+            this.diary_date_label_text.Size = new System.Drawing.Size(194, 20);
+            this.diary_date_label_text.TabIndex = 13;
+            this.diary_date_label_text.Text = "";
             // 
             // retrieval_button_panel
             // 
@@ -1880,33 +1880,33 @@ namespace TaskJenga
             this.retrieval_button.Text = "検索";
             this.retrieval_button.UseVisualStyleBackColor = true;
             // 
-            // dairy_back_panel
+            // diary_back_panel
             // 
-            this.dairy_back_panel.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.dairy_back_panel.Controls.Add(this.dairy_add_button);
-            this.dairy_back_panel.Location = new System.Drawing.Point(9, 28);
-            this.dairy_back_panel.Name = "dairy_back_panel";
-            this.dairy_back_panel.Size = new System.Drawing.Size(71, 24);
-            this.dairy_back_panel.TabIndex = 10;
+            this.diary_back_panel.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.diary_back_panel.Controls.Add(this.diary_add_button);
+            this.diary_back_panel.Location = new System.Drawing.Point(9, 28);
+            this.diary_back_panel.Name = "diary_back_panel";
+            this.diary_back_panel.Size = new System.Drawing.Size(71, 24);
+            this.diary_back_panel.TabIndex = 10;
             // 
-            // dairy_add_button
+            // diary_add_button
             // 
-            this.dairy_add_button.AutoSize = true;
-            this.dairy_add_button.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.dairy_add_button.Depth = 0;
-            this.dairy_add_button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.dairy_add_button.Icon = null;
-            this.dairy_add_button.Location = new System.Drawing.Point(0, 0);
-            this.dairy_add_button.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
-            this.dairy_add_button.MaximumSize = new System.Drawing.Size(71, 24);
-            this.dairy_add_button.MinimumSize = new System.Drawing.Size(71, 24);
-            this.dairy_add_button.MouseState = MaterialSkin.MouseState.HOVER;
-            this.dairy_add_button.Name = "dairy_add_button";
-            this.dairy_add_button.Primary = false;
-            this.dairy_add_button.Size = new System.Drawing.Size(71, 24);
-            this.dairy_add_button.TabIndex = 9;
-            this.dairy_add_button.Text = "＋";
-            this.dairy_add_button.UseVisualStyleBackColor = true;
+            this.diary_add_button.AutoSize = true;
+            this.diary_add_button.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.diary_add_button.Depth = 0;
+            this.diary_add_button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.diary_add_button.Icon = null;
+            this.diary_add_button.Location = new System.Drawing.Point(0, 0);
+            this.diary_add_button.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
+            this.diary_add_button.MaximumSize = new System.Drawing.Size(71, 24);
+            this.diary_add_button.MinimumSize = new System.Drawing.Size(71, 24);
+            this.diary_add_button.MouseState = MaterialSkin.MouseState.HOVER;
+            this.diary_add_button.Name = "diary_add_button";
+            this.diary_add_button.Primary = false;
+            this.diary_add_button.Size = new System.Drawing.Size(71, 24);
+            this.diary_add_button.TabIndex = 9;
+            this.diary_add_button.Text = "＋";
+            this.diary_add_button.UseVisualStyleBackColor = true;
             // 
             // post_timer
             // 
@@ -2171,8 +2171,8 @@ namespace TaskJenga
             this.panel11.PerformLayout();
             this.retrieval_button_panel.ResumeLayout(false);
             this.retrieval_button_panel.PerformLayout();
-            this.dairy_back_panel.ResumeLayout(false);
-            this.dairy_back_panel.PerformLayout();
+            this.diary_back_panel.ResumeLayout(false);
+            this.diary_back_panel.PerformLayout();
             this.diary_context_menustrip.ResumeLayout(false);
             this.done_task_edit_menutrip.ResumeLayout(false);
             this.time_table_change_task_menu_strip.ResumeLayout(false);
@@ -2201,14 +2201,14 @@ namespace TaskJenga
         internal System.Windows.Forms.TabPage Donetab;
         public System.Windows.Forms.TabPage TodoTab;
         public System.Windows.Forms.TabControl MainTabControl;
-        private System.Windows.Forms.Panel dairy_back_panel;
+        private System.Windows.Forms.Panel diary_back_panel;
         private System.Windows.Forms.Panel retrieval_button_panel;
-        internal MetroFramework.Controls.MetroToggle daiary_pass_toggle;
-        internal MetroFramework.Controls.MetroLabel dairy_pass_label;
-        internal MaterialSkin.Controls.MaterialFlatButton dairy_add_button;
+        internal MetroFramework.Controls.MetroToggle diary_pass_toggle;
+        internal MetroFramework.Controls.MetroLabel diary_pass_label;
+        internal MaterialSkin.Controls.MaterialFlatButton diary_add_button;
         internal System.Windows.Forms.RichTextBox diary_rich_text_box;
-        internal System.Windows.Forms.ListView dairy_list_view;
-        internal System.Windows.Forms.RichTextBox dairy_date_label_text;
+        internal System.Windows.Forms.ListView diary_list_view;
+        internal System.Windows.Forms.RichTextBox diary_date_label_text;
         internal System.Windows.Forms.TextBox retrieval_textbox;
         internal MaterialSkin.Controls.MaterialFlatButton retrieval_button;
         internal MaterialSkin.Controls.MaterialFlatButton get_ranking_button;

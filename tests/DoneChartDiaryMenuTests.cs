@@ -402,11 +402,11 @@ namespace TaskJenga.Tests
         {
             var form = startOnDiary();
             Assert.False(form.diary_rich_text_box.Enabled);
-            form.dairy_add_button.PerformClick();
-            string date = form.dairy_date_label_text.Text;
+            form.diary_add_button.PerformClick();
+            string date = form.diary_date_label_text.Text;
             Assert.Matches(@"^\d{4}/\d\d/\d\d \(.\) \d\d:\d\d:\d\d\.\d{3}$", date);
             Assert.True(form.diary_rich_text_box.Enabled);
-            var item = Assert.Single(form.dairy_list_view.Items.Cast<ListViewItem>());
+            var item = Assert.Single(form.diary_list_view.Items.Cast<ListViewItem>());
             Assert.True(item.Selected);
             Assert.Equal(date.Substring(2, 8) + "\r\n    " + date.Substring(12, 1) + "\r\n " + date.Substring(15, 5), item.SubItems[0].Text);
 
@@ -415,21 +415,21 @@ namespace TaskJenga.Tests
             Assert.Equal("今日は" + new string('あ', 27) + "...", item.SubItems[1].Text);
 
             form.target_button.PerformClick();
-            Assert.Equal("目標", form.dairy_date_label_text.Text);
+            Assert.Equal("目標", form.diary_date_label_text.Text);
             Assert.StartsWith("この欄は、設定した目標を", form.diary_rich_text_box.Text);
             Assert.Equal("今日は\n" + new string('あ', 40), textOf(date));
             form.body_button.PerformClick();
             Assert.StartsWith("この欄は、体力が低下したとき", form.diary_rich_text_box.Text);
             form.mind_button.PerformClick();
-            Assert.Equal("Mind", form.dairy_date_label_text.Text);
+            Assert.Equal("Mind", form.diary_date_label_text.Text);
             form.diary_rich_text_box.Text = "深呼吸";
             form.target_button.PerformClick();
             Assert.Equal("深呼吸", SqlExecuter.executeStringRetSqlCommand("select mind from target_table where rowid = 1"));
 
-            form.dairy_list_view.Items[0].Selected = true;
+            form.diary_list_view.Items[0].Selected = true;
             AppHost.Pump(50);
-            Drive.MenuClick(form.diary_context_menustrip, form.dairy_list_view, form.delete_tool_strip_menu_item);
-            Assert.Empty(form.dairy_list_view.Items);
+            Drive.MenuClick(form.diary_context_menustrip, form.diary_list_view, form.delete_tool_strip_menu_item);
+            Assert.Empty(form.diary_list_view.Items);
             Assert.Equal("0", SqlExecuter.executeStringRetSqlCommand("select count(*) from diary_table"));
             Assert.False(form.diary_rich_text_box.Enabled);
             AppHost.Close(form);
@@ -440,35 +440,35 @@ namespace TaskJenga.Tests
         public void SwitchingEntriesSavesTheOpenOneAndSearchListsMatchingEntries()
         {
             var form = startOnDiary();
-            form.dairy_add_button.PerformClick();
-            string first = form.dairy_date_label_text.Text;
+            form.diary_add_button.PerformClick();
+            string first = form.diary_date_label_text.Text;
             form.diary_rich_text_box.Text = "apple pie";
             AppHost.Pump(20);
-            form.dairy_add_button.PerformClick();
-            string second = form.dairy_date_label_text.Text;
+            form.diary_add_button.PerformClick();
+            string second = form.diary_date_label_text.Text;
             Assert.NotEqual(first, second);
             Assert.Equal("apple pie", textOf(first));
             form.diary_rich_text_box.Text = "banana split";
 
             // Newest first; picking the older one saves the newer one and loads the older text.
-            Assert.Equal(new[] { "banana split", "apple pie" }, form.dairy_list_view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            Assert.Equal(new[] { "banana split", "apple pie" }, form.diary_list_view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             // Each row is drawn in its own place.
-            Assert.True(form.dairy_list_view.Items[1].SubItems[1].Bounds.Top > form.dairy_list_view.Items[0].SubItems[1].Bounds.Top);
-            form.dairy_list_view.Items[1].Selected = true;
+            Assert.True(form.diary_list_view.Items[1].SubItems[1].Bounds.Top > form.diary_list_view.Items[0].SubItems[1].Bounds.Top);
+            form.diary_list_view.Items[1].Selected = true;
             AppHost.Pump(50);
             Assert.Equal("banana split", textOf(second));
-            Assert.Equal(first, form.dairy_date_label_text.Text);
+            Assert.Equal(first, form.diary_date_label_text.Text);
             Assert.Equal("apple pie", form.diary_rich_text_box.Text);
 
             form.retrieval_textbox.Text = "banana";
-            Assert.Equal("banana split", Assert.Single(form.dairy_list_view.Items.Cast<ListViewItem>()).SubItems[1].Text);
-            Assert.Equal(second, form.dairy_date_label_text.Text);
+            Assert.Equal("banana split", Assert.Single(form.diary_list_view.Items.Cast<ListViewItem>()).SubItems[1].Text);
+            Assert.Equal(second, form.diary_date_label_text.Text);
             form.retrieval_textbox.Text = "cherry";
-            Assert.Empty(form.dairy_list_view.Items);
+            Assert.Empty(form.diary_list_view.Items);
             Assert.False(form.diary_rich_text_box.Enabled);
             form.retrieval_textbox.Text = "";
             form.retrieval_button.PerformClick();
-            Assert.Equal(2, form.dairy_list_view.Items.Count);
+            Assert.Equal(2, form.diary_list_view.Items.Count);
             Assert.Equal("apple pie", textOf(first));
             AppHost.Close(form);
         }
@@ -508,13 +508,13 @@ namespace TaskJenga.Tests
         public void TheLockRefusesAWrongPasswordForTheTabAndTheExport()
         {
             var form = startOnDiary();
-            form.dairy_add_button.PerformClick();
-            string date = form.dairy_date_label_text.Text;
+            form.diary_add_button.PerformClick();
+            string date = form.diary_date_label_text.Text;
             form.diary_rich_text_box.Text = "secret\nline";
             form.target_button.PerformClick();
-            answer("pw12", () => AppHost.Call(form.daiary_pass_toggle, "OnClick", EventArgs.Empty));
+            answer("pw12", () => AppHost.Call(form.diary_pass_toggle, "OnClick", EventArgs.Empty));
             Assert.Equal("pw12", SqlExecuter.executeStringRetSqlCommand("select diary_pass from system_table where rowid = 1"));
-            Assert.Equal("Locked", form.dairy_pass_label.Text);
+            Assert.Equal("Locked", form.diary_pass_label.Text);
 
             form.MainTabControl.SelectedIndex = 0;
             Assert.Equal(new[] { "入力されたパスワードが違います。" }, answer("wrong", () => form.MainTabControl.SelectedIndex = 4));
@@ -534,9 +534,9 @@ namespace TaskJenga.Tests
             Assert.Equal(date + "\r\nsecret\r\nline\r\n\r\n\r\n", saved);
 
             // Switching the toggle off asks, then removes the password.
-            Assert.Equal(new[] { "設定されているパスワード消去しますか？" }, answer("", () => AppHost.Call(form.daiary_pass_toggle, "OnClick", EventArgs.Empty)));
+            Assert.Equal(new[] { "設定されているパスワード消去しますか？" }, answer("", () => AppHost.Call(form.diary_pass_toggle, "OnClick", EventArgs.Empty)));
             Assert.Equal("", SqlExecuter.executeStringRetSqlCommand("select diary_pass from system_table where rowid = 1"));
-            Assert.Equal("Unlocked", form.dairy_pass_label.Text);
+            Assert.Equal("Unlocked", form.diary_pass_label.Text);
             AppHost.Close(form);
             Assert.Empty(AppHost.ThreadExceptions);
         }
@@ -680,8 +680,8 @@ namespace TaskJenga.Tests
             // Unsaved edits of each kind are written when the window closes.
             form.MainTabControl.SelectedIndex = 4;
             AppHost.Pump(100);
-            form.dairy_add_button.PerformClick();
-            string date = form.dairy_date_label_text.Text;
+            form.diary_add_button.PerformClick();
+            string date = form.diary_date_label_text.Text;
             form.diary_rich_text_box.Text = "閉じる前";
             Drive.PressKeys(form, form.MainTabControl, "AB");
             var slot = AppHost.Field<TimeTable.TimeTableManager>(form, "time_table_manager_").time_table_init_control_.task_label[0];

@@ -25,9 +25,9 @@ namespace TaskJenga.DiaryTab
             // The open entry is saved before the selection is cleared, so edits are not lost when
             // the editor switches to the Body note.
             diary_list_view_accesser_.saveCurrentDiary();
-            main_form_.dairy_list_view.SelectedItems.Clear();
+            main_form_.diary_list_view.SelectedItems.Clear();
 
-            main_form_.dairy_date_label_text.Text = "Body";
+            main_form_.diary_date_label_text.Text = "Body";
             callTargetFromDB();
 
             main_form_.diary_rich_text_box.Focus();

@@ -12,7 +12,7 @@ namespace TaskJenga.DiaryTab
         {
             main_form_ = main_form;
             diary_list_view_accesser_ = diary_list_view_accesser;
-            main_form_.dairy_add_button.Click += add_diary_button_Click;
+            main_form_.diary_add_button.Click += add_diary_button_Click;
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace TaskJenga.DiaryTab
             diary_list_view_accesser_.refreshListView();
             main_form_.diary_rich_text_box.Focus();
 
-            main_form_.dairy_list_view.Items[0].Selected = true;
+            main_form_.diary_list_view.Items[0].Selected = true;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace TaskJenga.DiaryTab
         {
             main_form_ = main_form;
             diary_list_view_accesser_ = diary_list_view_accesser;
-            main_form_.dairy_list_view.ContextMenuStrip = main_form_.diary_context_menustrip;
+            main_form_.diary_list_view.ContextMenuStrip = main_form_.diary_context_menustrip;
             main_form_.diary_context_menustrip.Opening += DiaryDeleteContextMenuStrip_Opening;
             main_form_.delete_tool_strip_menu_item.Click += DiaryDeleteExecuteMenuStrip_Click;
         }
@@ -27,7 +27,7 @@ namespace TaskJenga.DiaryTab
         private void DiaryDeleteContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             //コンテキストメニュー選択時に表示するかどうか
-            if (main_form_.dairy_list_view.SelectedItems.Count <= 0)
+            if (main_form_.diary_list_view.SelectedItems.Count <= 0)
             {
                 e.Cancel = true;
             }
@@ -39,10 +39,10 @@ namespace TaskJenga.DiaryTab
             // clears the list.
             diary_list_view_accesser_.deleteCurrentDiary();
 
-            int selected_index = main_form_.dairy_list_view.SelectedIndices[0];
+            int selected_index = main_form_.diary_list_view.SelectedIndices[0];
 
             main_form_.diary_rich_text_box.Text = "";
-            main_form_.dairy_date_label_text.Text = "";
+            main_form_.diary_date_label_text.Text = "";
 
             // After a refresh the selection moves to the entry above the deleted one, or to the
             // top when the first entry was deleted. Nothing is selected when the list comes back
@@ -51,11 +51,11 @@ namespace TaskJenga.DiaryTab
             {
                 if (selected_index > 0)
                 {
-                    main_form_.dairy_list_view.Items[selected_index - 1].Selected = true;
+                    main_form_.diary_list_view.Items[selected_index - 1].Selected = true;
                 }
                 else
                 {
-                    main_form_.dairy_list_view.Items[0].Selected = true;
+                    main_form_.diary_list_view.Items[0].Selected = true;
                 }
             }
         }

@@ -13,13 +13,13 @@ namespace TaskJenga.DiaryTab
         {
             main_form_ = main_form;
             diary_list_view_accesser_ = diary_list_view_accesser;
-            main_form_.dairy_list_view.SelectedIndexChanged += listBox1_SelectedIndexChanged;
+            main_form_.diary_list_view.SelectedIndexChanged += diary_list_view_SelectedIndexChanged;
         }
 
         /// <summary>
         /// Also fires when the selection is cleared; that case returns before anything is saved.
         /// </summary>
-        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void diary_list_view_SelectedIndexChanged(object sender, EventArgs e)
         {
             ListView listView = sender as ListView;
             if (listView.SelectedItems.Count <= 0)

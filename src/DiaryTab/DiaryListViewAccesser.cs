@@ -24,7 +24,7 @@ namespace TaskJenga.DiaryTab
             if (CommonConstValue.is_exist_db_file && refreshListView())
             {
                 //初期選択状態
-                main_form_.dairy_list_view.Items[0].Selected = true;
+                main_form_.diary_list_view.Items[0].Selected = true;
             }            
         }
 
@@ -43,21 +43,21 @@ namespace TaskJenga.DiaryTab
         /// </summary>
         internal void saveCurrentDiary()
         {
-            if(main_form_.dairy_date_label_text.Text == "目標")
+            if(main_form_.diary_date_label_text.Text == "目標")
             {
                 SqlExecuter.executeNoReturnSqlCommand("update target_table set mokuhyou = '" + escapeSql(main_form_.diary_rich_text_box.Text) + "' where rowid = 1");
 
                 return;
             }
 
-            if (main_form_.dairy_date_label_text.Text == "Body")
+            if (main_form_.diary_date_label_text.Text == "Body")
             {
                 SqlExecuter.executeNoReturnSqlCommand("update target_table set body = '" + escapeSql(main_form_.diary_rich_text_box.Text) + "' where rowid = 1");
 
                 return;
             }
 
-            if (main_form_.dairy_date_label_text.Text == "Mind")
+            if (main_form_.diary_date_label_text.Text == "Mind")
             {
                 SqlExecuter.executeNoReturnSqlCommand("update target_table set mind = '" + escapeSql(main_form_.diary_rich_text_box.Text) + "' where rowid = 1");
 
@@ -65,7 +65,7 @@ namespace TaskJenga.DiaryTab
             }
 
 
-            SqlExecuter.executeNoReturnSqlCommand("update diary_table set diary_text = '" + escapeSql(main_form_.diary_rich_text_box.Text) + "' where date = '" + escapeSql(main_form_.dairy_date_label_text.Text) + "'");
+            SqlExecuter.executeNoReturnSqlCommand("update diary_table set diary_text = '" + escapeSql(main_form_.diary_rich_text_box.Text) + "' where date = '" + escapeSql(main_form_.diary_date_label_text.Text) + "'");
         }
 
         /// <summary>
@@ -73,12 +73,12 @@ namespace TaskJenga.DiaryTab
         /// </summary>
         internal void deleteCurrentDiary()
         {
-            if (main_form_.dairy_date_label_text.Text == "")
+            if (main_form_.diary_date_label_text.Text == "")
             {
                 return;
             }
 
-            SqlExecuter.executeNoReturnSqlCommand("delete from diary_table where date = '" + escapeSql(main_form_.dairy_date_label_text.Text) + "'");
+            SqlExecuter.executeNoReturnSqlCommand("delete from diary_table where date = '" + escapeSql(main_form_.diary_date_label_text.Text) + "'");
         }
 
         /// <summary>
@@ -87,10 +87,10 @@ namespace TaskJenga.DiaryTab
         /// <param name="index"></param>
         internal void callListViewSelectedItem(int index)
         {
-            main_form_.dairy_date_label_text.Text = list_item_date_list_[index];
-            main_form_.dairy_date_label_text.Select(23, 0);
-            main_form_.dairy_date_label_text.SelectionLength = 4;
-            main_form_.dairy_date_label_text.SelectionColor = Color.White;
+            main_form_.diary_date_label_text.Text = list_item_date_list_[index];
+            main_form_.diary_date_label_text.Select(23, 0);
+            main_form_.diary_date_label_text.SelectionLength = 4;
+            main_form_.diary_date_label_text.SelectionColor = Color.White;
 
             main_form_.diary_rich_text_box.Text = SqlExecuter.executeStringRetSqlCommand("select diary_text from diary_table where date = '" + escapeSql(list_item_date_list_[index]) + "'");
         }
@@ -138,7 +138,7 @@ namespace TaskJenga.DiaryTab
             }
 
 
-            main_form_.dairy_list_view.Items.Clear();
+            main_form_.diary_list_view.Items.Clear();
             list_item_date_list_.Clear();
 
             //リストビューのアイテム数が0個以下の時
@@ -146,7 +146,7 @@ namespace TaskJenga.DiaryTab
             {
                 main_form_.diary_rich_text_box.Enabled = false;
                 main_form_.diary_rich_text_box.Text = "";
-                main_form_.dairy_date_label_text.Text = "";
+                main_form_.diary_date_label_text.Text = "";
 
                 return false;
             }
@@ -173,7 +173,7 @@ namespace TaskJenga.DiaryTab
                 
                 item.SubItems[1].Text = itemText;
 
-                main_form_.dairy_list_view.Items.Add(item);
+                main_form_.diary_list_view.Items.Add(item);
 
 
                 list_item_date_list_.Add(date[i]);
@@ -218,7 +218,7 @@ namespace TaskJenga.DiaryTab
                 cn.Close();
             }
 
-            main_form_.dairy_list_view.Items.Clear();
+            main_form_.diary_list_view.Items.Clear();
             list_item_date_list_.Clear();
 
             //リストビューのアイテム数が0個以下の時
@@ -226,7 +226,7 @@ namespace TaskJenga.DiaryTab
             {
                 main_form_.diary_rich_text_box.Enabled = false;
                 main_form_.diary_rich_text_box.Text = "";
-                main_form_.dairy_date_label_text.Text = "";
+                main_form_.diary_date_label_text.Text = "";
 
                 return false;
             }
@@ -253,7 +253,7 @@ namespace TaskJenga.DiaryTab
 
                 item.SubItems[1].Text = itemText;
 
-                main_form_.dairy_list_view.Items.Add(item);
+                main_form_.diary_list_view.Items.Add(item);
 
 
                 list_item_date_list_.Add(date[i]);

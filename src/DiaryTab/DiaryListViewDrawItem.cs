@@ -19,8 +19,8 @@ namespace TaskJenga.DiaryTab
         {
             main_form_ = main_form;
 
-            main_form_.dairy_list_view.DrawSubItem += new DrawListViewSubItemEventHandler(DiaryListView_DrawItem);
-            this.main_form_.diary_rich_text_box.LinkClicked += new LinkClickedEventHandler(this.richTextBox1_LinkClicked);
+            main_form_.diary_list_view.DrawSubItem += new DrawListViewSubItemEventHandler(DiaryListView_DrawItem);
+            this.main_form_.diary_rich_text_box.LinkClicked += new LinkClickedEventHandler(this.diary_rich_text_box_LinkClicked);
 
             
         }
@@ -80,7 +80,7 @@ namespace TaskJenga.DiaryTab
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void richTextBox1_LinkClicked(object sender, LinkClickedEventArgs e)
+        private void diary_rich_text_box_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             UrlOpener.Open(e.LinkText);
         }

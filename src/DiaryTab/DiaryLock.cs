@@ -16,7 +16,7 @@ namespace TaskJenga.DiaryTab
         {
             main_form_ = main_form;
 
-            main_form_.daiary_pass_toggle.Click += new EventHandler(this.Daiary_pass_toggle_Click);
+            main_form_.diary_pass_toggle.Click += new EventHandler(this.diary_pass_toggle_Click);
 
 
             judgePassEmpty();
@@ -28,7 +28,7 @@ namespace TaskJenga.DiaryTab
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Daiary_pass_toggle_Click(object sender, EventArgs e)
+        private void diary_pass_toggle_Click(object sender, EventArgs e)
         {
             MetroToggle metro_toggle = sender as MetroToggle;
 
@@ -62,13 +62,13 @@ namespace TaskJenga.DiaryTab
             //データベースのパスワードが登録されていなければトグルボタンをオフにする
             if (string.IsNullOrEmpty(SqlExecuter.executeStringRetSqlCommand("select diary_pass from system_table where rowid = 1")))
             {
-                main_form_.daiary_pass_toggle.CheckState = CheckState.Unchecked;
-                main_form_.dairy_pass_label.Text = "Unlocked";
+                main_form_.diary_pass_toggle.CheckState = CheckState.Unchecked;
+                main_form_.diary_pass_label.Text = "Unlocked";
             }
             else
             {
-                main_form_.daiary_pass_toggle.CheckState = CheckState.Checked;
-                main_form_.dairy_pass_label.Text = "Locked";
+                main_form_.diary_pass_toggle.CheckState = CheckState.Checked;
+                main_form_.diary_pass_label.Text = "Locked";
             }
 
 

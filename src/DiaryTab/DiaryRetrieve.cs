@@ -23,7 +23,7 @@ namespace TaskJenga.DiaryTab
         /// </summary>
         void retrievalTextChanged(object sender, EventArgs e)
         {
-            if (main_form_.dairy_date_label_text.Text != "")    //テキストのタイトルが""のとき、前の値がbridgeの状態のままなので調整。
+            if (main_form_.diary_date_label_text.Text != "")    //テキストのタイトルが""のとき、前の値がbridgeの状態のままなので調整。
             {
                 diary_list_view_accesser_.saveCurrentDiary();
             }
@@ -41,7 +41,7 @@ namespace TaskJenga.DiaryTab
             {
                 // Row 0 is indexed only when the refresh returned true. Otherwise no row is
                 // selected.
-                main_form_.dairy_list_view.Items[0].Selected = true;
+                main_form_.diary_list_view.Items[0].Selected = true;
             }
         }
     }

@@ -21,7 +21,7 @@ namespace TaskJenga.DiaryTab
         void MainTabControl_Selecting(object sender, TabControlCancelEventArgs e)    //日誌タブを開くのを禁止したい。
         {
             // Index 4 is matched literally, so reordering the tabs changes which page is guarded.
-            if (e.TabPageIndex == 4 && main_form_.daiary_pass_toggle.CheckState == CheckState.Checked)    //toggleボタンがオンならPassを聞く。
+            if (e.TabPageIndex == 4 && main_form_.diary_pass_toggle.CheckState == CheckState.Checked)    //toggleボタンがオンならPassを聞く。
             {
                 // Reset before the modal dialog so an earlier success cannot open the tab. Only a
                 // change made while this dialog is open counts.

@@ -19,7 +19,7 @@ namespace TaskJenga.DiaryTab
         {
             // No row is selected while the Mind or 目標 note is shown, so those notes never
             // overwrite a list summary.
-            if (main_form_.dairy_list_view.SelectedItems.Count <= 0)        //リストビューが選択されていなければreturn
+            if (main_form_.diary_list_view.SelectedItems.Count <= 0)        //リストビューが選択されていなければreturn
             {
                 return;
             }
@@ -30,7 +30,7 @@ namespace TaskJenga.DiaryTab
             {
                 first30text = first30text.Substring(0, 30) + "...";
             }
-            main_form_.dairy_list_view.SelectedItems[0].SubItems[1].Text = first30text;       //選ばれているのはリストビュー決定。
+            main_form_.diary_list_view.SelectedItems[0].SubItems[1].Text = first30text;       //選ばれているのはリストビュー決定。
         }
     }
 }

@@ -19,8 +19,8 @@ namespace TaskJenga.DiaryTab
             // at it. The selection is cleared before new text is loaded, so the load does not
             // rewrite a row's summary.
             diary_list_view_accesser_.saveCurrentDiary();
-            main_form_.dairy_list_view.SelectedItems.Clear();
-            main_form_.dairy_date_label_text.Text = "Mind";
+            main_form_.diary_list_view.SelectedItems.Clear();
+            main_form_.diary_date_label_text.Text = "Mind";
             callTargetFromDB();
             main_form_.diary_rich_text_box.Focus();
         }

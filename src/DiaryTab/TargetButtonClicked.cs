@@ -18,10 +18,10 @@ namespace TaskJenga.DiaryTab
             // Same order as the Mind button: save the open entry, then clear the selection so
             // typing in the goal note leaves list rows alone.
             diary_list_view_accesser_.saveCurrentDiary();
-            main_form_.dairy_list_view.SelectedItems.Clear();
+            main_form_.diary_list_view.SelectedItems.Clear();
             // A non-empty label makes the search handler save this note before it refreshes the
             // list.
-            main_form_.dairy_date_label_text.Text = "目標";
+            main_form_.diary_date_label_text.Text = "目標";
             callTargetFromDB();
             main_form_.diary_rich_text_box.Focus();
         }
