@@ -38,12 +38,12 @@ namespace TaskJenga
             this.AdLabel = new System.Windows.Forms.Label();
             this.DoneDateListBox = new System.Windows.Forms.ListBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.past_work_label = new System.Windows.Forms.Label();
             this.chart_period_label = new System.Windows.Forms.Label();
             this.today_chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.accumulate_chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
-            this.chart_to_data_time = new MetroFramework.Controls.MetroDateTime();
-            this.chart_from_data_time = new MetroFramework.Controls.MetroDateTime();
+            this.chart_to_date_time = new MetroFramework.Controls.MetroDateTime();
+            this.chart_from_date_time = new MetroFramework.Controls.MetroDateTime();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.facebook_button = new System.Windows.Forms.Button();
             this.twitter_button = new System.Windows.Forms.Button();
@@ -165,7 +165,7 @@ namespace TaskJenga
             this.diary_context_menustrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.delete_tool_strip_menu_item = new System.Windows.Forms.ToolStripMenuItem();
             this.save_file_dialog = new System.Windows.Forms.SaveFileDialog();
-            this.done_task_edit_menutrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.done_task_edit_menustrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.done_task_delete_menuitem = new System.Windows.Forms.ToolStripMenuItem();
             this.done_task_change_color_menuitem = new System.Windows.Forms.ToolStripMenuItem();
             this.done_task_blue_menu_item = new System.Windows.Forms.ToolStripMenuItem();
@@ -221,7 +221,7 @@ namespace TaskJenga
             this.retrieval_button_panel.SuspendLayout();
             this.diary_back_panel.SuspendLayout();
             this.diary_context_menustrip.SuspendLayout();
-            this.done_task_edit_menutrip.SuspendLayout();
+            this.done_task_edit_menustrip.SuspendLayout();
             this.time_table_change_task_menu_strip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ad_picturebox)).BeginInit();
             this.clipboard_menustrip.SuspendLayout();
@@ -273,18 +273,18 @@ namespace TaskJenga
             this.label2.TabIndex = 16;
             this.label2.Text = "今日のタイプ数";
             // 
-            // label1
+            // past_work_label
             // 
-            this.label1.BackColor = System.Drawing.Color.FromArgb(180, 180, 180);
-            this.label1.Font = new System.Drawing.Font("游ゴシック", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.label1.ForeColor = System.Drawing.SystemColors.HighlightText;
-            this.label1.Location = new System.Drawing.Point(369, 13);
-            this.label1.MaximumSize = new System.Drawing.Size(330, 20);
-            this.label1.MinimumSize = new System.Drawing.Size(330, 20);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(330, 20);
-            this.label1.TabIndex = 15;
-            this.label1.Text = "過去の作業";
+            this.past_work_label.BackColor = System.Drawing.Color.FromArgb(180, 180, 180);
+            this.past_work_label.Font = new System.Drawing.Font("游ゴシック", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.past_work_label.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.past_work_label.Location = new System.Drawing.Point(369, 13);
+            this.past_work_label.MaximumSize = new System.Drawing.Size(330, 20);
+            this.past_work_label.MinimumSize = new System.Drawing.Size(330, 20);
+            this.past_work_label.Name = "past_work_label";
+            this.past_work_label.Size = new System.Drawing.Size(330, 20);
+            this.past_work_label.TabIndex = 15;
+            this.past_work_label.Text = "過去の作業";
             // 
             // chart_period_label
             // 
@@ -414,25 +414,25 @@ namespace TaskJenga
             this.accumulate_chart.TabIndex = 12;
             this.accumulate_chart.Text = "chart1";
             // 
-            // chart_to_data_time
+            // chart_to_date_time
             // 
-            this.chart_to_data_time.FontSize = MetroFramework.MetroDateTimeSize.Small;
-            this.chart_to_data_time.Location = new System.Drawing.Point(374, 376);
-            this.chart_to_data_time.MinimumSize = new System.Drawing.Size(4, 25);
-            this.chart_to_data_time.Name = "chart_to_data_time";
-            this.chart_to_data_time.Size = new System.Drawing.Size(117, 28);
-            this.chart_to_data_time.Style = MetroFramework.MetroColorStyle.Lime;
-            this.chart_to_data_time.TabIndex = 3;
+            this.chart_to_date_time.FontSize = MetroFramework.MetroDateTimeSize.Small;
+            this.chart_to_date_time.Location = new System.Drawing.Point(374, 376);
+            this.chart_to_date_time.MinimumSize = new System.Drawing.Size(4, 25);
+            this.chart_to_date_time.Name = "chart_to_date_time";
+            this.chart_to_date_time.Size = new System.Drawing.Size(117, 28);
+            this.chart_to_date_time.Style = MetroFramework.MetroColorStyle.Lime;
+            this.chart_to_date_time.TabIndex = 3;
             // 
-            // chart_from_data_time
+            // chart_from_date_time
             // 
-            this.chart_from_data_time.FontSize = MetroFramework.MetroDateTimeSize.Small;
-            this.chart_from_data_time.Location = new System.Drawing.Point(374, 337);
-            this.chart_from_data_time.MinimumSize = new System.Drawing.Size(4, 25);
-            this.chart_from_data_time.Name = "chart_from_data_time";
-            this.chart_from_data_time.Size = new System.Drawing.Size(117, 28);
-            this.chart_from_data_time.Style = MetroFramework.MetroColorStyle.Lime;
-            this.chart_from_data_time.TabIndex = 2;
+            this.chart_from_date_time.FontSize = MetroFramework.MetroDateTimeSize.Small;
+            this.chart_from_date_time.Location = new System.Drawing.Point(374, 337);
+            this.chart_from_date_time.MinimumSize = new System.Drawing.Size(4, 25);
+            this.chart_from_date_time.Name = "chart_from_date_time";
+            this.chart_from_date_time.Size = new System.Drawing.Size(117, 28);
+            this.chart_from_date_time.Style = MetroFramework.MetroColorStyle.Lime;
+            this.chart_from_date_time.TabIndex = 2;
             // 
             // groupBox1
             // 
@@ -840,10 +840,10 @@ namespace TaskJenga
             this.ChartTab.Controls.Add(this.panel4);
             this.ChartTab.Controls.Add(this.type_body_mind_chart);
             this.ChartTab.Controls.Add(this.chart_period_label);
-            this.ChartTab.Controls.Add(this.chart_from_data_time);
-            this.ChartTab.Controls.Add(this.chart_to_data_time);
+            this.ChartTab.Controls.Add(this.chart_from_date_time);
+            this.ChartTab.Controls.Add(this.chart_to_date_time);
             this.ChartTab.Controls.Add(this.label2);
-            this.ChartTab.Controls.Add(this.label1);
+            this.ChartTab.Controls.Add(this.past_work_label);
             this.ChartTab.Controls.Add(this.today_chart);
             this.ChartTab.Controls.Add(this.accumulate_chart);
             this.ChartTab.Location = new System.Drawing.Point(4, 25);
@@ -1926,14 +1926,14 @@ namespace TaskJenga
             this.delete_tool_strip_menu_item.Size = new System.Drawing.Size(124, 22);
             this.delete_tool_strip_menu_item.Text = "削除する";
             // 
-            // done_task_edit_menutrip
+            // done_task_edit_menustrip
             // 
-            this.done_task_edit_menutrip.Font = new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.done_task_edit_menutrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.done_task_edit_menustrip.Font = new System.Drawing.Font("游ゴシック", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.done_task_edit_menustrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.done_task_delete_menuitem,
             this.done_task_change_color_menuitem});
-            this.done_task_edit_menutrip.Name = "done_task_edit_menutrip";
-            this.done_task_edit_menutrip.Size = new System.Drawing.Size(137, 48);
+            this.done_task_edit_menustrip.Name = "done_task_edit_menustrip";
+            this.done_task_edit_menustrip.Size = new System.Drawing.Size(137, 48);
             // 
             // done_task_delete_menuitem
             // 
@@ -2092,7 +2092,7 @@ namespace TaskJenga
             this.clipboard_menustrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ClipOneDayMenuItem,
             this.ClipOneWeekMenuItem});
-            this.clipboard_menustrip.Name = "done_task_edit_menutrip";
+            this.clipboard_menustrip.Name = "clipboard_menustrip";
             this.clipboard_menustrip.Size = new System.Drawing.Size(293, 48);
             // 
             // ClipOneDayMenuItem
@@ -2174,7 +2174,7 @@ namespace TaskJenga
             this.diary_back_panel.ResumeLayout(false);
             this.diary_back_panel.PerformLayout();
             this.diary_context_menustrip.ResumeLayout(false);
-            this.done_task_edit_menutrip.ResumeLayout(false);
+            this.done_task_edit_menustrip.ResumeLayout(false);
             this.time_table_change_task_menu_strip.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ad_picturebox)).EndInit();
             this.clipboard_menustrip.ResumeLayout(false);
@@ -2259,8 +2259,8 @@ namespace TaskJenga
         internal MaterialSkin.Controls.MaterialFlatButton oneday_button;
         internal MaterialSkin.Controls.MaterialFlatButton go_button;
         internal MaterialSkin.Controls.MaterialFlatButton today_button;
-        internal MetroFramework.Controls.MetroDateTime chart_from_data_time;
-        internal MetroFramework.Controls.MetroDateTime chart_to_data_time;
+        internal MetroFramework.Controls.MetroDateTime chart_from_date_time;
+        internal MetroFramework.Controls.MetroDateTime chart_to_date_time;
         internal System.Windows.Forms.DataVisualization.Charting.Chart accumulate_chart;
         internal System.Windows.Forms.Label label4;
         private System.Windows.Forms.PictureBox keyboard_picturebox;
@@ -2281,7 +2281,7 @@ namespace TaskJenga
         internal System.Windows.Forms.CheckBox total_task_checkbox;
         internal System.Windows.Forms.Button twitter_button;
         internal System.Windows.Forms.Button facebook_button;
-        internal System.Windows.Forms.ContextMenuStrip done_task_edit_menutrip;
+        internal System.Windows.Forms.ContextMenuStrip done_task_edit_menustrip;
         internal System.Windows.Forms.ToolStripMenuItem done_task_delete_menuitem;
         internal System.Windows.Forms.ToolStripMenuItem done_task_change_color_menuitem;
         internal System.Windows.Forms.ToolStripMenuItem done_task_blue_menu_item;
@@ -2307,7 +2307,7 @@ namespace TaskJenga
         internal System.Windows.Forms.ToolStripMenuItem orangeToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem save_task_tool_strip_menu_item;
         internal System.Windows.Forms.Label today_type_label;
-        internal System.Windows.Forms.Label label1;
+        internal System.Windows.Forms.Label past_work_label;
         internal System.Windows.Forms.Label chart_period_label;
         internal System.Windows.Forms.ToolStripMenuItem alert_end_time_menu_item;
         internal System.Windows.Forms.Label past_type_label;

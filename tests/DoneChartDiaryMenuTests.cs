@@ -162,7 +162,7 @@ namespace TaskJenga.Tests
             form.MainTabControl.SelectedIndex = 2;
             AppHost.Pump(100);
             Assert.Equal(new System.Drawing.Point(30, 284 + 165), Assert.Single(summary.task_label, l => l.Visible).Location);
-            Assert.Equal("2024/05/02 木 の作業", form.label1.Text);
+            Assert.Equal("2024/05/02 木 の作業", form.past_work_label.Text);
             AppHost.Close(form);
             Assert.Empty(AppHost.ThreadExceptions);
         }
@@ -203,17 +203,17 @@ namespace TaskJenga.Tests
         {
             var form = start(seedWeek);
             var c = cards(form);
-            Drive.MenuClick(form.done_task_edit_menutrip, c.done_rich_text_task[0, 1], form.done_task_pink_menu_item);
+            Drive.MenuClick(form.done_task_edit_menustrip, c.done_rich_text_task[0, 1], form.done_task_pink_menu_item);
             Assert.Equal("pink", SqlExecuter.executeStringRetSqlCommand("select color from task_table where start_time = '2024/05/10 13:00:00'"));
             Assert.Equal(CommonConstValue.COLOR_PINK, c.label_during[0, 1].BackColor);
             Assert.Equal("blue", SqlExecuter.executeStringRetSqlCommand("select color from task_table where start_time = '2024/05/10 09:00:00'"));
 
             // No keeps the card; Yes deletes that one row and redraws.
             Assert.Equal(new[] { "本当に削除しますか？" }, AppHost.AnswerMessageBoxes(DialogResult.No, () =>
-                Drive.MenuClick(form.done_task_edit_menutrip, c.done_panel_obj[0, 0], form.done_task_delete_menuitem)));
+                Drive.MenuClick(form.done_task_edit_menustrip, c.done_panel_obj[0, 0], form.done_task_delete_menuitem)));
             Assert.Equal("4", SqlExecuter.executeStringRetSqlCommand("select count(*) from task_table"));
             AppHost.AnswerMessageBoxes(DialogResult.Yes, () =>
-                Drive.MenuClick(form.done_task_edit_menutrip, c.done_panel_obj[0, 0], form.done_task_delete_menuitem));
+                Drive.MenuClick(form.done_task_edit_menustrip, c.done_panel_obj[0, 0], form.done_task_delete_menuitem));
             Assert.Equal("0", SqlExecuter.executeStringRetSqlCommand("select count(*) from task_table where start_time = '2024/05/10 09:00:00'"));
             Assert.Equal("3", SqlExecuter.executeStringRetSqlCommand("select count(*) from task_table"));
             Assert.StartsWith("13:00", c.label_during[0, 0].Text);
@@ -354,11 +354,11 @@ namespace TaskJenga.Tests
 
             form.all_button.PerformClick();
             Assert.Equal("2h 5min", bars(form)["pink"]);
-            Assert.Equal(DateTime.Today.AddDays(-40).Date, form.chart_from_data_time.Value.Date);
+            Assert.Equal(DateTime.Today.AddDays(-40).Date, form.chart_from_date_time.Value.Date);
 
             // Go counts the two picked days in full.
-            form.chart_from_data_time.Value = DateTime.Today.AddDays(-41);
-            form.chart_to_data_time.Value = DateTime.Today.AddDays(-3);
+            form.chart_from_date_time.Value = DateTime.Today.AddDays(-41);
+            form.chart_to_date_time.Value = DateTime.Today.AddDays(-3);
             form.go_button.PerformClick();
             var picked = bars(form);
             Assert.Equal(new[] { "", "1h 0min", "2h 5min" }, new[] { picked["blue"], picked["green"], picked["pink"] });

@@ -47,7 +47,7 @@ namespace TaskJenga.ChartTab
 
                 main_form_.accumulate_chart.Series["accumulate"].Points.Add(point);
             }
-            main_form_.chart_period_label.Text = main_form_.chart_from_data_time.Value.ToString("yyyy/MM/dd  -  ") + main_form_.chart_to_data_time.Value.ToString("yyyy/MM/dd ") + "の作業時間";
+            main_form_.chart_period_label.Text = main_form_.chart_from_date_time.Value.ToString("yyyy/MM/dd  -  ") + main_form_.chart_to_date_time.Value.ToString("yyyy/MM/dd ") + "の作業時間";
         }
     }
 }

@@ -173,7 +173,7 @@ namespace TaskJenga.ChartTab
         {
             setTypingChartValue(date_time);
             setBodyMindChartValue(date_time);
-            main_form_.label1.Text = date_time.ToString("yyyy/MM/dd ") + date_time.ToString("ddd ") + "の作業";
+            main_form_.past_work_label.Text = date_time.ToString("yyyy/MM/dd ") + date_time.ToString("ddd ") + "の作業";
 
         }
 

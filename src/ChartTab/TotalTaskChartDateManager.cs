@@ -71,7 +71,7 @@ namespace TaskJenga.ChartTab
         /// </summary>
         private void go_button_Click(object sender, EventArgs e)
         {
-            showPeriod(main_form_.chart_from_data_time.Value.Date, main_form_.chart_to_data_time.Value.Date.AddDays(1));
+            showPeriod(main_form_.chart_from_date_time.Value.Date, main_form_.chart_to_date_time.Value.Date.AddDays(1));
         }
 
         /// <summary>
@@ -80,8 +80,8 @@ namespace TaskJenga.ChartTab
         /// </summary>
         private void showPeriod(DateTime from, DateTime to)
         {
-            main_form_.chart_from_data_time.Value = from;
-            main_form_.chart_to_data_time.Value = (to == to.Date) ? to.AddDays(-1) : to;
+            main_form_.chart_from_date_time.Value = from;
+            main_form_.chart_to_date_time.Value = (to == to.Date) ? to.AddDays(-1) : to;
             accumulate_chart_.setAccumulateChart(getSecondsPerColor(from, to));
         }
 

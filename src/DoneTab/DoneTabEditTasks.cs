@@ -18,7 +18,7 @@ namespace TaskJenga.DoneTab
             main_form_                  = main_form;
             reflesh_done_date_list_     = reflesh_done_date_list;
 
-            main_form_.done_task_edit_menutrip.Opening  += new System.ComponentModel.CancelEventHandler(done_task_editMenuStrip_Opening);
+            main_form_.done_task_edit_menustrip.Opening  += new System.ComponentModel.CancelEventHandler(done_task_editMenuStrip_Opening);
             main_form_.done_task_delete_menuitem.Click  += new EventHandler(delete_tasks_Click);
             main_form_.done_task_blue_menu_item.Click   += new EventHandler(change_tasks_color_Click);
             main_form_.done_task_green_menu_item.Click  += new EventHandler(change_tasks_color_Click);

@@ -137,7 +137,7 @@ namespace TaskJenga.DoneTab
                     // 265, 38 + 530) = (273, 568).
                     done_panel_obj[date_num, task_num].Location     =
                             new System.Drawing.Point(8 + (get_card_size() + 15) * date_num - main_form_.Donetab.HorizontalScroll.Value, 38 + (get_card_size() + 15) * task_num - main_form_.Donetab.VerticalScroll.Value);
-                    done_panel_obj[date_num, task_num].ContextMenuStrip = main_form_.done_task_edit_menutrip;
+                    done_panel_obj[date_num, task_num].ContextMenuStrip = main_form_.done_task_edit_menustrip;
 
                     //
                     // label_during
@@ -178,7 +178,7 @@ namespace TaskJenga.DoneTab
                     // scroll the tab.
                     done_rich_text_task[date_num, task_num].MouseWheel  +=
                         new MouseEventHandler(doneTab_MouseWheel);
-                    done_rich_text_task[date_num, task_num].ContextMenuStrip    = main_form_.done_task_edit_menutrip;
+                    done_rich_text_task[date_num, task_num].ContextMenuStrip    = main_form_.done_task_edit_menustrip;
 
                     done_panel_shadow_ver[date_num, task_num]   = new System.Windows.Forms.Label();
                     // Shadows are added to the tab, not the card, so they can lie outside the
