@@ -53,7 +53,7 @@ namespace TaskJenga.DiaryTab
 
         private string explainStringMaker()
         {
-            string explainstr = "この欄は、体力が低下したときの対処法を書き留めておくためのものです。\r\n" +
+            return "この欄は、体力が低下したときの対処法を書き留めておくためのものです。\r\n" +
 "\r\n" +
 "目標を立てたのに途中で投げ出してしまう原因は以下の2つしかありません。\r\n" +
 "\r\n" +
@@ -86,8 +86,6 @@ namespace TaskJenga.DiaryTab
 "◆コーヒーを飲む。ガムをかむ。\r\n" +
 "\r\n" +
 "◆どうしても、眠いとき疲労が激しいときは、もうそれ以上仕事しても効率悪いだけなのでとっとと家に帰って早く寝る。";
-
-            return  explainstr;
         }
     }
 }

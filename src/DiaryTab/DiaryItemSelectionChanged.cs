@@ -31,8 +31,7 @@ namespace TaskJenga.DiaryTab
             // the editor and lose unsaved text.
             diary_list_view_accesser_.saveCurrentDiary();
 
-            int selected_index = (int)listView.SelectedItems[0].Index;
-            diary_list_view_accesser_.callListViewSelectedItem(selected_index);
+            diary_list_view_accesser_.callListViewSelectedItem(listView.SelectedItems[0].Index);
         }
     }
 }

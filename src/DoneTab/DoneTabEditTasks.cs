@@ -39,8 +39,7 @@ namespace TaskJenga.DoneTab
         // Delete
         void delete_tasks_Click(object sender, EventArgs e)
         {
-            DialogResult    dialog_result   = MessageBox.Show("本当に削除しますか？", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (dialog_result == DialogResult.Yes)
+            if (MessageBox.Show("本当に削除しますか？", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // start_time is the key of a block; the card's control name is used as that key,
                 // and every row with that exact start time is removed. Quotes are doubled so the

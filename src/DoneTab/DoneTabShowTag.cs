@@ -114,8 +114,7 @@ namespace TaskJenga.DoneTab
                             done_tab_init_ctrl_.get_card_size() / 2 - 41 + (done_tab_init_ctrl_.get_card_size() + 15) * i - main_form_.Donetab.HorizontalScroll.Value,
                             15 - main_form_.Donetab.VerticalScroll.Value);
 
-                // DayOfWeek value 0 is Sunday.
-                if ((int)start_date.AddDays(-i).DayOfWeek == 0)
+                if (start_date.AddDays(-i).DayOfWeek == DayOfWeek.Sunday)
                 {
                     done_tab_init_ctrl_.done_date_design_label[i].BackColor = CommonConstValue.COLOR_PINK;
                 }
@@ -154,7 +153,7 @@ namespace TaskJenga.DoneTab
             DateTime tomorrow = new DateTime(next_day.Year, next_day.Month, next_day.Day);
 
 
-            int[] number_of_day_date = new int[7];
+            int[] number_of_day_date = new int[DoneTabInitControl.SEVEN_DAY];
             for (int i = 0; i < done_task_list.Count(); i++)
             {
                 TimeSpan difference_days = tomorrow - done_task_list[i].start_time;

@@ -29,7 +29,6 @@ namespace TaskJenga.TaskCard
         }
         private void comment_textBox_Enter(object sender, EventArgs e)
         {
-            RichTextBox task_comment = (RichTextBox)sender;
             // The placeholder is recognised by exact text, so a user comment that is literally
             // this string is also cleared on focus.
             if (task_card_form_.comment_rich_text.Text == "Enter comment...")
@@ -41,7 +40,6 @@ namespace TaskJenga.TaskCard
         }
         private void comment_textBox_Leave(object sender, EventArgs e)
         {
-            RichTextBox task_comment = (RichTextBox)sender;
             // Only a fully empty box gets the placeholder back; whitespace counts as a comment and
             // keeps the regular font.
             if (task_card_form_.comment_rich_text.Text == "")

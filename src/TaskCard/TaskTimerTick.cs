@@ -29,8 +29,7 @@ namespace TaskJenga.TaskCard
             // Elapsed time is kept only in the label and grows by one second per tick, so it
             // assumes a one-second timer interval and drifts if ticks are late.
             TimeSpan elapsed_time = TimeSpan.Parse(task_card_form_.elapsed_time_label.Text);
-            TimeSpan ts2 = new TimeSpan(0, 0, 1);
-            elapsed_time += ts2;
+            elapsed_time += new TimeSpan(0, 0, 1);
             task_card_form_.elapsed_time_label.Text = elapsed_time.ToString(@"hh\:mm\:ss");
 
             // Under 1001 ms left counts as finished, so the last displayed second ends the run
