@@ -124,7 +124,7 @@ namespace TaskJenga.ChartTab
             int task_idx = 0;
             // Pixels per second: 12 rows x 33 px over 86400 s, about 0.00458, so one hour is 16.5
             // px.
-            double pixel_k = TIME_UNIT_HEIGHT * 12.0 / (TWENTY_FOUR_HOURS * 3600);
+            double pixels_per_second = TIME_UNIT_HEIGHT * 12.0 / (TWENTY_FOUR_HOURS * 3600);
             foreach (DoneTabShowTag.EachDoneTask each in each_list)
             {
                 // i runs 0 down to -6; column index is -i, so i = 0 is show_date and i = -6 is six
@@ -146,19 +146,19 @@ namespace TaskJenga.ChartTab
                         if (each.start_time < show_date.AddDays(i) && each.end_time > show_date.AddDays(i))
                         {
                             task_label[task_idx].Location = new System.Drawing.Point(INIT_LOCATION_X + TIME_UNIT_WIDTH * -i, INIT_LOCATION_Y);
-                            task_label[task_idx].Size = new System.Drawing.Size(TIME_UNIT_WIDTH - 1, (int)((each.end_time - show_date.AddDays(i)).TotalSeconds * pixel_k));
+                            task_label[task_idx].Size = new System.Drawing.Size(TIME_UNIT_WIDTH - 1, (int)((each.end_time - show_date.AddDays(i)).TotalSeconds * pixels_per_second));
                         }
                         else if (each.start_time < show_date.AddDays(i + 1) && each.end_time > show_date.AddDays(i + 1))
                         {
-                            task_label[task_idx].Location = new System.Drawing.Point(INIT_LOCATION_X + TIME_UNIT_WIDTH * -i, INIT_LOCATION_Y + (int)((each.start_time - show_date.AddDays(i)).TotalSeconds * pixel_k));
-                            task_label[task_idx].Size = new System.Drawing.Size(TIME_UNIT_WIDTH - 1, (int)((show_date.AddDays(i + 1) - each.start_time).TotalSeconds * pixel_k));
+                            task_label[task_idx].Location = new System.Drawing.Point(INIT_LOCATION_X + TIME_UNIT_WIDTH * -i, INIT_LOCATION_Y + (int)((each.start_time - show_date.AddDays(i)).TotalSeconds * pixels_per_second));
+                            task_label[task_idx].Size = new System.Drawing.Size(TIME_UNIT_WIDTH - 1, (int)((show_date.AddDays(i + 1) - each.start_time).TotalSeconds * pixels_per_second));
                         }
                         else
                         {
                             // Task lies wholly within the day, e.g. 09:00-10:30 gives top offset
                             // about 148 px and height about 24 px.
-                            task_label[task_idx].Location = new System.Drawing.Point(INIT_LOCATION_X + TIME_UNIT_WIDTH * -i, INIT_LOCATION_Y + (int)((each.start_time - show_date.AddDays(i)).TotalSeconds * pixel_k));
-                            task_label[task_idx].Size = new System.Drawing.Size(TIME_UNIT_WIDTH - 1, (int)((each.end_time - each.start_time).TotalSeconds * pixel_k));
+                            task_label[task_idx].Location = new System.Drawing.Point(INIT_LOCATION_X + TIME_UNIT_WIDTH * -i, INIT_LOCATION_Y + (int)((each.start_time - show_date.AddDays(i)).TotalSeconds * pixels_per_second));
+                            task_label[task_idx].Size = new System.Drawing.Size(TIME_UNIT_WIDTH - 1, (int)((each.end_time - each.start_time).TotalSeconds * pixels_per_second));
                         }
                         task_label[task_idx].BackColor = CommonConstValue.ConvertColorStringToRGB(each.color);
                         task_label[task_idx].Visible = true;

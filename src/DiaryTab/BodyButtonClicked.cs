@@ -35,17 +35,17 @@ namespace TaskJenga.DiaryTab
 
         private void callTargetFromDB()
         {
-            string my_target_txt = SqlExecuter.executeStringRetSqlCommand("select body from target_table where rowid = 1");
+            string target_text = SqlExecuter.executeStringRetSqlCommand("select body from target_table where rowid = 1");
 
             // When nothing is stored yet, the built-in explanation is shown; it is not written to
             // the table here.
-            if (my_target_txt == "")
+            if (target_text == "")
             {
                 main_form_.diary_rich_text_box.Text = explainStringMaker();
             }
             else
             {
-                main_form_.diary_rich_text_box.Text = my_target_txt;
+                main_form_.diary_rich_text_box.Text = target_text;
             }
             // Enabled again because the editor may have been disabled.
             main_form_.diary_rich_text_box.Enabled = true;
