@@ -20,7 +20,7 @@ namespace TaskJenga.MainFormMenu
             main_form_ = main_form;
 
             // Tool strip menu event
-            main_form_.alert_end_time_menu_item.Click += new System.EventHandler(alert_end_time_menu_CLick);
+            main_form_.alert_end_time_menu_item.Click += new System.EventHandler(alert_end_time_menu_Click);
 
             // Setup
             if (SqlExecuter.executeStringRetSqlCommand("select alarm from system_table where rowid = 1") == "1")
@@ -34,7 +34,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void alert_end_time_menu_CLick(object sender, EventArgs e)
+        private void alert_end_time_menu_Click(object sender, EventArgs e)
         {
             // The click reads the current check mark, not the database, to decide which way to
             // toggle, so the two must stay in step.

@@ -24,12 +24,12 @@ namespace TaskJenga.MainFormMenu
             done_tab_show_tag_ = done_tab_show_tag;
 
             // Tool strip menu event
-            main_form_.card_menu_item200.Click += new System.EventHandler(this.menu_200_CLick);
+            main_form_.card_menu_item200.Click += new System.EventHandler(this.menu_200_Click);
             // The four items act as a radio group: each handler checks its own item and unchecks
             // the other three.
-            main_form_.card_menu_item250.Click += new System.EventHandler(this.menu_250_CLick);
-            main_form_.card_menu_item300.Click += new System.EventHandler(this.menu_300_CLick);
-            main_form_.card_menu_item350.Click += new System.EventHandler(this.menu_350_CLick);
+            main_form_.card_menu_item250.Click += new System.EventHandler(this.menu_250_Click);
+            main_form_.card_menu_item300.Click += new System.EventHandler(this.menu_300_Click);
+            main_form_.card_menu_item350.Click += new System.EventHandler(this.menu_350_Click);
 
             // Init Setup
             string card_size = SqlExecuter.executeStringRetSqlCommand("select card_size from system_table where rowid = 1");
@@ -62,7 +62,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_200_CLick(object sender, EventArgs e)
+        private void menu_200_Click(object sender, EventArgs e)
         {
             // The new size is saved before the redraw, since showDoneTag is expected to read
             // card_size from system_table.
@@ -81,7 +81,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_250_CLick(object sender, EventArgs e)
+        private void menu_250_Click(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set card_size = '250' where rowid = 1");
             main_form_.card_menu_item200.Checked = false;
@@ -96,7 +96,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_300_CLick(object sender, EventArgs e)
+        private void menu_300_Click(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set card_size = '300' where rowid = 1");
             main_form_.card_menu_item200.Checked = false;
@@ -111,7 +111,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_350_CLick(object sender, EventArgs e)
+        private void menu_350_Click(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set card_size = '350' where rowid = 1");
             main_form_.card_menu_item200.Checked = false;

@@ -24,11 +24,11 @@ namespace TaskJenga.MainFormMenu
             done_tab_show_tag_ = done_tab_show_tag;
 
             // Tool strip menu event
-            main_form_.font8_menu_item.Click += new System.EventHandler(this.menu_font8_CLick);
-            main_form_.font9_menu_item.Click += new System.EventHandler(this.menu_font9_CLick);
-            main_form_.font10_menu_item.Click += new System.EventHandler(this.menu_font10_CLick);
-            main_form_.font11_menu_item.Click += new System.EventHandler(this.menu_font11_CLick);
-            main_form_.font12_menu_item.Click += new System.EventHandler(this.menu_font12_CLick);
+            main_form_.font8_menu_item.Click += new System.EventHandler(this.menu_font8_Click);
+            main_form_.font9_menu_item.Click += new System.EventHandler(this.menu_font9_Click);
+            main_form_.font10_menu_item.Click += new System.EventHandler(this.menu_font10_Click);
+            main_form_.font11_menu_item.Click += new System.EventHandler(this.menu_font11_Click);
+            main_form_.font12_menu_item.Click += new System.EventHandler(this.menu_font12_Click);
 
             // Init Setup
             string font_size = SqlExecuter.executeStringRetSqlCommand("select font_size from system_table where rowid = 1");
@@ -65,7 +65,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_font8_CLick(object sender, EventArgs e)
+        private void menu_font8_Click(object sender, EventArgs e)
         {
             // Saving first means the redraw below sees the new font size.
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '8' where rowid = 1");
@@ -84,7 +84,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_font9_CLick(object sender, EventArgs e)
+        private void menu_font9_Click(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '9' where rowid = 1");
             main_form_.font8_menu_item.Checked = false;
@@ -100,7 +100,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_font10_CLick(object sender, EventArgs e)
+        private void menu_font10_Click(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '10' where rowid = 1");
             main_form_.font8_menu_item.Checked = false;
@@ -116,7 +116,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_font11_CLick(object sender, EventArgs e)
+        private void menu_font11_Click(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '11' where rowid = 1");
             main_form_.font8_menu_item.Checked = false;
@@ -132,7 +132,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void menu_font12_CLick(object sender, EventArgs e)
+        private void menu_font12_Click(object sender, EventArgs e)
         {
             SqlExecuter.executeNoReturnSqlCommand("update system_table set font_size = '12' where rowid = 1");
             main_form_.font8_menu_item.Checked = false;

@@ -22,8 +22,8 @@ namespace TaskJenga.MainFormMenu
             main_form_ = main_form;
 
             // Tool strip menu event
-            main_form_.manualToolStripMenuItem.Click += new System.EventHandler(manual_CLick);
-            main_form_.aboutToolStripMenuItem.Click += new System.EventHandler(about_CLick);
+            main_form_.manualToolStripMenuItem.Click += new System.EventHandler(manual_Click);
+            main_form_.aboutToolStripMenuItem.Click += new System.EventHandler(about_Click);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void manual_CLick(object sender, EventArgs e)
+        private void manual_Click(object sender, EventArgs e)
         {
             // UrlOpener opens the web address in the default browser; it throws if no
             // handler is registered.
@@ -43,7 +43,7 @@ namespace TaskJenga.MainFormMenu
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void about_CLick(object sender, EventArgs e)
+        private void about_Click(object sender, EventArgs e)
         {
             // Each click creates a new modeless window, so several about boxes can be open at
             // once.

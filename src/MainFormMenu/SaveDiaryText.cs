@@ -40,9 +40,9 @@ namespace TaskJenga.MainFormMenu
             {
                 // The confirm dialog reports its result through the static pass_fit_ flag, which
                 // is cleared just above so an earlier success cannot carry over.
-                DiaryPassConfirmForm diary_pass_comfirm_form = new DiaryPassConfirmForm();
-                diary_pass_comfirm_form.ShowDialog();
-                diary_pass_comfirm_form.Dispose();
+                DiaryPassConfirmForm diary_pass_confirm_form = new DiaryPassConfirmForm();
+                diary_pass_confirm_form.ShowDialog();
+                diary_pass_confirm_form.Dispose();
 
                 // A cancelled or failed password leaves the flag false and ends the export before
                 // any dialog or file is opened.

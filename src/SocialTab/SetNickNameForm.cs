@@ -40,7 +40,7 @@ namespace TaskJenga.SocialTab
 			nickname_ok_button.Click += nickname_ok_button_Click;
 			nickname_cancel_button.Click += nickname_cancel_button_Click;
 			set_nickname_timer.Tick += Tick_nickname_timer;
-			this.FormClosed += set_nickname_form_cloesd;
+			this.FormClosed += set_nickname_form_closed;
 			doui_checkBox.CheckedChanged += Doui_checkBox_CheckedChanged;
 
 			send_data_ = new SendStruct();
@@ -184,7 +184,7 @@ namespace TaskJenga.SocialTab
 			}
 		}
 
-		private void set_nickname_form_cloesd(object sender, FormClosedEventArgs e)
+		private void set_nickname_form_closed(object sender, FormClosedEventArgs e)
 		{
 			main_form_.nickname_set_button.Enabled = true;
 		}

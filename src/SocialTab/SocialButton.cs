@@ -41,10 +41,9 @@ namespace TaskJenga.SocialTab {
 
 		private void twitter_button_Click(Object sender, EventArgs e) {
 			getSNSStruct();
-			string url = redirect_url_;
 			string hashtag = "&hashtags=TaskJenga";
 			string tasks = System.Uri.EscapeDataString(createTaskString());
-			UrlOpener.Open(twitter_url_ + tasks + url + hashtag);
+			UrlOpener.Open(twitter_url_ + tasks + redirect_url_ + hashtag);
 		}
 
 		private void facebook_button_Click(Object sender, EventArgs e) {

@@ -19,16 +19,16 @@ namespace TaskJenga.TaskCard
         public TaskCardColorMenu(TaskCardForm task_card_form)
         {
             task_card_form_ = task_card_form;
-            task_card_form_.blueToolStripMenuItem.Click += new EventHandler(blue_menu_CLick);
-            task_card_form_.greenToolStripMenuItem.Click += new EventHandler(green_menu_CLick);
-            task_card_form_.limeToolStripMenuItem.Click += new EventHandler(lime_menu_CLick);
-            task_card_form_.pinkToolStripMenuItem.Click += new EventHandler(pink_menu_CLick);
-            task_card_form_.yellowToolStripMenuItem.Click += new EventHandler(yellow_menu_CLick);
-            task_card_form_.purpleToolStripMenuItem.Click += new EventHandler(purple_menu_CLick);
-            task_card_form_.orangeToolStripMenuItem.Click += new EventHandler(orange_menu_CLick);
+            task_card_form_.blueToolStripMenuItem.Click += new EventHandler(blue_menu_Click);
+            task_card_form_.greenToolStripMenuItem.Click += new EventHandler(green_menu_Click);
+            task_card_form_.limeToolStripMenuItem.Click += new EventHandler(lime_menu_Click);
+            task_card_form_.pinkToolStripMenuItem.Click += new EventHandler(pink_menu_Click);
+            task_card_form_.yellowToolStripMenuItem.Click += new EventHandler(yellow_menu_Click);
+            task_card_form_.purpleToolStripMenuItem.Click += new EventHandler(purple_menu_Click);
+            task_card_form_.orangeToolStripMenuItem.Click += new EventHandler(orange_menu_Click);
         }
 
-        void blue_menu_CLick(object sender, EventArgs e)
+        void blue_menu_Click(object sender, EventArgs e)
         {
             // Strip and ring are set together; changing only one would leave the card in two
             // colours.
@@ -39,42 +39,42 @@ namespace TaskJenga.TaskCard
             task_card_form_.Refresh();
         }
 
-        void green_menu_CLick(object sender, EventArgs e)
+        void green_menu_Click(object sender, EventArgs e)
         {
             task_card_form_.card_menu_strip.BackColor = CommonConstValue.COLOR_GREEN;
             task_card_form_.circular_progress_bar.ProgressColor = CommonConstValue.COLOR_GREEN;
             task_card_form_.Refresh();
         }
 
-        void lime_menu_CLick(object sender, EventArgs e)
+        void lime_menu_Click(object sender, EventArgs e)
         {
             task_card_form_.card_menu_strip.BackColor = CommonConstValue.COLOR_LIME;
             task_card_form_.circular_progress_bar.ProgressColor = CommonConstValue.COLOR_LIME;
             task_card_form_.Refresh();
         }
 
-        void pink_menu_CLick(object sender, EventArgs e)
+        void pink_menu_Click(object sender, EventArgs e)
         {
             task_card_form_.card_menu_strip.BackColor = CommonConstValue.COLOR_PINK;
             task_card_form_.circular_progress_bar.ProgressColor = CommonConstValue.COLOR_PINK;
             task_card_form_.Refresh();
         }
 
-        void yellow_menu_CLick(object sender, EventArgs e)
+        void yellow_menu_Click(object sender, EventArgs e)
         {
             task_card_form_.card_menu_strip.BackColor = CommonConstValue.COLOR_YELLOW;
             task_card_form_.circular_progress_bar.ProgressColor = CommonConstValue.COLOR_YELLOW;
             task_card_form_.Refresh();
         }
 
-        void purple_menu_CLick(object sender, EventArgs e)
+        void purple_menu_Click(object sender, EventArgs e)
         {
             task_card_form_.card_menu_strip.BackColor = CommonConstValue.COLOR_PURPLE;
             task_card_form_.circular_progress_bar.ProgressColor = CommonConstValue.COLOR_PURPLE;
             task_card_form_.Refresh();
         }
 
-        void orange_menu_CLick(object sender, EventArgs e)
+        void orange_menu_Click(object sender, EventArgs e)
         {
             task_card_form_.card_menu_strip.BackColor = CommonConstValue.COLOR_ORANGE;
             task_card_form_.circular_progress_bar.ProgressColor = CommonConstValue.COLOR_ORANGE;

@@ -14,7 +14,7 @@ namespace TaskJenga.VersionUp
         private string server_version_;
 
         /// <summary>
-        /// ダウンロードページ (ダウンロード先の URL はコードに無いため、サイトのマニュアルページ)
+        /// ダウンロードページ (サイトのマニュアルページ)
         /// </summary>
         private const string download_url_ = "https://manual.example/taskjenga/taskjenga_manual/";
 

@@ -30,15 +30,15 @@ namespace CircularProgressBar
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            int width = 8;
-            var rect = new Rectangle(width / 2, width / 2, Width - width - 1, Height - width - 1);
+            int ring_width = 8;
+            var rect = new Rectangle(ring_width / 2, ring_width / 2, Width - ring_width - 1, Height - ring_width - 1);
             if (rect.Width <= 0 || rect.Height <= 0)
             {
                 return;
             }
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            using (var back = new Pen(Color.Gainsboro, width))
-            using (var fore = new Pen(progress_color_, width))
+            using (var back = new Pen(Color.Gainsboro, ring_width))
+            using (var fore = new Pen(progress_color_, ring_width))
             {
                 e.Graphics.DrawEllipse(back, rect);
                 float sweep = 360f * System.Math.Max(0, System.Math.Min(100, value_)) / 100f;
